@@ -1,0 +1,38 @@
+using System;
+using EldeRen;
+
+public class call_rmodelo_a4_retrato
+{
+	/// <summary>
+	/// The main entry point for the application.
+	/// </summary>
+	[STAThread]
+  public static void Main(string[] args)
+  {
+    string AV9pOrigen = new string(' ', 0);
+    // Only the first argument is used as the origin; any further arguments are ignored, and with
+    // none the procedure receives an empty origin.
+    if (0 < args.Length)
+    {
+      AV9pOrigen = args[0];
+    }
+    else
+    {
+      AV9pOrigen = "";
+    }
+    Object[] argsProcedure = {AV9pOrigen};
+    Object[] argsClass = argsProcedure;
+    String cls;
+    cls = "objects";
+    // The report class is resolved from the "objects" assembly so the application and model
+    // context are initialised against it before execution.
+    java.lang.Class cls1 = java.lang.Class.FromType(System.Reflection.Assembly.Load(cls).GetType("EldeRen.Programs.armodelo_a4_retrato"));
+    com.elderen.Application.init(cls1);
+    com.elderen.ModelContext context = new com.elderen.ModelContext(cls1);
+    Object objCls = EldeRen.Metadata.ClassLoader.GetInstance(cls,"EldeRen.Programs.armodelo_a4_retrato_wrapper",new Object[] {-1,context});
+    // The wrapper instance is registered as the main program before the report's execute method
+    // runs.
+    com.elderen.Application.realMainProgram = objCls;
+    EldeRen.Metadata.ClassLoader.Execute(cls, "EldeRen.Programs.armodelo_a4_retrato", new Object[] {-1,context}, "execute", argsClass);
+  }
+}

@@ -1,0 +1,24 @@
+using System;
+using com.elderen;
+using java.lang;
+
+namespace com.elderen.gx.deployment
+{
+	
+	public class getpath
+	{
+		
+		public getpath(int RemoteHandle, ModelContext context)
+		{
+		}
+        public virtual void execute(System.String[] pathName)
+		{
+			System.String S = (System.String) pathName[0];
+			if (S.LastIndexOf('\\') < 0)
+				S = "";
+			else
+				S = S.Substring(0, (S.LastIndexOf('\\')) - (0)) + "\\";
+			pathName[0] = S;
+		}
+	}
+}
