@@ -8,7 +8,6 @@ using java.lang;
 namespace EldeRen.Programs
 {
 	using System;
-	using EldeRen.DataAccess;
 	public class pvalorextenso2_wrapper : EldeRen.Windows.GXJWin
 	{
 		public pvalorextenso2_wrapper(int hnd, com.elderen.ModelContext jContext) : base(hnd, jContext)

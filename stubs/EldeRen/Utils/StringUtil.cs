@@ -1,0 +1,43 @@
+// Stand-in for the EldeRen .NET runtime: the string functions of generated code (positions are
+// 1-based, out-of-range parts give empty text).
+using System;
+using System.Globalization;
+
+namespace EldeRen.Utils
+{
+	public class StringUtil
+	{
+		public static string Substring(string s, int start, int length)
+		{
+			if (s == null || start < 1 || length <= 0 || start > s.Length)
+			{
+				return "";
+			}
+			return s.Substring(start - 1, Math.Min(length, s.Length - start + 1));
+		}
+
+		/// <summary>The first text without its trailing blanks, the separator, then the second.</summary>
+		public static string Concat(string first, string second, string separator)
+		{
+			return (first ?? "").TrimEnd(' ') + separator + second;
+		}
+
+		/// <summary>The number rounded to the decimals, right-aligned in a field of the length; a
+		/// number that does not fit gives asterisks.</summary>
+		public static string Str(decimal value, int length, int decimals)
+		{
+			string text = Math.Round(value, decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.InvariantCulture);
+			if (text.Length > length)
+			{
+				return new string('*', length);
+			}
+			return text.PadLeft(length);
+		}
+
+		/// <summary>Compares two texts as if the shorter were padded with blanks.</summary>
+		public static int StrCmp(string first, string second)
+		{
+			return string.CompareOrdinal((first ?? "").TrimEnd(' '), (second ?? "").TrimEnd(' '));
+		}
+	}
+}
