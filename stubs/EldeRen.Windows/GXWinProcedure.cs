@@ -1,5 +1,6 @@
 // Stand-in for the EldeRen .NET runtime: the base of a generated procedure.
 using EldeRen.Application;
+using EldeRen.Printer;
 
 namespace EldeRen.Windows
 {
@@ -9,6 +10,16 @@ namespace EldeRen.Windows
 		protected bool IsMain;
 		protected int remoteHandle;
 		protected com.elderen.ModelContext jContext;
+		// A report's output device (SCR, PRN or FIL) and its place on the page: the line it is on, the page number, the last line before
+		// the footer, the height of a line and the page's units an inch across and down.
+		protected string Gx_out;
+		protected int Gx_line;
+		protected int Gx_page;
+		protected int P_lines;
+		protected int lineHeight;
+		protected int gxXPage;
+		protected int gxYPage;
+		private GxPrinter printer;
 
 		public GXWinProcedure()
 		{
@@ -28,6 +39,35 @@ namespace EldeRen.Windows
 		public virtual int getOutputType()
 		{
 			return 0;
+		}
+
+		public GxPrinter getPrinter()
+		{
+			if (printer == null)
+			{
+				printer = new GxPrinter();
+			}
+			return printer;
+		}
+
+		/// <summary>
+		/// Starts the printer for the output the report was given (SCR, PRN or FIL). The settings
+		/// file, form, printer name and page settings are for a real printer; the text stand-in
+		/// needs only the units an inch. False means the report is not to print.
+		/// </summary>
+		protected bool initPrinter(string output, int xPage, int yPage, string iniFile, string form, string printerName, int mode, int orientation, int pageSize, int pageLength, int pageWidth, int scale, int copies, int defaultSource, int quality, int color, int duplex)
+		{
+			return getPrinter().GxPrintInit(output, xPage, yPage);
+		}
+
+		protected void endPrinter()
+		{
+			getPrinter().GxEndPrinter();
+		}
+
+		/// <summary>The stand-in prints as the report draws, so all is done when this is called.</summary>
+		protected void waitPrinterEnd()
+		{
 		}
 
 		/// <summary>

@@ -3,12 +3,14 @@
 using System;
 using System.Collections;
 using EldeRen.Data;
+using EldeRen.Utils;
 
 namespace EldeRen.Application
 {
 	public interface IGxContext
 	{
 		short Gx_err { get; set; }
+		LocalUtil localUtil { get; }
 		IGxDataStore GetDataStore(string id);
 		void AddDataStore(IGxDataStore dataStore);
 		void CloseConnections();
@@ -20,8 +22,14 @@ namespace EldeRen.Application
 	{
 		private readonly Hashtable dataStores = new Hashtable();
 		private string theme;
+		private readonly LocalUtil local = new LocalUtil();
 
 		public short Gx_err { get; set; }
+
+		public LocalUtil localUtil
+		{
+			get { return local; }
+		}
 
 		public static string StdClassesVersion()
 		{

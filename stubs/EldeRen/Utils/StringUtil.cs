@@ -16,6 +16,11 @@ namespace EldeRen.Utils
 			return s.Substring(start - 1, Math.Min(length, s.Length - start + 1));
 		}
 
+		public static string RTrim(string s)
+		{
+			return (s ?? "").TrimEnd(' ');
+		}
+
 		/// <summary>The first text without its trailing blanks, the separator, then the second.</summary>
 		public static string Concat(string first, string second, string separator)
 		{
