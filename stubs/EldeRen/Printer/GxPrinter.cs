@@ -9,9 +9,10 @@ namespace EldeRen.Printer
 {
 	/// <summary>
 	/// Drawing positions are in the report's units; xPage and yPage given to GxPrintInit are those
-	/// units an inch. A text column is a twentieth of an inch and a row is one line height. Pages
-	/// are kept until the document ends, so that "{{Pages}}" can take the page count; they are
-	/// parted by a form feed. Plain text has no fonts, so text attributes change nothing.
+	/// units an inch. A text column is a twentieth of an inch and a row is one line height; text
+	/// goes on the row of its box's middle. Pages are kept until the document ends, so that
+	/// "{{Pages}}" can take the page count; they are parted by a form feed. Plain text has no fonts
+	/// or colours, so text attributes change nothing.
 	/// </summary>
 	public class GxPrinter
 	{
@@ -107,14 +108,14 @@ namespace EldeRen.Printer
 		/// its box, since plain text cannot shrink it.</summary>
 		public void GxDrawText(string text, int left, int top, int right, int bottom, int align, int textFormat, int border)
 		{
-			Draw(new object[] {text, left, top, right, align});
+			Draw(new object[] {text, left, top, right, bottom, align});
 		}
 
 		/// <summary>Horizontal lines become dashes, vertical ones bars; others cannot be shown as
 		/// text.</summary>
 		public void GxDrawLine(int left, int top, int right, int bottom, int width, int red, int green, int blue, int style)
 		{
-			Draw(new object[] {null, left, top, right, bottom});
+			Draw(new object[] {null, left, top, right, bottom, 0});
 		}
 
 		public void GxEndDocument()
@@ -165,11 +166,13 @@ namespace EldeRen.Printer
 				int left = Column((int)item[1]);
 				int row = Row((int)item[2]);
 				int right = Column((int)item[3]);
+				int bottom = Row((int)item[4]);
 				string text = (string)item[0];
 				if (text != null)
 				{
 					text = text.Replace(PagesToken, pageCount);
-					int align = (int)item[4] & 3;
+					row = Row(((int)item[2] + (int)item[4]) / 2);
+					int align = (int)item[5] & 3;
 					if (align == 1)
 					{
 						left += (right - left - text.Length) / 2;
@@ -180,13 +183,13 @@ namespace EldeRen.Printer
 					}
 					Put(rows, row, Math.Max(left, 0), text);
 				}
-				else if (row == Row((int)item[4]))
+				else if (row == bottom)
 				{
 					Put(rows, row, Math.Min(left, right), new string('-', Math.Abs(right - left) + 1));
 				}
 				else if (left == right)
 				{
-					for (int r = Math.Min(row, Row((int)item[4])); r <= Math.Max(row, Row((int)item[4])); r++)
+					for (int r = Math.Min(row, bottom); r <= Math.Max(row, bottom); r++)
 					{
 						Put(rows, r, left, "|");
 					}
