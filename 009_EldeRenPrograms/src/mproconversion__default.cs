@@ -616,7 +616,7 @@ namespace EldeRen.Programs {
                      stmt.SetParameter(81, (short)parms[83]);
                   }
                   stmt.SetParameter(82, (string)parms[84]);
-                  stmt.SetParameter(83, (string)parms[85]);
+                  stmt.SetParameterBlob(83, (string)parms[85], true);
                   stmt.SetParameter(84, (decimal)parms[86]);
                   stmt.SetParameter(85, (decimal)parms[87]);
                   stmt.SetParameter(86, (decimal)parms[88]);

@@ -15,9 +15,7 @@ namespace EldeRen.Programs {
 	/// Schema-upgrade step for the invoice item table fnotaG; each Create method builds the table
 	/// from scratch and keeps no rows from an earlier layout.
 	/// </summary>
-	public class reorg : GXReorganization {
-		protected IGxDataStore dsDefault ;
-		protected GxCommand RGZ;
+	public partial class reorg : GXReorganization {
 		/// <summary>
 		/// Creates fnotaG. If the CREATE fails for any reason, the table is dropped and created
 		/// again. Any existing rows are lost, because nothing is copied out before the drop.

@@ -25,6 +25,10 @@ namespace EldeRen.Windows
 		{
 		}
 
+		public virtual void cleanup()
+		{
+		}
+
 		public virtual int getOutputType()
 		{
 			return 0;
