@@ -70,14 +70,19 @@ public class DataTests : IDisposable
 		return context;
 	}
 
-	private Process Start(string arguments)
+	/// <summary>Runs the program's start as a user does; gives its exit code and output.</summary>
+	private int Reorganize(out string output)
 	{
-		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reorg.exe") + "\" \"\\config:" + settings + "\" " + arguments);
+		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reorg.exe") + "\" \"\\config:" + settings + "\"");
 		start.UseShellExecute = false;
 		start.RedirectStandardOutput = true;
 		start.WorkingDirectory = folder;
-		Process process = Process.Start(start);
-		return process;
+		using (Process process = Process.Start(start))
+		{
+			output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return process.ExitCode;
+		}
 	}
 
 	[Fact]
@@ -101,5 +106,47 @@ public class DataTests : IDisposable
 		Assert.Equal("01020304", Text("hex(mproFotoB)", "mpro WHERE rtrim(mprocod) = 'P1'"));
 		Assert.Null(Text("mproCEST", "mpro WHERE rtrim(mprocod) = 'P1'"));
 		Assert.Null(Text("mproNCM", "mpro WHERE rtrim(mprocod) = 'P2'"));
+	}
+
+	[Fact]
+	public void ReorganizationRunsFromItsStart()
+	{
+		string output;
+		Assert.Equal(0, Reorganize(out output));
+		Assert.Contains("fnat: 2 records", output);
+		Assert.Contains("Block 11 Reorganizemum: this program holds no such method; not run", output);
+		Assert.Contains("Creating table mlotePreco", output);
+		Assert.Equal("2", Text("COUNT(*)", "fnat"));
+		Assert.Equal("2", Text("COUNT(*)", "mpro"));
+		Assert.Equal("Cliente", Text("rtrim(dclinome)", "dcli WHERE dclicod = 7"));
+		Assert.Equal("001", Text("dempNFseriePDV", "demp"));
+		Assert.Null(Text("calpar99", "calan"));
+		Assert.Equal("0", Text("COUNT(*)", "CTeInfQ"));
+	}
+
+	/// <summary>Work tables and new tables left by a run that stopped part way are dropped and
+	/// made again, so no stale row survives.</summary>
+	[Fact]
+	public void RerunAfterAStoppedRunReplacesWhatItLeft()
+	{
+		Run("CREATE TABLE GXA0054 (focod smallint); INSERT INTO GXA0054 VALUES (9);"
+			+ "CREATE TABLE GXA0077 (mprocod char(15)); CREATE TABLE GXA0033 (dclicod int);"
+			+ "CREATE TABLE fnotaG (destcod smallint); CREATE TABLE CTeInfQ (dempcod smallint); INSERT INTO CTeInfQ VALUES (1);");
+		string output;
+		Assert.Equal(0, Reorganize(out output));
+		Assert.Equal("1|2", Text("group_concat(focod, '|')", "fnat"));
+		Assert.Equal("0", Text("COUNT(*)", "CTeInfQ"));
+		Assert.Null(Text("CTEinfQqCarga", "CTeInfQ"));
+	}
+
+	[Fact]
+	public void NothingChangesWhenATableItStartsFromIsMissing()
+	{
+		Run("DROP TABLE dest");
+		string output;
+		Assert.Equal(1, Reorganize(out output));
+		Assert.Contains("Table dest does not exist.", output);
+		Assert.Equal("001", Text("dempNFesp", "demp"));
+		Assert.Equal("0", Text("COUNT(*)", "sqlite_master WHERE name = 'GXA0054'"));
 	}
 }

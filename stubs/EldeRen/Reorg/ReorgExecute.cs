@@ -99,7 +99,7 @@ namespace EldeRen.Reorg
 			catch (TargetInvocationException e)
 			{
 				failure = e.InnerException;
-				reorganization.ReorgReader.NotifyMessage("Block " + n + " " + block + " failed: " + failure.Message, null);
+				reorganization.ReorgReader.NotifyMessage("Block " + n + " " + block + " failed: " + failure.Message.Replace(Environment.NewLine, " ").Replace("\n", " "), null);
 				return false;
 			}
 		}
