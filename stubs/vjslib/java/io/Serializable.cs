@@ -1,0 +1,7 @@
+// Stand-in for the Java-on-.NET class library: the java.io.Serializable marker.
+namespace java.io
+{
+	public interface Serializable
+	{
+	}
+}

@@ -1,0 +1,25 @@
+// Stand-in for the Java-on-.NET class library: java.util exceptions.
+namespace java.util
+{
+	public class NoSuchElementException : java.lang.RuntimeException
+	{
+		public NoSuchElementException()
+		{
+		}
+
+		public NoSuchElementException(string message) : base(message)
+		{
+		}
+	}
+
+	public class EmptyStackException : java.lang.RuntimeException
+	{
+		public EmptyStackException()
+		{
+		}
+
+		public EmptyStackException(string message) : base(message)
+		{
+		}
+	}
+}
