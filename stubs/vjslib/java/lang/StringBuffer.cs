@@ -122,6 +122,12 @@ namespace java.lang
 			return this;
 		}
 
+		/// <summary>The builder that holds the text (for marshalling to native calls).</summary>
+		internal global::System.Text.StringBuilder builder()
+		{
+			return sb;
+		}
+
 		public override string ToString()
 		{
 			return sb.ToString();

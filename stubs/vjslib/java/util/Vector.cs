@@ -127,6 +127,39 @@ namespace java.util
 			}
 		}
 
+		/// <summary>Removes the element at index and returns it.</summary>
+		public virtual object remove(int index)
+		{
+			lock (this)
+			{
+				check(index, elementData.Count);
+				object o = elementData[index];
+				elementData.RemoveAt(index);
+				return o;
+			}
+		}
+
+		public virtual bool remove(object o)
+		{
+			return removeElement(o);
+		}
+
+		public virtual object set(int index, object o)
+		{
+			lock (this)
+			{
+				check(index, elementData.Count);
+				object old = elementData[index];
+				elementData[index] = o;
+				return old;
+			}
+		}
+
+		public virtual void clear()
+		{
+			removeAllElements();
+		}
+
 		public virtual void removeAllElements()
 		{
 			lock (this)

@@ -19,3 +19,10 @@ namespace com.ms.vjsharp.util.zip
 	{
 	}
 }
+
+namespace com.ms.util
+{
+	internal sealed class NamespaceMarker
+	{
+	}
+}
