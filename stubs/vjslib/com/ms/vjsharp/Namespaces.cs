@@ -26,3 +26,10 @@ namespace com.ms.util
 	{
 	}
 }
+
+namespace java.applet
+{
+	internal sealed class NamespaceMarker
+	{
+	}
+}
