@@ -33,7 +33,7 @@ namespace java.lang
 		public Thread(Runnable target, string name)
 		{
 			this.target = target;
-			this.name = name != null ? name : "Thread-" + Interlocked.Increment(ref count);
+			this.name = name != null ? name : "Thread-" + (Interlocked.Increment(ref count) - 1);
 		}
 
 		/// <summary>The Thread of the calling thread; a thread not started here gets one on first call.</summary>

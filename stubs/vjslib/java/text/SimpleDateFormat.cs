@@ -105,7 +105,7 @@ namespace java.text
 						if (char.IsLetter(c))
 							throw new java.lang.IllegalArgumentException("Illegal pattern character '" + c + "'");
 						for (int k = 0; k < n; k++)
-							sb.Append('\\').Append(c);
+							sb.Append(c == ' ' ? "" : "\\").Append(c);
 						break;
 				}
 				i += n;

@@ -132,6 +132,12 @@ namespace java.util
 			time = Date.fromLocal(year, month, date, d.Hour, d.Minute, d.Second, d.Millisecond);
 		}
 
+		public virtual void set(int year, int month, int date, int hourOfDay, int minute, int second)
+		{
+			DateTime d = Date.toLocal(time);
+			time = Date.fromLocal(year, month, date, hourOfDay, minute, second, d.Millisecond);
+		}
+
 		/// <summary>Adds an amount to a field, as Java's add does (months keep the day where they can).</summary>
 		public virtual void add(int field, int amount)
 		{

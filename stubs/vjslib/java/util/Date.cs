@@ -35,17 +35,13 @@ namespace java.util
 		internal static long fromLocal(int year, int month, int day, int hour, int minute, int second, int millis)
 		{
 			DateTime d = new DateTime(year, 1, 1, 0, 0, 0, DateTimeKind.Unspecified).AddMonths(month).AddDays(day - 1).AddHours(hour).AddMinutes(minute).AddSeconds(second).AddMilliseconds(millis);
-			return toMillis(TimeZoneInfo.ConvertTimeToUtc(d, TimeZoneInfo.Local));
-		}
-
-		internal static long toMillis(DateTime utc)
-		{
-			return (utc.Ticks - epoch.Ticks) / TimeSpan.TicksPerMillisecond;
+			return (d.Ticks - epoch.Ticks - TimeZoneInfo.Local.GetUtcOffset(d).Ticks) / TimeSpan.TicksPerMillisecond;
 		}
 
 		internal static DateTime toLocal(long millis)
 		{
-			return TimeZoneInfo.ConvertTimeFromUtc(new DateTime(epoch.Ticks + millis * TimeSpan.TicksPerMillisecond, DateTimeKind.Utc), TimeZoneInfo.Local);
+			DateTime utc = new DateTime(epoch.Ticks + millis * TimeSpan.TicksPerMillisecond, DateTimeKind.Utc);
+			return new DateTime(utc.Ticks + TimeZoneInfo.Local.GetUtcOffset(utc).Ticks, DateTimeKind.Local);
 		}
 
 		private DateTime local()
