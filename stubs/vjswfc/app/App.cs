@@ -1,0 +1,252 @@
+// Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.app (Application, Message, SystemInformation, Clipboard) over Windows Forms.
+using SWF = System.Windows.Forms;
+using global::com.ms.wfc.core;
+
+namespace com.ms.wfc.app
+{
+	/// <summary>A window message as the toolkit's window procedure sees it.</summary>
+	public class Message
+	{
+		public int hWnd;
+		public int msg;
+		public int wParam;
+		public int lParam;
+		public int result;
+
+		public Message()
+		{
+		}
+
+		public Message(int hWnd, int msg, int wParam, int lParam)
+		{
+			this.hWnd = hWnd;
+			this.msg = msg;
+			this.wParam = wParam;
+			this.lParam = lParam;
+		}
+
+		internal Message(SWF.Message m) : this(m.HWnd.ToInt32(), m.Msg, (int) m.WParam.ToInt64(), (int) m.LParam.ToInt64())
+		{
+			result = (int) m.Result.ToInt64();
+		}
+
+		public static Message create(int hWnd, int msg, int wParam, int lParam)
+		{
+			return new Message(hWnd, msg, wParam, lParam);
+		}
+
+		public SWF.Message toMessage()
+		{
+			SWF.Message m = SWF.Message.Create(new System.IntPtr(hWnd), msg, new System.IntPtr(wParam), new System.IntPtr(lParam));
+			m.Result = new System.IntPtr(result);
+			return m;
+		}
+	}
+
+	public class Application
+	{
+		public static void run(global::com.ms.wfc.ui.Form form)
+		{
+			SWF.Application.Run(form.getHost());
+		}
+
+		public static void run()
+		{
+			SWF.Application.Run();
+		}
+
+		public static void exit()
+		{
+			SWF.Application.Exit();
+		}
+
+		public static void exitThread()
+		{
+			SWF.Application.ExitThread();
+		}
+
+		public static void doEvents()
+		{
+			SWF.Application.DoEvents();
+		}
+
+		/// <summary>Closes the MDI children still open in every MDI container.</summary>
+		public static void cleanupMDIClient()
+		{
+			foreach (SWF.Form f in new System.Collections.ArrayList(SWF.Application.OpenForms))
+				if (f.IsMdiContainer)
+					foreach (SWF.Form c in f.MdiChildren)
+						c.Dispose();
+		}
+
+		public static string getStartupPath()
+		{
+			return SWF.Application.StartupPath;
+		}
+
+		public static string getExecutablePath()
+		{
+			return SWF.Application.ExecutablePath;
+		}
+
+		public static void addOnIdle(EventHandler h)
+		{
+			SWF.Application.Idle += (s, e) => h.invoke(null, Event.EMPTY);
+		}
+
+		public static void addOnThreadException(EventHandler h)
+		{
+			SWF.Application.ThreadException += (s, e) => h.invoke(null, new ThreadExceptionEvent(e.Exception));
+		}
+	}
+
+	public class ThreadExceptionEvent : Event
+	{
+		public System.Exception exception;
+
+		public ThreadExceptionEvent(System.Exception exception)
+		{
+			this.exception = exception;
+		}
+	}
+
+	public class SystemInformation
+	{
+		public static global::com.ms.wfc.ui.Rectangle getWorkingArea()
+		{
+			return new global::com.ms.wfc.ui.Rectangle(SWF.SystemInformation.WorkingArea);
+		}
+
+		public static int getCaptionHeight()
+		{
+			return SWF.SystemInformation.CaptionHeight;
+		}
+
+		public static int getMenuHeight()
+		{
+			return SWF.SystemInformation.MenuHeight;
+		}
+
+		public static int getHorizScrollBarHeight()
+		{
+			return SWF.SystemInformation.HorizontalScrollBarHeight;
+		}
+
+		public static int getVertScrollBarWidth()
+		{
+			return SWF.SystemInformation.VerticalScrollBarWidth;
+		}
+
+		public static global::com.ms.wfc.ui.Point getBorderSize()
+		{
+			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.BorderSize.Width, SWF.SystemInformation.BorderSize.Height);
+		}
+
+		public static global::com.ms.wfc.ui.Point getFrameBorderSize()
+		{
+			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.FrameBorderSize.Width, SWF.SystemInformation.FrameBorderSize.Height);
+		}
+
+		public static global::com.ms.wfc.ui.Point getPrimaryMonitorSize()
+		{
+			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.PrimaryMonitorSize.Width, SWF.SystemInformation.PrimaryMonitorSize.Height);
+		}
+
+		public static int getDoubleClickTime()
+		{
+			return SWF.SystemInformation.DoubleClickTime;
+		}
+
+		public static string getComputerName()
+		{
+			return SWF.SystemInformation.ComputerName;
+		}
+
+		public static string getUserName()
+		{
+			return SWF.SystemInformation.UserName;
+		}
+	}
+
+	/// <summary>Data on the clipboard, by format name or by the class of the data.</summary>
+	public interface IDataObject
+	{
+		object getData(string format);
+		object getData(global::java.lang.Class type);
+		bool getDataPresent(string format);
+		bool getDataPresent(global::java.lang.Class type);
+		void setData(string format, object data);
+		void setData(object data);
+		string[] getFormats();
+	}
+
+	public class DataFormats
+	{
+		public const string CF_TEXT = "Text";
+		public const string CF_UNICODETEXT = "UnicodeText";
+		public const string CF_BITMAP = "Bitmap";
+	}
+
+	public class DataObject : IDataObject
+	{
+		internal readonly SWF.IDataObject data;
+
+		public DataObject()
+		{
+			data = new SWF.DataObject();
+		}
+
+		public DataObject(object o)
+		{
+			data = o is SWF.IDataObject ? (SWF.IDataObject) o : new SWF.DataObject(o);
+		}
+
+		public DataObject(string format, object o)
+		{
+			data = new SWF.DataObject(format, o);
+		}
+
+		internal DataObject(SWF.IDataObject data)
+		{
+			this.data = data;
+		}
+
+		public virtual object getData(string format) { return data.GetData(format); }
+		public virtual object getData(global::java.lang.Class type) { return data.GetData((System.Type) type); }
+		public virtual bool getDataPresent(string format) { return data.GetDataPresent(format); }
+		public virtual bool getDataPresent(global::java.lang.Class type) { return data.GetDataPresent((System.Type) type); }
+		public virtual void setData(string format, object o) { data.SetData(format, o); }
+		public virtual void setData(object o) { data.SetData(o); }
+		public virtual string[] getFormats() { return data.GetFormats(); }
+	}
+
+	public class Clipboard
+	{
+		public static IDataObject getDataObject()
+		{
+			SWF.IDataObject d = SWF.Clipboard.GetDataObject();
+			return d == null ? null : new DataObject(d);
+		}
+
+		public static void setDataObject(object data)
+		{
+			setDataObject(data, false);
+		}
+
+		public static void setDataObject(object data, bool copy)
+		{
+			if (data is DataObject)
+				SWF.Clipboard.SetDataObject(((DataObject) data).data, copy);
+			else if (data is IDataObject)
+			{
+				IDataObject d = (IDataObject) data;
+				SWF.DataObject o = new SWF.DataObject();
+				foreach (string f in d.getFormats())
+					o.SetData(f, d.getData(f));
+				SWF.Clipboard.SetDataObject(o, copy);
+			}
+			else
+				SWF.Clipboard.SetDataObject(data, copy);
+		}
+	}
+}
