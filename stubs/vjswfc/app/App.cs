@@ -25,9 +25,14 @@ namespace com.ms.wfc.app
 			this.lParam = lParam;
 		}
 
+		private readonly bool wrapped;
+		private SWF.Message original;
+
 		internal Message(SWF.Message m) : this(m.HWnd.ToInt32(), m.Msg, (int) m.WParam.ToInt64(), (int) m.LParam.ToInt64())
 		{
 			result = (int) m.Result.ToInt64();
+			original = m;
+			wrapped = true;
 		}
 
 		public static Message create(int hWnd, int msg, int wParam, int lParam)
@@ -35,8 +40,18 @@ namespace com.ms.wfc.app
 			return new Message(hWnd, msg, wParam, lParam);
 		}
 
+		/// <summary>
+		/// The Windows Forms message: the one this was made from while its fields are unchanged
+		/// (its parameters may be pointers wider than an int), else a new one.
+		/// </summary>
 		public SWF.Message toMessage()
 		{
+			if (wrapped && hWnd == original.HWnd.ToInt32() && msg == original.Msg && wParam == (int) original.WParam.ToInt64() && lParam == (int) original.LParam.ToInt64())
+			{
+				SWF.Message o = original;
+				o.Result = new System.IntPtr(result);
+				return o;
+			}
 			SWF.Message m = SWF.Message.Create(new System.IntPtr(hWnd), msg, new System.IntPtr(wParam), new System.IntPtr(lParam));
 			m.Result = new System.IntPtr(result);
 			return m;

@@ -17,7 +17,6 @@ namespace com.ms.wfc.ui
 		private readonly System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Handler>> handlers = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<Handler>>();
 		protected SWF.Control native;
 		private SWF.Message current;
-		private bool inWndProc;
 		private int anchor;
 
 		public Control()
@@ -43,6 +42,9 @@ namespace com.ms.wfc.ui
 			c.GotFocus += (s, e) => OnGotFocus(e);
 			c.LostFocus += (s, e) => OnLostFocus(e);
 			c.TextChanged += (s, e) => OnTextChanged(e);
+			// Focus and the tab order belong to the native control alone.
+			SetStyle(SWF.ControlStyles.Selectable, false);
+			TabStop = false;
 			Controls.Add(c);
 		}
 
@@ -54,13 +56,16 @@ namespace com.ms.wfc.ui
 		// ---- handles: Win32 calls on int handles find the control that owns the handle
 		protected override void OnHandleCreated(System.EventArgs e)
 		{
-			lock (handles)
-			{
-				handles[Handle.ToInt32()] = new System.WeakReference(this);
-				if (native != null)
-					handles[native.Handle.ToInt32()] = new System.WeakReference(this);
-			}
+			register(Handle.ToInt32(), this);
+			if (native != null)
+				register(native.Handle.ToInt32(), this);
 			base.OnHandleCreated(e);
+		}
+
+		internal static void register(int hWnd, SWF.Control c)
+		{
+			lock (handles)
+				handles[hWnd] = new System.WeakReference(c);
 		}
 
 		protected override void OnHandleDestroyed(System.EventArgs e)
@@ -349,43 +354,33 @@ namespace com.ms.wfc.ui
 			m.wParam = (int) msg.WParam.ToInt64();
 			m.lParam = (int) msg.LParam.ToInt64();
 			current = msg;
-			return processCmdKey(m, (int) keyData);
+			bool r = processCmdKey(m, (int) keyData);
+			msg = current;
+			return r;
 		}
 
 		/// <summary>The toolkit's command-key hook; the base hands the key to Windows Forms.</summary>
 		public virtual bool processCmdKey(global::com.ms.win32.MSG msg, int keyData)
 		{
-			SWF.Message m = current.Msg == msg.message ? current : SWF.Message.Create(new System.IntPtr(msg.hwnd), msg.message, new System.IntPtr(msg.wParam), new System.IntPtr(msg.lParam));
-			return base.ProcessCmdKey(ref m, (SWF.Keys) keyData);
+			SWF.Message m = current.Msg == msg.message && (int) current.WParam.ToInt64() == msg.wParam ? current : SWF.Message.Create(new System.IntPtr(msg.hwnd), msg.message, new System.IntPtr(msg.wParam), new System.IntPtr(msg.lParam));
+			bool r = base.ProcessCmdKey(ref m, (SWF.Keys) keyData);
+			current = m;
+			return r;
 		}
 
 		protected override void WndProc(ref SWF.Message m)
 		{
-			SWF.Message saved = current;
-			bool savedIn = inWndProc;
-			current = m;
-			inWndProc = true;
 			global::com.ms.wfc.app.Message msg = new global::com.ms.wfc.app.Message(m);
-			try
-			{
-				wndProc(msg);
-				m.Result = new System.IntPtr(msg.result);
-			}
-			finally
-			{
-				current = saved;
-				inWndProc = savedIn;
-			}
+			wndProc(msg);
+			m.Result = new System.IntPtr(msg.result);
 		}
 
 		/// <summary>The toolkit's window procedure; the base hands the message to Windows Forms.</summary>
 		public virtual void wndProc(global::com.ms.wfc.app.Message msg)
 		{
-			SWF.Message m = inWndProc && current.Msg == msg.msg && current.HWnd.ToInt32() == msg.hWnd ? current : msg.toMessage();
-			m.WParam = new System.IntPtr(msg.wParam);
-			m.LParam = new System.IntPtr(msg.lParam);
+			SWF.Message m = msg.toMessage();
 			base.WndProc(ref m);
-			msg.result = m.Result.ToInt32();
+			msg.result = (int) m.Result.ToInt64();
 		}
 
 		protected void defWndProc(global::com.ms.wfc.app.Message msg)
@@ -432,18 +427,22 @@ namespace com.ms.wfc.ui
 			{
 				inDispose = true;
 				dispose();
-				inDispose = false;
 			}
 			base.Dispose(disposing);
 		}
 
 		private bool inDispose;
 
-		/// <summary>The toolkit's dispose hook, called once from Windows Forms' Dispose.</summary>
+		/// <summary>
+		/// The toolkit's dispose hook: an override runs once, whether the toolkit's dispose or
+		/// Windows Forms' Dispose comes first.
+		/// </summary>
 		public virtual void dispose()
 		{
-			if (!inDispose)
-				Dispose();
+			if (inDispose)
+				return;
+			inDispose = true;
+			Dispose();
 		}
 
 		public new virtual object MemberwiseClone()
@@ -703,13 +702,20 @@ namespace com.ms.wfc.ui
 
 		public virtual void setTabStop(bool value)
 		{
-			TabStop = value;
 			if (native != null)
 				native.TabStop = value;
+			else
+				TabStop = value;
 		}
 
 		public virtual int getTabIndex() { return TabIndex; }
-		public virtual void setTabIndex(int value) { TabIndex = value; }
+
+		public virtual void setTabIndex(int value)
+		{
+			TabIndex = value;
+			if (native != null)
+				native.TabIndex = value;
+		}
 
 		public virtual bool getFocused()
 		{
@@ -939,7 +945,7 @@ namespace com.ms.wfc.ui
 		}
 	}
 
-	/// <summary>The top-level window that shows a toolkit Form.</summary>
+	/// <summary>The top-level window that shows a toolkit Form; its handle stands for the Form.</summary>
 	internal sealed class FormHost : SWF.Form
 	{
 		internal readonly Form form;
@@ -949,20 +955,10 @@ namespace com.ms.wfc.ui
 			this.form = form;
 		}
 
-		protected override bool ProcessDialogKey(SWF.Keys keyData)
+		protected override void OnHandleCreated(System.EventArgs e)
 		{
-			return form.hostDialogKey(keyData) || base.ProcessDialogKey(keyData);
-		}
-
-		protected override void WndProc(ref SWF.Message m)
-		{
-			if (!form.hostWndProc(ref m))
-				base.WndProc(ref m);
-		}
-
-		internal void baseWndProc(ref SWF.Message m)
-		{
-			base.WndProc(ref m);
+			Control.register(Handle.ToInt32(), form);
+			base.OnHandleCreated(e);
 		}
 	}
 }

@@ -59,16 +59,6 @@ namespace com.ms.wfc.ui
 			fire("closing", e);
 		}
 
-		internal bool hostDialogKey(SWF.Keys keyData)
-		{
-			return false;
-		}
-
-		internal bool hostWndProc(ref SWF.Message m)
-		{
-			return false;
-		}
-
 		// ---- the window
 		public override string getText()
 		{
@@ -199,10 +189,16 @@ namespace com.ms.wfc.ui
 			return this;
 		}
 
+		/// <summary>The window's handle (the host's), which the Win32 calls take for this Form.</summary>
+		public override int getHandle()
+		{
+			return host.Handle.ToInt32();
+		}
+
 		public override void dispose()
 		{
 			base.dispose();
-			if (!host.IsDisposed)
+			if (!host.IsDisposed && !host.Disposing)
 				host.Dispose();
 		}
 
