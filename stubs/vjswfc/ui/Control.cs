@@ -794,9 +794,17 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- children and parents
+		/// <summary>The nearest toolkit control above this one (past a native holder such as a tab page).</summary>
 		public virtual Control getParent()
 		{
-			return Parent as Control;
+			for (SWF.Control c = Parent; c != null; c = c.Parent)
+			{
+				if (c is Control)
+					return (Control) c;
+				if (c is FormHost)
+					return ((FormHost) c).form;
+			}
+			return null;
 		}
 
 		public virtual void setParent(Control parent)

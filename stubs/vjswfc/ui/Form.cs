@@ -189,6 +189,12 @@ namespace com.ms.wfc.ui
 			return this;
 		}
 
+		/// <summary>A window has no parent control; an MDI child answers its MDI parent.</summary>
+		public override Control getParent()
+		{
+			return getMDIParent();
+		}
+
 		/// <summary>The window's handle (the host's), which the Win32 calls take for this Form.</summary>
 		public override int getHandle()
 		{
