@@ -1,5 +1,5 @@
 // Build glue: runtime namespaces the 008 files import without using a type of them (the runtime
-// stand-in holds none there yet).
+// stand-in holds none there yet), and the parts of 007 not built yet that rproposta_preco imports.
 namespace EldeRen.Http
 {
 }
@@ -8,10 +8,14 @@ namespace EldeRen.Runtime
 {
 }
 
-namespace EldeRen.XML
+namespace EldeRen.Data.ADO
 {
 }
 
-namespace EldeRen.Data.ADO
+namespace com.elderen.ui
+{
+}
+
+namespace com.elderen.webpanels
 {
 }

@@ -5,6 +5,7 @@ namespace EldeRen.Programs {
 	using com.elderen.webpanels;
 	using com.elderen.ui;
 	using EldeRen.Application;
+	using EldeRen.Data;
 	using EldeRen.Data.NTier;
 	using EldeRen.Utils;
 	using EldeRen.Windows;

@@ -57,10 +57,13 @@ namespace EldeRen.Windows
 		/// <summary>
 		/// Starts the printer for the output the report was given (SCR, PRN or FIL). The settings
 		/// file, form, printer name and page settings are for a real printer; the text stand-in
-		/// needs only the units an inch. False means the report is not to print.
+		/// needs only the units an inch. False means the report is not to print. After it, gxXPage
+		/// and gxYPage hold the page's width and length (given in twips, 1440 an inch) in those units.
 		/// </summary>
 		protected bool initPrinter(string output, int xPage, int yPage, string iniFile, string form, string printerName, int mode, int orientation, int pageSize, int pageLength, int pageWidth, int scale, int copies, int defaultSource, int quality, int color, int duplex)
 		{
+			gxXPage = pageWidth * xPage / 1440;
+			gxYPage = pageLength * yPage / 1440;
 			return getPrinter().GxPrintInit(output, xPage, yPage);
 		}
 

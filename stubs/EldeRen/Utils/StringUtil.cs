@@ -21,6 +21,18 @@ namespace EldeRen.Utils
 			return (s ?? "").TrimEnd(' ');
 		}
 
+		/// <summary>The text without its blanks at either end.</summary>
+		public static string Trim(string s)
+		{
+			return (s ?? "").Trim(' ');
+		}
+
+		/// <summary>Every occurrence of the second text replaced by the third.</summary>
+		public static string StringReplace(string s, string from, string to)
+		{
+			return string.IsNullOrEmpty(from) ? (s ?? "") : (s ?? "").Replace(from, to);
+		}
+
 		/// <summary>The first text without its trailing blanks, the separator, then the second.</summary>
 		public static string Concat(string first, string second, string separator)
 		{

@@ -1,0 +1,19 @@
+// Stand-in for the EldeRen .NET runtime: conversions between .NET decimals and the class library's.
+using System.Globalization;
+
+namespace EldeRen.Windows
+{
+	public class GxConvert
+	{
+		public static java.math.BigDecimal AnyDecimalToJDecimal(decimal value)
+		{
+			return new java.math.BigDecimal(value.ToString(CultureInfo.InvariantCulture));
+		}
+
+		/// <summary>The screen's controls already hand back .NET decimals.</summary>
+		public static decimal AnyDecimalToDecimal(decimal value)
+		{
+			return value;
+		}
+	}
+}
