@@ -226,13 +226,40 @@ namespace com.ms.wfc.app
 			this.data = data;
 		}
 
-		public virtual object getData(string format) { return data.GetData(format); }
-		public virtual object getData(global::java.lang.Class type) { return data.GetData((System.Type) type); }
-		public virtual bool getDataPresent(string format) { return data.GetDataPresent(format); }
-		public virtual bool getDataPresent(global::java.lang.Class type) { return data.GetDataPresent((System.Type) type); }
-		public virtual void setData(string format, object o) { data.SetData(format, o); }
-		public virtual void setData(object o) { data.SetData(o); }
-		public virtual string[] getFormats() { return data.GetFormats(); }
+		public virtual object getData(string format)
+		{
+			return data.GetData(format);
+		}
+
+		public virtual object getData(global::java.lang.Class type)
+		{
+			return data.GetData((System.Type) type);
+		}
+
+		public virtual bool getDataPresent(string format)
+		{
+			return data.GetDataPresent(format);
+		}
+
+		public virtual bool getDataPresent(global::java.lang.Class type)
+		{
+			return data.GetDataPresent((System.Type) type);
+		}
+
+		public virtual void setData(string format, object o)
+		{
+			data.SetData(format, o);
+		}
+
+		public virtual void setData(object o)
+		{
+			data.SetData(o);
+		}
+
+		public virtual string[] getFormats()
+		{
+			return data.GetFormats();
+		}
 	}
 
 	public class Clipboard

@@ -157,7 +157,10 @@ namespace com.ms.wfc.io
 			writeCore(b, 0, size);
 		}
 
-		public virtual sbyte readByte() { return (sbyte) readLittle(1); }
+		public virtual sbyte readByte()
+		{
+			return (sbyte) readLittle(1);
+		}
 
 		public virtual sbyte[] readBytes(int count)
 		{
@@ -166,13 +169,40 @@ namespace com.ms.wfc.io
 			return b;
 		}
 
-		public virtual bool readBoolean() { return readByte() != 0; }
-		public virtual char readChar() { return (char) readLittle(2); }
-		public virtual short readShort() { return (short) readLittle(2); }
-		public virtual int readInt() { return (int) readLittle(4); }
-		public virtual long readLong() { return readLittle(8); }
-		public virtual float readFloat() { return System.BitConverter.ToSingle(System.BitConverter.GetBytes(readInt()), 0); }
-		public virtual double readDouble() { return System.BitConverter.Int64BitsToDouble(readLong()); }
+		public virtual bool readBoolean()
+		{
+			return readByte() != 0;
+		}
+
+		public virtual char readChar()
+		{
+			return (char) readLittle(2);
+		}
+
+		public virtual short readShort()
+		{
+			return (short) readLittle(2);
+		}
+
+		public virtual int readInt()
+		{
+			return (int) readLittle(4);
+		}
+
+		public virtual long readLong()
+		{
+			return readLittle(8);
+		}
+
+		public virtual float readFloat()
+		{
+			return System.BitConverter.ToSingle(System.BitConverter.GetBytes(readInt()), 0);
+		}
+
+		public virtual double readDouble()
+		{
+			return System.BitConverter.Int64BitsToDouble(readLong());
+		}
 
 		public virtual string readStringNullAnsi()
 		{
@@ -188,16 +218,55 @@ namespace com.ms.wfc.io
 			return System.Text.Encoding.Default.GetString((byte[]) (System.Array) b);
 		}
 
-		public virtual void write(int value) { writeLittle(value, 1); }
-		public virtual void writeByte(sbyte value) { writeLittle(value, 1); }
-		public virtual void writeBytes(sbyte[] data) { writeCore(data, 0, data.Length); }
-		public virtual void writeBoolean(bool value) { writeLittle(value ? 1 : 0, 1); }
-		public virtual void writeChar(char value) { writeLittle(value, 2); }
-		public virtual void writeShort(short value) { writeLittle(value, 2); }
-		public virtual void writeInt(int value) { writeLittle(value, 4); }
-		public virtual void writeLong(long value) { writeLittle(value, 8); }
-		public virtual void writeFloat(float value) { writeInt(System.BitConverter.ToInt32(System.BitConverter.GetBytes(value), 0)); }
-		public virtual void writeDouble(double value) { writeLong(System.BitConverter.DoubleToInt64Bits(value)); }
+		public virtual void write(int value)
+		{
+			writeLittle(value, 1);
+		}
+
+		public virtual void writeByte(sbyte value)
+		{
+			writeLittle(value, 1);
+		}
+
+		public virtual void writeBytes(sbyte[] data)
+		{
+			writeCore(data, 0, data.Length);
+		}
+
+		public virtual void writeBoolean(bool value)
+		{
+			writeLittle(value ? 1 : 0, 1);
+		}
+
+		public virtual void writeChar(char value)
+		{
+			writeLittle(value, 2);
+		}
+
+		public virtual void writeShort(short value)
+		{
+			writeLittle(value, 2);
+		}
+
+		public virtual void writeInt(int value)
+		{
+			writeLittle(value, 4);
+		}
+
+		public virtual void writeLong(long value)
+		{
+			writeLittle(value, 8);
+		}
+
+		public virtual void writeFloat(float value)
+		{
+			writeInt(System.BitConverter.ToInt32(System.BitConverter.GetBytes(value), 0));
+		}
+
+		public virtual void writeDouble(double value)
+		{
+			writeLong(System.BitConverter.DoubleToInt64Bits(value));
+		}
 
 		public virtual void writeStringCharsAnsi(string s)
 		{

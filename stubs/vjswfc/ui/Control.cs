@@ -132,46 +132,205 @@ namespace com.ms.wfc.ui
 				h.call(this, e);
 		}
 
-		public void addOnClick(EventHandler h) { addHandler("click", h); }
-		public void removeOnClick(EventHandler h) { removeHandler("click", h); }
-		public void addOnDoubleClick(EventHandler h) { addHandler("doubleClick", h); }
-		public void removeOnDoubleClick(EventHandler h) { removeHandler("doubleClick", h); }
-		public void addOnGotFocus(EventHandler h) { addHandler("gotFocus", h); }
-		public void removeOnGotFocus(EventHandler h) { removeHandler("gotFocus", h); }
-		public void addOnLostFocus(EventHandler h) { addHandler("lostFocus", h); }
-		public void removeOnLostFocus(EventHandler h) { removeHandler("lostFocus", h); }
-		public void addOnEnter(EventHandler h) { addHandler("enter", h); }
-		public void removeOnEnter(EventHandler h) { removeHandler("enter", h); }
-		public void addOnLeave(EventHandler h) { addHandler("leave", h); }
-		public void removeOnLeave(EventHandler h) { removeHandler("leave", h); }
-		public void addOnResize(EventHandler h) { addHandler("resize", h); }
-		public void removeOnResize(EventHandler h) { removeHandler("resize", h); }
-		public void addOnTextChanged(EventHandler h) { addHandler("textChanged", h); }
-		public void removeOnTextChanged(EventHandler h) { removeHandler("textChanged", h); }
-		public void addOnMouseEnter(EventHandler h) { addHandler("mouseEnter", h); }
-		public void removeOnMouseEnter(EventHandler h) { removeHandler("mouseEnter", h); }
-		public void addOnMouseLeave(EventHandler h) { addHandler("mouseLeave", h); }
-		public void removeOnMouseLeave(EventHandler h) { removeHandler("mouseLeave", h); }
-		public void addOnDestroyHandle(EventHandler h) { addHandler("destroyHandle", h); }
-		public void removeOnDestroyHandle(EventHandler h) { removeHandler("destroyHandle", h); }
-		public void addOnMouseDown(MouseEventHandler h) { addHandler("mouseDown", h); }
-		public void removeOnMouseDown(MouseEventHandler h) { removeHandler("mouseDown", h); }
-		public void addOnMouseUp(MouseEventHandler h) { addHandler("mouseUp", h); }
-		public void removeOnMouseUp(MouseEventHandler h) { removeHandler("mouseUp", h); }
-		public void addOnMouseMove(MouseEventHandler h) { addHandler("mouseMove", h); }
-		public void removeOnMouseMove(MouseEventHandler h) { removeHandler("mouseMove", h); }
-		public void addOnMouseWheel(MouseEventHandler h) { addHandler("mouseWheel", h); }
-		public void removeOnMouseWheel(MouseEventHandler h) { removeHandler("mouseWheel", h); }
-		public void addOnKeyDown(KeyEventHandler h) { addHandler("keyDown", h); }
-		public void removeOnKeyDown(KeyEventHandler h) { removeHandler("keyDown", h); }
-		public void addOnKeyUp(KeyEventHandler h) { addHandler("keyUp", h); }
-		public void removeOnKeyUp(KeyEventHandler h) { removeHandler("keyUp", h); }
-		public void addOnKeyPress(KeyPressEventHandler h) { addHandler("keyPress", h); }
-		public void removeOnKeyPress(KeyPressEventHandler h) { removeHandler("keyPress", h); }
-		public void addOnPaint(PaintEventHandler h) { addHandler("paint", h); }
-		public void removeOnPaint(PaintEventHandler h) { removeHandler("paint", h); }
-		public void addOnLayout(LayoutEventHandler h) { addHandler("layout", h); }
-		public void removeOnLayout(LayoutEventHandler h) { removeHandler("layout", h); }
+		public void addOnClick(EventHandler h)
+		{
+			addHandler("click", h);
+		}
+
+		public void removeOnClick(EventHandler h)
+		{
+			removeHandler("click", h);
+		}
+
+		public void addOnDoubleClick(EventHandler h)
+		{
+			addHandler("doubleClick", h);
+		}
+
+		public void removeOnDoubleClick(EventHandler h)
+		{
+			removeHandler("doubleClick", h);
+		}
+
+		public void addOnGotFocus(EventHandler h)
+		{
+			addHandler("gotFocus", h);
+		}
+
+		public void removeOnGotFocus(EventHandler h)
+		{
+			removeHandler("gotFocus", h);
+		}
+
+		public void addOnLostFocus(EventHandler h)
+		{
+			addHandler("lostFocus", h);
+		}
+
+		public void removeOnLostFocus(EventHandler h)
+		{
+			removeHandler("lostFocus", h);
+		}
+
+		public void addOnEnter(EventHandler h)
+		{
+			addHandler("enter", h);
+		}
+
+		public void removeOnEnter(EventHandler h)
+		{
+			removeHandler("enter", h);
+		}
+
+		public void addOnLeave(EventHandler h)
+		{
+			addHandler("leave", h);
+		}
+
+		public void removeOnLeave(EventHandler h)
+		{
+			removeHandler("leave", h);
+		}
+
+		public void addOnResize(EventHandler h)
+		{
+			addHandler("resize", h);
+		}
+
+		public void removeOnResize(EventHandler h)
+		{
+			removeHandler("resize", h);
+		}
+
+		public void addOnTextChanged(EventHandler h)
+		{
+			addHandler("textChanged", h);
+		}
+
+		public void removeOnTextChanged(EventHandler h)
+		{
+			removeHandler("textChanged", h);
+		}
+
+		public void addOnMouseEnter(EventHandler h)
+		{
+			addHandler("mouseEnter", h);
+		}
+
+		public void removeOnMouseEnter(EventHandler h)
+		{
+			removeHandler("mouseEnter", h);
+		}
+
+		public void addOnMouseLeave(EventHandler h)
+		{
+			addHandler("mouseLeave", h);
+		}
+
+		public void removeOnMouseLeave(EventHandler h)
+		{
+			removeHandler("mouseLeave", h);
+		}
+
+		public void addOnDestroyHandle(EventHandler h)
+		{
+			addHandler("destroyHandle", h);
+		}
+
+		public void removeOnDestroyHandle(EventHandler h)
+		{
+			removeHandler("destroyHandle", h);
+		}
+
+		public void addOnMouseDown(MouseEventHandler h)
+		{
+			addHandler("mouseDown", h);
+		}
+
+		public void removeOnMouseDown(MouseEventHandler h)
+		{
+			removeHandler("mouseDown", h);
+		}
+
+		public void addOnMouseUp(MouseEventHandler h)
+		{
+			addHandler("mouseUp", h);
+		}
+
+		public void removeOnMouseUp(MouseEventHandler h)
+		{
+			removeHandler("mouseUp", h);
+		}
+
+		public void addOnMouseMove(MouseEventHandler h)
+		{
+			addHandler("mouseMove", h);
+		}
+
+		public void removeOnMouseMove(MouseEventHandler h)
+		{
+			removeHandler("mouseMove", h);
+		}
+
+		public void addOnMouseWheel(MouseEventHandler h)
+		{
+			addHandler("mouseWheel", h);
+		}
+
+		public void removeOnMouseWheel(MouseEventHandler h)
+		{
+			removeHandler("mouseWheel", h);
+		}
+
+		public void addOnKeyDown(KeyEventHandler h)
+		{
+			addHandler("keyDown", h);
+		}
+
+		public void removeOnKeyDown(KeyEventHandler h)
+		{
+			removeHandler("keyDown", h);
+		}
+
+		public void addOnKeyUp(KeyEventHandler h)
+		{
+			addHandler("keyUp", h);
+		}
+
+		public void removeOnKeyUp(KeyEventHandler h)
+		{
+			removeHandler("keyUp", h);
+		}
+
+		public void addOnKeyPress(KeyPressEventHandler h)
+		{
+			addHandler("keyPress", h);
+		}
+
+		public void removeOnKeyPress(KeyPressEventHandler h)
+		{
+			removeHandler("keyPress", h);
+		}
+
+		public void addOnPaint(PaintEventHandler h)
+		{
+			addHandler("paint", h);
+		}
+
+		public void removeOnPaint(PaintEventHandler h)
+		{
+			removeHandler("paint", h);
+		}
+
+		public void addOnLayout(LayoutEventHandler h)
+		{
+			addHandler("layout", h);
+		}
+
+		public void removeOnLayout(LayoutEventHandler h)
+		{
+			removeHandler("layout", h);
+		}
 
 		// ---- Windows Forms events handed on to the toolkit's handlers and hooks
 		protected override void OnClick(System.EventArgs e)
@@ -555,16 +714,55 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- place and size
-		public virtual int getLeft() { return Left; }
-		public virtual void setLeft(int x) { Left = x; }
-		public virtual int getTop() { return Top; }
-		public virtual void setTop(int y) { Top = y; }
-		public virtual int getWidth() { return Width; }
-		public virtual void setWidth(int w) { Width = w; }
-		public virtual int getHeight() { return Height; }
-		public virtual void setHeight(int h) { Height = h; }
-		public virtual int getRight() { return Right; }
-		public virtual int getBottom() { return Bottom; }
+		public virtual int getLeft()
+		{
+			return Left;
+		}
+
+		public virtual void setLeft(int x)
+		{
+			Left = x;
+		}
+
+		public virtual int getTop()
+		{
+			return Top;
+		}
+
+		public virtual void setTop(int y)
+		{
+			Top = y;
+		}
+
+		public virtual int getWidth()
+		{
+			return Width;
+		}
+
+		public virtual void setWidth(int w)
+		{
+			Width = w;
+		}
+
+		public virtual int getHeight()
+		{
+			return Height;
+		}
+
+		public virtual void setHeight(int h)
+		{
+			Height = h;
+		}
+
+		public virtual int getRight()
+		{
+			return Right;
+		}
+
+		public virtual int getBottom()
+		{
+			return Bottom;
+		}
 
 		public virtual Rectangle getBounds()
 		{
@@ -694,11 +892,30 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- state
-		public virtual bool getVisible() { return Visible; }
-		public virtual void setVisible(bool value) { Visible = value; }
-		public virtual bool getEnabled() { return Enabled; }
-		public virtual void setEnabled(bool value) { Enabled = value; }
-		public virtual bool getTabStop() { return native != null ? native.TabStop : TabStop; }
+		public virtual bool getVisible()
+		{
+			return Visible;
+		}
+
+		public virtual void setVisible(bool value)
+		{
+			Visible = value;
+		}
+
+		public virtual bool getEnabled()
+		{
+			return Enabled;
+		}
+
+		public virtual void setEnabled(bool value)
+		{
+			Enabled = value;
+		}
+
+		public virtual bool getTabStop()
+		{
+			return native != null ? native.TabStop : TabStop;
+		}
 
 		public virtual void setTabStop(bool value)
 		{
@@ -708,7 +925,10 @@ namespace com.ms.wfc.ui
 				TabStop = value;
 		}
 
-		public virtual int getTabIndex() { return TabIndex; }
+		public virtual int getTabIndex()
+		{
+			return TabIndex;
+		}
 
 		public virtual void setTabIndex(int value)
 		{
@@ -740,17 +960,60 @@ namespace com.ms.wfc.ui
 				Select();
 		}
 
-		public virtual bool canFocus() { return native != null ? native.CanFocus : CanFocus; }
-		public virtual bool canSelect() { return native != null ? native.CanSelect : CanSelect; }
-		public virtual bool getAutoSize() { return AutoSize; }
-		public virtual void setAutoSize(bool value) { AutoSize = value; }
-		public virtual bool getCapture() { return Capture; }
-		public virtual void setCapture(bool value) { Capture = value; }
-		public virtual void show() { Show(); }
-		public virtual void hide() { Hide(); }
-		public virtual void bringToFront() { BringToFront(); }
-		public virtual void updateZOrder() { UpdateZOrder(); }
-		public virtual void sendToBack() { SendToBack(); }
+		public virtual bool canFocus()
+		{
+			return native != null ? native.CanFocus : CanFocus;
+		}
+
+		public virtual bool canSelect()
+		{
+			return native != null ? native.CanSelect : CanSelect;
+		}
+
+		public virtual bool getAutoSize()
+		{
+			return AutoSize;
+		}
+
+		public virtual void setAutoSize(bool value)
+		{
+			AutoSize = value;
+		}
+
+		public virtual bool getCapture()
+		{
+			return Capture;
+		}
+
+		public virtual void setCapture(bool value)
+		{
+			Capture = value;
+		}
+
+		public virtual void show()
+		{
+			Show();
+		}
+
+		public virtual void hide()
+		{
+			Hide();
+		}
+
+		public virtual void bringToFront()
+		{
+			BringToFront();
+		}
+
+		public virtual void updateZOrder()
+		{
+			UpdateZOrder();
+		}
+
+		public virtual void sendToBack()
+		{
+			SendToBack();
+		}
 
 		public virtual void setStyle(int flag, bool value)
 		{

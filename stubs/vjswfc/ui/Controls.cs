@@ -64,10 +64,25 @@ namespace com.ms.wfc.ui
 			Size = new SD.Size(104, 24);
 		}
 
-		public void addOnCheckStateChanged(EventHandler h) { addHandler("checkStateChanged", h); }
-		public void removeOnCheckStateChanged(EventHandler h) { removeHandler("checkStateChanged", h); }
-		public void addOnCheckedChanged(EventHandler h) { addHandler("checkedChanged", h); }
-		public void removeOnCheckedChanged(EventHandler h) { removeHandler("checkedChanged", h); }
+		public void addOnCheckStateChanged(EventHandler h)
+		{
+			addHandler("checkStateChanged", h);
+		}
+
+		public void removeOnCheckStateChanged(EventHandler h)
+		{
+			removeHandler("checkStateChanged", h);
+		}
+
+		public void addOnCheckedChanged(EventHandler h)
+		{
+			addHandler("checkedChanged", h);
+		}
+
+		public void removeOnCheckedChanged(EventHandler h)
+		{
+			removeHandler("checkedChanged", h);
+		}
 
 		public virtual void onCheckStateChanged(Event e)
 		{
@@ -80,14 +95,45 @@ namespace com.ms.wfc.ui
 			set { box.Checked = value; }
 		}
 
-		public virtual bool getChecked() { return box.Checked; }
-		public virtual void setChecked(bool value) { box.Checked = value; }
-		public virtual int getCheckState() { return (int) box.CheckState; }
-		public virtual void setCheckState(int value) { box.CheckState = (SWF.CheckState) value; }
-		public virtual bool getThreeState() { return box.ThreeState; }
-		public virtual void setThreeState(bool value) { box.ThreeState = value; }
-		public virtual bool getAutoCheck() { return box.AutoCheck; }
-		public virtual void setAutoCheck(bool value) { box.AutoCheck = value; }
+		public virtual bool getChecked()
+		{
+			return box.Checked;
+		}
+
+		public virtual void setChecked(bool value)
+		{
+			box.Checked = value;
+		}
+
+		public virtual int getCheckState()
+		{
+			return (int) box.CheckState;
+		}
+
+		public virtual void setCheckState(int value)
+		{
+			box.CheckState = (SWF.CheckState) value;
+		}
+
+		public virtual bool getThreeState()
+		{
+			return box.ThreeState;
+		}
+
+		public virtual void setThreeState(bool value)
+		{
+			box.ThreeState = value;
+		}
+
+		public virtual bool getAutoCheck()
+		{
+			return box.AutoCheck;
+		}
+
+		public virtual void setAutoCheck(bool value)
+		{
+			box.AutoCheck = value;
+		}
 
 		public virtual void setTextAlign(int align)
 		{
@@ -111,8 +157,15 @@ namespace com.ms.wfc.ui
 			Size = new SD.Size(104, 24);
 		}
 
-		public void addOnCheckedChanged(EventHandler h) { addHandler("checkedChanged", h); }
-		public void removeOnCheckedChanged(EventHandler h) { removeHandler("checkedChanged", h); }
+		public void addOnCheckedChanged(EventHandler h)
+		{
+			addHandler("checkedChanged", h);
+		}
+
+		public void removeOnCheckedChanged(EventHandler h)
+		{
+			removeHandler("checkedChanged", h);
+		}
 
 		public virtual void onCheckedChanged(Event e)
 		{
@@ -126,7 +179,10 @@ namespace com.ms.wfc.ui
 			set { setChecked(value); }
 		}
 
-		public virtual bool getChecked() { return radio.Checked; }
+		public virtual bool getChecked()
+		{
+			return radio.Checked;
+		}
 
 		public virtual void setChecked(bool value)
 		{
@@ -137,8 +193,15 @@ namespace com.ms.wfc.ui
 						((RadioButton) c).radio.Checked = false;
 		}
 
-		public virtual bool getAutoCheck() { return radio.AutoCheck; }
-		public virtual void setAutoCheck(bool value) { radio.AutoCheck = value; }
+		public virtual bool getAutoCheck()
+		{
+			return radio.AutoCheck;
+		}
+
+		public virtual void setAutoCheck(bool value)
+		{
+			radio.AutoCheck = value;
+		}
 
 		public virtual void setTextAlign(int align)
 		{
@@ -171,9 +234,20 @@ namespace com.ms.wfc.ui
 			setNative(label);
 		}
 
-		public virtual void setTextAlign(int align) { label.TextAlign = LabelAlignment.toAlign(align); }
-		public virtual void setAutoSize(bool value) { label.AutoSize = value; }
-		public virtual void setBorderStyle(int value) { label.BorderStyle = (SWF.BorderStyle) value; }
+		public virtual void setTextAlign(int align)
+		{
+			label.TextAlign = LabelAlignment.toAlign(align);
+		}
+
+		public virtual void setAutoSize(bool value)
+		{
+			label.AutoSize = value;
+		}
+
+		public virtual void setBorderStyle(int value)
+		{
+			label.BorderStyle = (SWF.BorderStyle) value;
+		}
 	}
 
 	public class Edit : Control
@@ -187,36 +261,155 @@ namespace com.ms.wfc.ui
 			Size = new SD.Size(100, 20);
 		}
 
-		public virtual bool getMultiline() { return box.Multiline; }
-		public virtual void setMultiline(bool value) { box.Multiline = value; }
-		public virtual bool getReadOnly() { return box.ReadOnly; }
-		public virtual void setReadOnly(bool value) { box.ReadOnly = value; }
-		public virtual int getMaxLength() { return box.MaxLength; }
-		public virtual void setMaxLength(int value) { box.MaxLength = value <= 0 ? 32767 : value; }
-		public virtual char getPasswordChar() { return box.PasswordChar; }
-		public virtual void setPasswordChar(char value) { box.PasswordChar = value; }
-		public virtual bool getWordWrap() { return box.WordWrap; }
-		public virtual void setWordWrap(bool value) { box.WordWrap = value; }
-		public virtual bool getHideSelection() { return box.HideSelection; }
-		public virtual void setHideSelection(bool value) { box.HideSelection = value; }
-		public virtual bool getAcceptsReturn() { return box.AcceptsReturn; }
-		public virtual void setAcceptsReturn(bool value) { box.AcceptsReturn = value; }
-		public virtual bool getAcceptsTab() { return box.AcceptsTab; }
-		public virtual void setAcceptsTab(bool value) { box.AcceptsTab = value; }
-		public virtual int getScrollBars() { return (int) box.ScrollBars; }
-		public virtual void setScrollBars(int value) { box.ScrollBars = (SWF.ScrollBars) value; }
-		public virtual int getCharacterCasing() { return (int) box.CharacterCasing; }
-		public virtual void setCharacterCasing(int value) { box.CharacterCasing = (SWF.CharacterCasing) value; }
-		public virtual int getBorderStyle() { return (int) box.BorderStyle; }
-		public virtual void setBorderStyle(int value) { box.BorderStyle = (SWF.BorderStyle) value; }
-		public virtual int getTextAlign() { return (int) box.TextAlign; }
-		public virtual void setTextAlign(int value) { box.TextAlign = (SWF.HorizontalAlignment) value; }
-		public virtual bool getModified() { return box.Modified; }
-		public virtual void setModified(bool value) { box.Modified = value; }
-		public virtual int getSelectionStart() { return box.SelectionStart; }
-		public virtual void setSelectionStart(int value) { box.SelectionStart = value; }
-		public virtual int getSelectionLength() { return box.SelectionLength; }
-		public virtual void setSelectionLength(int value) { box.SelectionLength = value; }
+		public virtual bool getMultiline()
+		{
+			return box.Multiline;
+		}
+
+		public virtual void setMultiline(bool value)
+		{
+			box.Multiline = value;
+		}
+
+		public virtual bool getReadOnly()
+		{
+			return box.ReadOnly;
+		}
+
+		public virtual void setReadOnly(bool value)
+		{
+			box.ReadOnly = value;
+		}
+
+		public virtual int getMaxLength()
+		{
+			return box.MaxLength;
+		}
+
+		public virtual void setMaxLength(int value)
+		{
+			box.MaxLength = value <= 0 ? 32767 : value;
+		}
+
+		public virtual char getPasswordChar()
+		{
+			return box.PasswordChar;
+		}
+
+		public virtual void setPasswordChar(char value)
+		{
+			box.PasswordChar = value;
+		}
+
+		public virtual bool getWordWrap()
+		{
+			return box.WordWrap;
+		}
+
+		public virtual void setWordWrap(bool value)
+		{
+			box.WordWrap = value;
+		}
+
+		public virtual bool getHideSelection()
+		{
+			return box.HideSelection;
+		}
+
+		public virtual void setHideSelection(bool value)
+		{
+			box.HideSelection = value;
+		}
+
+		public virtual bool getAcceptsReturn()
+		{
+			return box.AcceptsReturn;
+		}
+
+		public virtual void setAcceptsReturn(bool value)
+		{
+			box.AcceptsReturn = value;
+		}
+
+		public virtual bool getAcceptsTab()
+		{
+			return box.AcceptsTab;
+		}
+
+		public virtual void setAcceptsTab(bool value)
+		{
+			box.AcceptsTab = value;
+		}
+
+		public virtual int getScrollBars()
+		{
+			return (int) box.ScrollBars;
+		}
+
+		public virtual void setScrollBars(int value)
+		{
+			box.ScrollBars = (SWF.ScrollBars) value;
+		}
+
+		public virtual int getCharacterCasing()
+		{
+			return (int) box.CharacterCasing;
+		}
+
+		public virtual void setCharacterCasing(int value)
+		{
+			box.CharacterCasing = (SWF.CharacterCasing) value;
+		}
+
+		public virtual int getBorderStyle()
+		{
+			return (int) box.BorderStyle;
+		}
+
+		public virtual void setBorderStyle(int value)
+		{
+			box.BorderStyle = (SWF.BorderStyle) value;
+		}
+
+		public virtual int getTextAlign()
+		{
+			return (int) box.TextAlign;
+		}
+
+		public virtual void setTextAlign(int value)
+		{
+			box.TextAlign = (SWF.HorizontalAlignment) value;
+		}
+
+		public virtual bool getModified()
+		{
+			return box.Modified;
+		}
+
+		public virtual void setModified(bool value)
+		{
+			box.Modified = value;
+		}
+
+		public virtual int getSelectionStart()
+		{
+			return box.SelectionStart;
+		}
+
+		public virtual void setSelectionStart(int value)
+		{
+			box.SelectionStart = value;
+		}
+
+		public virtual int getSelectionLength()
+		{
+			return box.SelectionLength;
+		}
+
+		public virtual void setSelectionLength(int value)
+		{
+			box.SelectionLength = value;
+		}
 
 		public virtual int getSelectionEnd()
 		{
@@ -228,29 +421,95 @@ namespace com.ms.wfc.ui
 			box.SelectionLength = System.Math.Max(0, value - box.SelectionStart);
 		}
 
-		public virtual string getSelectedText() { return box.SelectedText; }
-		public virtual void setSelectedText(string value) { box.SelectedText = value; }
-		public virtual int getTextLength() { return box.TextLength; }
-		public virtual string[] getLines() { return box.Lines; }
-		public virtual void setLines(string[] value) { box.Lines = value; }
-		public virtual void select(int start, int length) { box.Select(start, length); }
-		public virtual void selectAll() { box.SelectAll(); }
-		public virtual void appendText(string s) { box.AppendText(s); }
-		public virtual void clear() { box.Clear(); }
-		public virtual void cut() { box.Cut(); }
-		public virtual void copy() { box.Copy(); }
-		public virtual void paste() { box.Paste(); }
-		public virtual void undo() { box.Undo(); }
-		public virtual bool getCanUndo() { return box.CanUndo; }
-		public virtual void scrollToCaret() { box.ScrollToCaret(); }
+		public virtual string getSelectedText()
+		{
+			return box.SelectedText;
+		}
+
+		public virtual void setSelectedText(string value)
+		{
+			box.SelectedText = value;
+		}
+
+		public virtual int getTextLength()
+		{
+			return box.TextLength;
+		}
+
+		public virtual string[] getLines()
+		{
+			return box.Lines;
+		}
+
+		public virtual void setLines(string[] value)
+		{
+			box.Lines = value;
+		}
+
+		public virtual void select(int start, int length)
+		{
+			box.Select(start, length);
+		}
+
+		public virtual void selectAll()
+		{
+			box.SelectAll();
+		}
+
+		public virtual void appendText(string s)
+		{
+			box.AppendText(s);
+		}
+
+		public virtual void clear()
+		{
+			box.Clear();
+		}
+
+		public virtual void cut()
+		{
+			box.Cut();
+		}
+
+		public virtual void copy()
+		{
+			box.Copy();
+		}
+
+		public virtual void paste()
+		{
+			box.Paste();
+		}
+
+		public virtual void undo()
+		{
+			box.Undo();
+		}
+
+		public virtual bool getCanUndo()
+		{
+			return box.CanUndo;
+		}
+
+		public virtual void scrollToCaret()
+		{
+			box.ScrollToCaret();
+		}
 
 		public virtual int getLineFromCharIndex(int index)
 		{
 			return box.GetLineFromCharIndex(index);
 		}
 
-		public void addOnModifiedChanged(EventHandler h) { addHandler("modifiedChanged", h); }
-		public void removeOnModifiedChanged(EventHandler h) { removeHandler("modifiedChanged", h); }
+		public void addOnModifiedChanged(EventHandler h)
+		{
+			addHandler("modifiedChanged", h);
+		}
+
+		public void removeOnModifiedChanged(EventHandler h)
+		{
+			removeHandler("modifiedChanged", h);
+		}
 	}
 
 	/// <summary>The items of a combo box or list box, as the toolkit's list controls take them.</summary>
@@ -259,10 +518,25 @@ namespace com.ms.wfc.ui
 		internal abstract SWF.ListControl list();
 		internal abstract System.Collections.IList items();
 
-		public void addOnSelectedIndexChanged(EventHandler h) { addHandler("selectedIndexChanged", h); }
-		public void removeOnSelectedIndexChanged(EventHandler h) { removeHandler("selectedIndexChanged", h); }
-		public void addOnDrawItem(DrawItemEventHandler h) { addHandler("drawItem", h); }
-		public void removeOnDrawItem(DrawItemEventHandler h) { removeHandler("drawItem", h); }
+		public void addOnSelectedIndexChanged(EventHandler h)
+		{
+			addHandler("selectedIndexChanged", h);
+		}
+
+		public void removeOnSelectedIndexChanged(EventHandler h)
+		{
+			removeHandler("selectedIndexChanged", h);
+		}
+
+		public void addOnDrawItem(DrawItemEventHandler h)
+		{
+			addHandler("drawItem", h);
+		}
+
+		public void removeOnDrawItem(DrawItemEventHandler h)
+		{
+			removeHandler("drawItem", h);
+		}
 
 		public virtual void onSelectedIndexChanged(Event e)
 		{
@@ -274,14 +548,45 @@ namespace com.ms.wfc.ui
 			fire("drawItem", new DrawItemEvent(e));
 		}
 
-		public virtual int addItem(object item) { return items().Add(item); }
-		public virtual void insertItem(int index, object item) { items().Insert(index, item); }
-		public virtual void removeItem(int index) { items().RemoveAt(index); }
-		public virtual void removeItem(object item) { items().Remove(item); }
-		public override void removeAll() { items().Clear(); }
-		public virtual int getItemCount() { return items().Count; }
-		public virtual object getItem(int index) { return items()[index]; }
-		public virtual void setItem(int index, object item) { items()[index] = item; }
+		public virtual int addItem(object item)
+		{
+			return items().Add(item);
+		}
+
+		public virtual void insertItem(int index, object item)
+		{
+			items().Insert(index, item);
+		}
+
+		public virtual void removeItem(int index)
+		{
+			items().RemoveAt(index);
+		}
+
+		public virtual void removeItem(object item)
+		{
+			items().Remove(item);
+		}
+
+		public override void removeAll()
+		{
+			items().Clear();
+		}
+
+		public virtual int getItemCount()
+		{
+			return items().Count;
+		}
+
+		public virtual object getItem(int index)
+		{
+			return items()[index];
+		}
+
+		public virtual void setItem(int index, object item)
+		{
+			items()[index] = item;
+		}
 
 		public virtual object[] getItems()
 		{
@@ -298,10 +603,26 @@ namespace com.ms.wfc.ui
 					items().Add(o);
 		}
 
-		public virtual int indexOf(object item) { return items().IndexOf(item); }
-		public virtual int getSelectedIndex() { return list().SelectedIndex; }
-		public virtual void setSelectedIndex(int value) { list().SelectedIndex = value; }
-		public virtual object getSelectedItem() { int i = list().SelectedIndex; return i < 0 ? null : items()[i]; }
+		public virtual int indexOf(object item)
+		{
+			return items().IndexOf(item);
+		}
+
+		public virtual int getSelectedIndex()
+		{
+			return list().SelectedIndex;
+		}
+
+		public virtual void setSelectedIndex(int value)
+		{
+			list().SelectedIndex = value;
+		}
+
+		public virtual object getSelectedItem()
+		{
+			int i = list().SelectedIndex;
+			return i < 0 ? null : items()[i];
+		}
 
 		public virtual void setSelectedItem(object value)
 		{
@@ -322,39 +643,160 @@ namespace com.ms.wfc.ui
 			Size = new SD.Size(121, 21);
 		}
 
-		internal override SWF.ListControl list() { return box; }
-		internal override System.Collections.IList items() { return box.Items; }
+		internal override SWF.ListControl list()
+		{
+			return box;
+		}
 
-		public void addOnDropDown(EventHandler h) { addHandler("dropDown", h); }
-		public void removeOnDropDown(EventHandler h) { removeHandler("dropDown", h); }
+		internal override System.Collections.IList items()
+		{
+			return box.Items;
+		}
 
-		public virtual int getStyle() { return (int) box.DropDownStyle; }
-		public virtual void setStyle(int value) { box.DropDownStyle = (SWF.ComboBoxStyle) value; }
-		public virtual bool getDroppedDown() { return box.DroppedDown; }
-		public virtual void setDroppedDown(bool value) { box.DroppedDown = value; }
-		public virtual bool getSorted() { return box.Sorted; }
-		public virtual void setSorted(bool value) { box.Sorted = value; }
-		public virtual int getMaxDropDownItems() { return box.MaxDropDownItems; }
-		public virtual void setMaxDropDownItems(int value) { box.MaxDropDownItems = value; }
-		public virtual int getMaxLength() { return box.MaxLength; }
-		public virtual void setMaxLength(int value) { box.MaxLength = value; }
-		public virtual int getItemHeight() { return box.ItemHeight; }
-		public virtual void setItemHeight(int value) { box.ItemHeight = value; }
-		public virtual int getDrawMode() { return (int) box.DrawMode; }
-		public virtual void setDrawMode(int value) { box.DrawMode = (SWF.DrawMode) value; }
-		public virtual int getDropDownWidth() { return box.DropDownWidth; }
-		public virtual void setDropDownWidth(int value) { box.DropDownWidth = value; }
-		public virtual bool getIntegralHeight() { return box.IntegralHeight; }
-		public virtual void setIntegralHeight(bool value) { box.IntegralHeight = value; }
-		public virtual int getSelectionStart() { return box.SelectionStart; }
-		public virtual void setSelectionStart(int value) { box.SelectionStart = value; }
-		public virtual int getSelectionLength() { return box.SelectionLength; }
-		public virtual void setSelectionLength(int value) { box.SelectionLength = value; }
-		public virtual string getSelectedText() { return box.SelectedText; }
-		public virtual void selectAll() { box.SelectAll(); }
-		public virtual void select(int start, int length) { box.Select(start, length); }
-		public virtual int findString(string s) { return box.FindString(s); }
-		public virtual int findStringExact(string s) { return box.FindStringExact(s); }
+		public void addOnDropDown(EventHandler h)
+		{
+			addHandler("dropDown", h);
+		}
+
+		public void removeOnDropDown(EventHandler h)
+		{
+			removeHandler("dropDown", h);
+		}
+
+		public virtual int getStyle()
+		{
+			return (int) box.DropDownStyle;
+		}
+
+		public virtual void setStyle(int value)
+		{
+			box.DropDownStyle = (SWF.ComboBoxStyle) value;
+		}
+
+		public virtual bool getDroppedDown()
+		{
+			return box.DroppedDown;
+		}
+
+		public virtual void setDroppedDown(bool value)
+		{
+			box.DroppedDown = value;
+		}
+
+		public virtual bool getSorted()
+		{
+			return box.Sorted;
+		}
+
+		public virtual void setSorted(bool value)
+		{
+			box.Sorted = value;
+		}
+
+		public virtual int getMaxDropDownItems()
+		{
+			return box.MaxDropDownItems;
+		}
+
+		public virtual void setMaxDropDownItems(int value)
+		{
+			box.MaxDropDownItems = value;
+		}
+
+		public virtual int getMaxLength()
+		{
+			return box.MaxLength;
+		}
+
+		public virtual void setMaxLength(int value)
+		{
+			box.MaxLength = value;
+		}
+
+		public virtual int getItemHeight()
+		{
+			return box.ItemHeight;
+		}
+
+		public virtual void setItemHeight(int value)
+		{
+			box.ItemHeight = value;
+		}
+
+		public virtual int getDrawMode()
+		{
+			return (int) box.DrawMode;
+		}
+
+		public virtual void setDrawMode(int value)
+		{
+			box.DrawMode = (SWF.DrawMode) value;
+		}
+
+		public virtual int getDropDownWidth()
+		{
+			return box.DropDownWidth;
+		}
+
+		public virtual void setDropDownWidth(int value)
+		{
+			box.DropDownWidth = value;
+		}
+
+		public virtual bool getIntegralHeight()
+		{
+			return box.IntegralHeight;
+		}
+
+		public virtual void setIntegralHeight(bool value)
+		{
+			box.IntegralHeight = value;
+		}
+
+		public virtual int getSelectionStart()
+		{
+			return box.SelectionStart;
+		}
+
+		public virtual void setSelectionStart(int value)
+		{
+			box.SelectionStart = value;
+		}
+
+		public virtual int getSelectionLength()
+		{
+			return box.SelectionLength;
+		}
+
+		public virtual void setSelectionLength(int value)
+		{
+			box.SelectionLength = value;
+		}
+
+		public virtual string getSelectedText()
+		{
+			return box.SelectedText;
+		}
+
+		public virtual void selectAll()
+		{
+			box.SelectAll();
+		}
+
+		public virtual void select(int start, int length)
+		{
+			box.Select(start, length);
+		}
+
+		public virtual int findString(string s)
+		{
+			return box.FindString(s);
+		}
+
+		public virtual int findStringExact(string s)
+		{
+			return box.FindStringExact(s);
+		}
 	}
 
 	public class ListBox : ListControl
@@ -369,35 +811,145 @@ namespace com.ms.wfc.ui
 			Size = new SD.Size(120, 96);
 		}
 
-		internal override SWF.ListControl list() { return box; }
-		internal override System.Collections.IList items() { return box.Items; }
+		internal override SWF.ListControl list()
+		{
+			return box;
+		}
 
-		public virtual bool getSorted() { return box.Sorted; }
-		public virtual void setSorted(bool value) { box.Sorted = value; }
-		public virtual int getItemHeight() { return box.ItemHeight; }
-		public virtual void setItemHeight(int value) { box.ItemHeight = value; }
-		public virtual int getDrawMode() { return (int) box.DrawMode; }
-		public virtual void setDrawMode(int value) { box.DrawMode = (SWF.DrawMode) value; }
-		public virtual bool getIntegralHeight() { return box.IntegralHeight; }
-		public virtual void setIntegralHeight(bool value) { box.IntegralHeight = value; }
-		public virtual int getSelectionMode() { return (int) box.SelectionMode; }
-		public virtual void setSelectionMode(int value) { box.SelectionMode = (SWF.SelectionMode) value; }
-		public virtual bool getMultiColumn() { return box.MultiColumn; }
-		public virtual void setMultiColumn(bool value) { box.MultiColumn = value; }
-		public virtual bool getHorizontalScrollbar() { return box.HorizontalScrollbar; }
-		public virtual void setHorizontalScrollbar(bool value) { box.HorizontalScrollbar = value; }
-		public virtual bool getScrollAlwaysVisible() { return box.ScrollAlwaysVisible; }
-		public virtual void setScrollAlwaysVisible(bool value) { box.ScrollAlwaysVisible = value; }
-		public virtual int getTopIndex() { return box.TopIndex; }
-		public virtual void setTopIndex(int value) { box.TopIndex = value; }
-		public virtual int getBorderStyle() { return (int) box.BorderStyle; }
-		public virtual void setBorderStyle(int value) { box.BorderStyle = (SWF.BorderStyle) value; }
-		public virtual bool getSelected(int index) { return box.GetSelected(index); }
-		public virtual void setSelected(int index, bool value) { box.SetSelected(index, value); }
-		public virtual void clearSelected() { box.ClearSelected(); }
-		public virtual int indexFromPoint(int x, int y) { return box.IndexFromPoint(x, y); }
-		public virtual int findString(string s) { return box.FindString(s); }
-		public virtual int findStringExact(string s) { return box.FindStringExact(s); }
+		internal override System.Collections.IList items()
+		{
+			return box.Items;
+		}
+
+		public virtual bool getSorted()
+		{
+			return box.Sorted;
+		}
+
+		public virtual void setSorted(bool value)
+		{
+			box.Sorted = value;
+		}
+
+		public virtual int getItemHeight()
+		{
+			return box.ItemHeight;
+		}
+
+		public virtual void setItemHeight(int value)
+		{
+			box.ItemHeight = value;
+		}
+
+		public virtual int getDrawMode()
+		{
+			return (int) box.DrawMode;
+		}
+
+		public virtual void setDrawMode(int value)
+		{
+			box.DrawMode = (SWF.DrawMode) value;
+		}
+
+		public virtual bool getIntegralHeight()
+		{
+			return box.IntegralHeight;
+		}
+
+		public virtual void setIntegralHeight(bool value)
+		{
+			box.IntegralHeight = value;
+		}
+
+		public virtual int getSelectionMode()
+		{
+			return (int) box.SelectionMode;
+		}
+
+		public virtual void setSelectionMode(int value)
+		{
+			box.SelectionMode = (SWF.SelectionMode) value;
+		}
+
+		public virtual bool getMultiColumn()
+		{
+			return box.MultiColumn;
+		}
+
+		public virtual void setMultiColumn(bool value)
+		{
+			box.MultiColumn = value;
+		}
+
+		public virtual bool getHorizontalScrollbar()
+		{
+			return box.HorizontalScrollbar;
+		}
+
+		public virtual void setHorizontalScrollbar(bool value)
+		{
+			box.HorizontalScrollbar = value;
+		}
+
+		public virtual bool getScrollAlwaysVisible()
+		{
+			return box.ScrollAlwaysVisible;
+		}
+
+		public virtual void setScrollAlwaysVisible(bool value)
+		{
+			box.ScrollAlwaysVisible = value;
+		}
+
+		public virtual int getTopIndex()
+		{
+			return box.TopIndex;
+		}
+
+		public virtual void setTopIndex(int value)
+		{
+			box.TopIndex = value;
+		}
+
+		public virtual int getBorderStyle()
+		{
+			return (int) box.BorderStyle;
+		}
+
+		public virtual void setBorderStyle(int value)
+		{
+			box.BorderStyle = (SWF.BorderStyle) value;
+		}
+
+		public virtual bool getSelected(int index)
+		{
+			return box.GetSelected(index);
+		}
+
+		public virtual void setSelected(int index, bool value)
+		{
+			box.SetSelected(index, value);
+		}
+
+		public virtual void clearSelected()
+		{
+			box.ClearSelected();
+		}
+
+		public virtual int indexFromPoint(int x, int y)
+		{
+			return box.IndexFromPoint(x, y);
+		}
+
+		public virtual int findString(string s)
+		{
+			return box.FindString(s);
+		}
+
+		public virtual int findStringExact(string s)
+		{
+			return box.FindStringExact(s);
+		}
 
 		public virtual int[] getSelectedIndices()
 		{
@@ -477,23 +1029,65 @@ namespace com.ms.wfc.ui
 			return tabs;
 		}
 
-		public void addOnSelectedIndexChanged(EventHandler h) { addHandler("selectedIndexChanged", h); }
-		public void removeOnSelectedIndexChanged(EventHandler h) { removeHandler("selectedIndexChanged", h); }
+		public void addOnSelectedIndexChanged(EventHandler h)
+		{
+			addHandler("selectedIndexChanged", h);
+		}
+
+		public void removeOnSelectedIndexChanged(EventHandler h)
+		{
+			removeHandler("selectedIndexChanged", h);
+		}
 
 		public virtual void onSelectedIndexChanged(Event e)
 		{
 			fire("selectedIndexChanged", e);
 		}
 
-		public virtual int getSelectedIndex() { return tabs.SelectedIndex; }
-		public virtual void setSelectedIndex(int value) { tabs.SelectedIndex = value; }
-		public virtual int getTabCount() { return tabs.TabCount; }
-		public virtual int getRowCount() { return tabs.RowCount; }
-		public virtual bool getMultiline() { return tabs.Multiline; }
-		public virtual void setMultiline(bool value) { tabs.Multiline = value; }
-		public virtual bool getHotTrack() { return tabs.HotTrack; }
-		public virtual void setHotTrack(bool value) { tabs.HotTrack = value; }
-		public virtual void setImageList(ImageList list) { tabs.ImageList = list == null ? null : list.toImageList(); }
+		public virtual int getSelectedIndex()
+		{
+			return tabs.SelectedIndex;
+		}
+
+		public virtual void setSelectedIndex(int value)
+		{
+			tabs.SelectedIndex = value;
+		}
+
+		public virtual int getTabCount()
+		{
+			return tabs.TabCount;
+		}
+
+		public virtual int getRowCount()
+		{
+			return tabs.RowCount;
+		}
+
+		public virtual bool getMultiline()
+		{
+			return tabs.Multiline;
+		}
+
+		public virtual void setMultiline(bool value)
+		{
+			tabs.Multiline = value;
+		}
+
+		public virtual bool getHotTrack()
+		{
+			return tabs.HotTrack;
+		}
+
+		public virtual void setHotTrack(bool value)
+		{
+			tabs.HotTrack = value;
+		}
+
+		public virtual void setImageList(ImageList list)
+		{
+			tabs.ImageList = list == null ? null : list.toImageList();
+		}
 
 		public virtual Rectangle getDisplayRectangle()
 		{
@@ -601,10 +1195,25 @@ namespace com.ms.wfc.ui
 			bar.ValueChanged += (s, e) => onValueChanged(Event.EMPTY);
 		}
 
-		public void addOnScroll(ScrollEventHandler h) { addHandler("scroll", h); }
-		public void removeOnScroll(ScrollEventHandler h) { removeHandler("scroll", h); }
-		public void addOnValueChanged(EventHandler h) { addHandler("valueChanged", h); }
-		public void removeOnValueChanged(EventHandler h) { removeHandler("valueChanged", h); }
+		public void addOnScroll(ScrollEventHandler h)
+		{
+			addHandler("scroll", h);
+		}
+
+		public void removeOnScroll(ScrollEventHandler h)
+		{
+			removeHandler("scroll", h);
+		}
+
+		public void addOnValueChanged(EventHandler h)
+		{
+			addHandler("valueChanged", h);
+		}
+
+		public void removeOnValueChanged(EventHandler h)
+		{
+			removeHandler("valueChanged", h);
+		}
 
 		public virtual void onScroll(ScrollEvent e)
 		{
@@ -616,21 +1225,55 @@ namespace com.ms.wfc.ui
 			fire("valueChanged", e);
 		}
 
-		public virtual int getValue() { return bar.Value; }
+		public virtual int getValue()
+		{
+			return bar.Value;
+		}
 
 		public virtual void setValue(int value)
 		{
 			bar.Value = System.Math.Max(bar.Minimum, System.Math.Min(bar.Maximum, value));
 		}
 
-		public virtual int getMinimum() { return bar.Minimum; }
-		public virtual void setMinimum(int value) { bar.Minimum = value; }
-		public virtual int getMaximum() { return bar.Maximum; }
-		public virtual void setMaximum(int value) { bar.Maximum = value; }
-		public virtual int getSmallChange() { return bar.SmallChange; }
-		public virtual void setSmallChange(int value) { bar.SmallChange = value; }
-		public virtual int getLargeChange() { return bar.LargeChange; }
-		public virtual void setLargeChange(int value) { bar.LargeChange = value; }
+		public virtual int getMinimum()
+		{
+			return bar.Minimum;
+		}
+
+		public virtual void setMinimum(int value)
+		{
+			bar.Minimum = value;
+		}
+
+		public virtual int getMaximum()
+		{
+			return bar.Maximum;
+		}
+
+		public virtual void setMaximum(int value)
+		{
+			bar.Maximum = value;
+		}
+
+		public virtual int getSmallChange()
+		{
+			return bar.SmallChange;
+		}
+
+		public virtual void setSmallChange(int value)
+		{
+			bar.SmallChange = value;
+		}
+
+		public virtual int getLargeChange()
+		{
+			return bar.LargeChange;
+		}
+
+		public virtual void setLargeChange(int value)
+		{
+			bar.LargeChange = value;
+		}
 	}
 
 	public class VScrollBar : ScrollBar
@@ -661,10 +1304,25 @@ namespace com.ms.wfc.ui
 			tree.AfterCollapse += (s, e) => fire("afterCollapse", new TreeViewEvent(TreeNode.of(e.Node), (int) e.Action));
 		}
 
-		public void addOnAfterSelect(TreeViewEventHandler h) { addHandler("afterSelect", h); }
-		public void removeOnAfterSelect(TreeViewEventHandler h) { removeHandler("afterSelect", h); }
-		public void addOnAfterExpand(TreeViewEventHandler h) { addHandler("afterExpand", h); }
-		public void addOnAfterCollapse(TreeViewEventHandler h) { addHandler("afterCollapse", h); }
+		public void addOnAfterSelect(TreeViewEventHandler h)
+		{
+			addHandler("afterSelect", h);
+		}
+
+		public void removeOnAfterSelect(TreeViewEventHandler h)
+		{
+			removeHandler("afterSelect", h);
+		}
+
+		public void addOnAfterExpand(TreeViewEventHandler h)
+		{
+			addHandler("afterExpand", h);
+		}
+
+		public void addOnAfterCollapse(TreeViewEventHandler h)
+		{
+			addHandler("afterCollapse", h);
+		}
 
 		public virtual void onAfterSelect(TreeViewEvent e)
 		{
@@ -723,21 +1381,80 @@ namespace com.ms.wfc.ui
 			return tree.GetNodeCount(all);
 		}
 
-		public virtual void setImageList(ImageList list) { tree.ImageList = list == null ? null : list.toImageList(); }
-		public virtual void setImageIndex(int index) { tree.ImageIndex = index; }
-		public virtual void setSelectedImageIndex(int index) { tree.SelectedImageIndex = index; }
-		public virtual void setHideSelection(bool value) { tree.HideSelection = value; }
-		public virtual void setShowLines(bool value) { tree.ShowLines = value; }
-		public virtual void setShowPlusMinus(bool value) { tree.ShowPlusMinus = value; }
-		public virtual void setShowRootLines(bool value) { tree.ShowRootLines = value; }
-		public virtual void setHotTracking(bool value) { tree.HotTracking = value; }
-		public virtual void setIndent(int value) { tree.Indent = value; }
-		public virtual void setBorderStyle(int value) { tree.BorderStyle = (SWF.BorderStyle) value; }
-		public virtual void setSorted(bool value) { tree.Sorted = value; }
-		public virtual void expandAll() { tree.ExpandAll(); }
-		public virtual void collapseAll() { tree.CollapseAll(); }
-		public virtual void beginUpdate() { tree.BeginUpdate(); }
-		public virtual void endUpdate() { tree.EndUpdate(); }
+		public virtual void setImageList(ImageList list)
+		{
+			tree.ImageList = list == null ? null : list.toImageList();
+		}
+
+		public virtual void setImageIndex(int index)
+		{
+			tree.ImageIndex = index;
+		}
+
+		public virtual void setSelectedImageIndex(int index)
+		{
+			tree.SelectedImageIndex = index;
+		}
+
+		public virtual void setHideSelection(bool value)
+		{
+			tree.HideSelection = value;
+		}
+
+		public virtual void setShowLines(bool value)
+		{
+			tree.ShowLines = value;
+		}
+
+		public virtual void setShowPlusMinus(bool value)
+		{
+			tree.ShowPlusMinus = value;
+		}
+
+		public virtual void setShowRootLines(bool value)
+		{
+			tree.ShowRootLines = value;
+		}
+
+		public virtual void setHotTracking(bool value)
+		{
+			tree.HotTracking = value;
+		}
+
+		public virtual void setIndent(int value)
+		{
+			tree.Indent = value;
+		}
+
+		public virtual void setBorderStyle(int value)
+		{
+			tree.BorderStyle = (SWF.BorderStyle) value;
+		}
+
+		public virtual void setSorted(bool value)
+		{
+			tree.Sorted = value;
+		}
+
+		public virtual void expandAll()
+		{
+			tree.ExpandAll();
+		}
+
+		public virtual void collapseAll()
+		{
+			tree.CollapseAll();
+		}
+
+		public virtual void beginUpdate()
+		{
+			tree.BeginUpdate();
+		}
+
+		public virtual void endUpdate()
+		{
+			tree.EndUpdate();
+		}
 	}
 
 	/// <summary>A tree node over a Windows Forms tree node; the node's Tag keeps this wrapper.</summary>
@@ -789,30 +1506,122 @@ namespace com.ms.wfc.ui
 			return node;
 		}
 
-		public virtual string getText() { return node.Text; }
-		public virtual void setText(string text) { node.Text = text; }
-		public virtual object getData() { return data; }
-		public virtual void setData(object value) { data = value; }
+		public virtual string getText()
+		{
+			return node.Text;
+		}
+
+		public virtual void setText(string text)
+		{
+			node.Text = text;
+		}
+
+		public virtual object getData()
+		{
+			return data;
+		}
+
+		public virtual void setData(object value)
+		{
+			data = value;
+		}
+
 		private object data;
-		public virtual TreeNode getParent() { return of(node.Parent); }
-		public virtual TreeNode[] getNodes() { return of(node.Nodes); }
-		public virtual int getNodeCount() { return node.Nodes.Count; }
-		public virtual int getIndex() { return node.Index; }
-		public virtual bool isExpanded() { return node.IsExpanded; }
-		public virtual bool isSelected() { return node.IsSelected; }
-		public virtual void expand() { node.Expand(); }
-		public virtual void collapse() { node.Collapse(); }
-		public virtual void ensureVisible() { node.EnsureVisible(); }
-		public virtual void remove() { node.Remove(); }
-		public virtual TreeNode getFirstNode() { return of(node.FirstNode); }
-		public virtual TreeNode getNextNode() { return of(node.NextNode); }
-		public virtual TreeNode getPrevNode() { return of(node.PrevNode); }
-		public virtual void setImageIndex(int index) { node.ImageIndex = index; }
-		public virtual int getImageIndex() { return node.ImageIndex; }
-		public virtual void setSelectedImageIndex(int index) { node.SelectedImageIndex = index; }
-		public virtual void setForeColor(Color c) { node.ForeColor = c; }
-		public virtual void setBackColor(Color c) { node.BackColor = c; }
-		public virtual Rectangle getBounds() { return new Rectangle(node.Bounds); }
+
+		public virtual TreeNode getParent()
+		{
+			return of(node.Parent);
+		}
+
+		public virtual TreeNode[] getNodes()
+		{
+			return of(node.Nodes);
+		}
+
+		public virtual int getNodeCount()
+		{
+			return node.Nodes.Count;
+		}
+
+		public virtual int getIndex()
+		{
+			return node.Index;
+		}
+
+		public virtual bool isExpanded()
+		{
+			return node.IsExpanded;
+		}
+
+		public virtual bool isSelected()
+		{
+			return node.IsSelected;
+		}
+
+		public virtual void expand()
+		{
+			node.Expand();
+		}
+
+		public virtual void collapse()
+		{
+			node.Collapse();
+		}
+
+		public virtual void ensureVisible()
+		{
+			node.EnsureVisible();
+		}
+
+		public virtual void remove()
+		{
+			node.Remove();
+		}
+
+		public virtual TreeNode getFirstNode()
+		{
+			return of(node.FirstNode);
+		}
+
+		public virtual TreeNode getNextNode()
+		{
+			return of(node.NextNode);
+		}
+
+		public virtual TreeNode getPrevNode()
+		{
+			return of(node.PrevNode);
+		}
+
+		public virtual void setImageIndex(int index)
+		{
+			node.ImageIndex = index;
+		}
+
+		public virtual int getImageIndex()
+		{
+			return node.ImageIndex;
+		}
+
+		public virtual void setSelectedImageIndex(int index)
+		{
+			node.SelectedImageIndex = index;
+		}
+
+		public virtual void setForeColor(Color c)
+		{
+			node.ForeColor = c;
+		}
+
+		public virtual void setBackColor(Color c)
+		{
+			node.BackColor = c;
+		}
+
+		public virtual Rectangle getBounds()
+		{
+			return new Rectangle(node.Bounds);
+		}
 
 		public virtual TreeNode addNode(TreeNode child)
 		{
@@ -936,12 +1745,35 @@ namespace com.ms.wfc.ui
 			return tip.GetToolTip(c);
 		}
 
-		public virtual void setActive(bool value) { tip.Active = value; }
-		public virtual void setShowAlways(bool value) { tip.ShowAlways = value; }
-		public virtual void setInitialDelay(int value) { tip.InitialDelay = value; }
-		public virtual void setAutomaticDelay(int value) { tip.AutomaticDelay = value; }
-		public virtual void setAutoPopDelay(int value) { tip.AutoPopDelay = value; }
-		public virtual void removeAll() { tip.RemoveAll(); }
+		public virtual void setActive(bool value)
+		{
+			tip.Active = value;
+		}
+
+		public virtual void setShowAlways(bool value)
+		{
+			tip.ShowAlways = value;
+		}
+
+		public virtual void setInitialDelay(int value)
+		{
+			tip.InitialDelay = value;
+		}
+
+		public virtual void setAutomaticDelay(int value)
+		{
+			tip.AutomaticDelay = value;
+		}
+
+		public virtual void setAutoPopDelay(int value)
+		{
+			tip.AutoPopDelay = value;
+		}
+
+		public virtual void removeAll()
+		{
+			tip.RemoveAll();
+		}
 
 		public virtual void dispose()
 		{

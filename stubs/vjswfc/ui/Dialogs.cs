@@ -88,97 +88,340 @@ namespace com.ms.wfc.ui
 			return file();
 		}
 
-		public virtual string getFileName() { return file().FileName; }
-		public virtual void setFileName(string value) { file().FileName = value ?? ""; }
-		public virtual string[] getFileNames() { return file().FileNames; }
-		public virtual string getFilter() { return file().Filter; }
-		public virtual void setFilter(string value) { file().Filter = value; }
-		public virtual int getFilterIndex() { return file().FilterIndex; }
-		public virtual void setFilterIndex(int value) { file().FilterIndex = value; }
-		public virtual string getInitialDir() { return file().InitialDirectory; }
-		public virtual void setInitialDir(string value) { file().InitialDirectory = value ?? ""; }
-		public virtual string getTitle() { return file().Title; }
-		public virtual void setTitle(string value) { file().Title = value ?? ""; }
-		public virtual string getDefaultExt() { return file().DefaultExt; }
-		public virtual void setDefaultExt(string value) { file().DefaultExt = value ?? ""; }
-		public virtual bool getRestoreDirectory() { return file().RestoreDirectory; }
-		public virtual void setRestoreDirectory(bool value) { file().RestoreDirectory = value; }
-		public virtual bool getCheckFileExists() { return file().CheckFileExists; }
-		public virtual void setCheckFileExists(bool value) { file().CheckFileExists = value; }
-		public virtual bool getCheckPathExists() { return file().CheckPathExists; }
-		public virtual void setCheckPathExists(bool value) { file().CheckPathExists = value; }
-		public virtual bool getAddExtension() { return file().AddExtension; }
-		public virtual void setAddExtension(bool value) { file().AddExtension = value; }
-		public virtual bool getValidateNames() { return file().ValidateNames; }
-		public virtual void setValidateNames(bool value) { file().ValidateNames = value; }
+		public virtual string getFileName()
+		{
+			return file().FileName;
+		}
+
+		public virtual void setFileName(string value)
+		{
+			file().FileName = value ?? "";
+		}
+
+		public virtual string[] getFileNames()
+		{
+			return file().FileNames;
+		}
+
+		public virtual string getFilter()
+		{
+			return file().Filter;
+		}
+
+		public virtual void setFilter(string value)
+		{
+			file().Filter = value;
+		}
+
+		public virtual int getFilterIndex()
+		{
+			return file().FilterIndex;
+		}
+
+		public virtual void setFilterIndex(int value)
+		{
+			file().FilterIndex = value;
+		}
+
+		public virtual string getInitialDir()
+		{
+			return file().InitialDirectory;
+		}
+
+		public virtual void setInitialDir(string value)
+		{
+			file().InitialDirectory = value ?? "";
+		}
+
+		public virtual string getTitle()
+		{
+			return file().Title;
+		}
+
+		public virtual void setTitle(string value)
+		{
+			file().Title = value ?? "";
+		}
+
+		public virtual string getDefaultExt()
+		{
+			return file().DefaultExt;
+		}
+
+		public virtual void setDefaultExt(string value)
+		{
+			file().DefaultExt = value ?? "";
+		}
+
+		public virtual bool getRestoreDirectory()
+		{
+			return file().RestoreDirectory;
+		}
+
+		public virtual void setRestoreDirectory(bool value)
+		{
+			file().RestoreDirectory = value;
+		}
+
+		public virtual bool getCheckFileExists()
+		{
+			return file().CheckFileExists;
+		}
+
+		public virtual void setCheckFileExists(bool value)
+		{
+			file().CheckFileExists = value;
+		}
+
+		public virtual bool getCheckPathExists()
+		{
+			return file().CheckPathExists;
+		}
+
+		public virtual void setCheckPathExists(bool value)
+		{
+			file().CheckPathExists = value;
+		}
+
+		public virtual bool getAddExtension()
+		{
+			return file().AddExtension;
+		}
+
+		public virtual void setAddExtension(bool value)
+		{
+			file().AddExtension = value;
+		}
+
+		public virtual bool getValidateNames()
+		{
+			return file().ValidateNames;
+		}
+
+		public virtual void setValidateNames(bool value)
+		{
+			file().ValidateNames = value;
+		}
 	}
 
 	public class OpenFileDialog : FileDialog
 	{
 		private readonly SWF.OpenFileDialog d = new SWF.OpenFileDialog();
 
-		internal override SWF.FileDialog file() { return d; }
+		internal override SWF.FileDialog file()
+		{
+			return d;
+		}
 
-		public virtual bool getMultiselect() { return d.Multiselect; }
-		public virtual void setMultiselect(bool value) { d.Multiselect = value; }
-		public virtual bool getReadOnlyChecked() { return d.ReadOnlyChecked; }
-		public virtual void setReadOnlyChecked(bool value) { d.ReadOnlyChecked = value; }
-		public virtual bool getShowReadOnly() { return d.ShowReadOnly; }
-		public virtual void setShowReadOnly(bool value) { d.ShowReadOnly = value; }
+		public virtual bool getMultiselect()
+		{
+			return d.Multiselect;
+		}
+
+		public virtual void setMultiselect(bool value)
+		{
+			d.Multiselect = value;
+		}
+
+		public virtual bool getReadOnlyChecked()
+		{
+			return d.ReadOnlyChecked;
+		}
+
+		public virtual void setReadOnlyChecked(bool value)
+		{
+			d.ReadOnlyChecked = value;
+		}
+
+		public virtual bool getShowReadOnly()
+		{
+			return d.ShowReadOnly;
+		}
+
+		public virtual void setShowReadOnly(bool value)
+		{
+			d.ShowReadOnly = value;
+		}
 	}
 
 	public class SaveFileDialog : FileDialog
 	{
 		private readonly SWF.SaveFileDialog d = new SWF.SaveFileDialog();
 
-		internal override SWF.FileDialog file() { return d; }
+		internal override SWF.FileDialog file()
+		{
+			return d;
+		}
 
-		public virtual bool getOverwritePrompt() { return d.OverwritePrompt; }
-		public virtual void setOverwritePrompt(bool value) { d.OverwritePrompt = value; }
-		public virtual bool getCreatePrompt() { return d.CreatePrompt; }
-		public virtual void setCreatePrompt(bool value) { d.CreatePrompt = value; }
+		public virtual bool getOverwritePrompt()
+		{
+			return d.OverwritePrompt;
+		}
+
+		public virtual void setOverwritePrompt(bool value)
+		{
+			d.OverwritePrompt = value;
+		}
+
+		public virtual bool getCreatePrompt()
+		{
+			return d.CreatePrompt;
+		}
+
+		public virtual void setCreatePrompt(bool value)
+		{
+			d.CreatePrompt = value;
+		}
 	}
 
 	public class ColorDialog : CommonDialog
 	{
 		private readonly SWF.ColorDialog d = new SWF.ColorDialog();
 
-		internal override SWF.CommonDialog dialog() { return d; }
+		internal override SWF.CommonDialog dialog()
+		{
+			return d;
+		}
 
-		public virtual Color getColor() { return new Color(d.Color); }
-		public virtual void setColor(Color c) { d.Color = c; }
-		public virtual bool getAllowFullOpen() { return d.AllowFullOpen; }
-		public virtual void setAllowFullOpen(bool value) { d.AllowFullOpen = value; }
-		public virtual bool getFullOpen() { return d.FullOpen; }
-		public virtual void setFullOpen(bool value) { d.FullOpen = value; }
-		public virtual bool getAnyColor() { return d.AnyColor; }
-		public virtual void setAnyColor(bool value) { d.AnyColor = value; }
-		public virtual bool getSolidColorOnly() { return d.SolidColorOnly; }
-		public virtual void setSolidColorOnly(bool value) { d.SolidColorOnly = value; }
+		public virtual Color getColor()
+		{
+			return new Color(d.Color);
+		}
+
+		public virtual void setColor(Color c)
+		{
+			d.Color = c;
+		}
+
+		public virtual bool getAllowFullOpen()
+		{
+			return d.AllowFullOpen;
+		}
+
+		public virtual void setAllowFullOpen(bool value)
+		{
+			d.AllowFullOpen = value;
+		}
+
+		public virtual bool getFullOpen()
+		{
+			return d.FullOpen;
+		}
+
+		public virtual void setFullOpen(bool value)
+		{
+			d.FullOpen = value;
+		}
+
+		public virtual bool getAnyColor()
+		{
+			return d.AnyColor;
+		}
+
+		public virtual void setAnyColor(bool value)
+		{
+			d.AnyColor = value;
+		}
+
+		public virtual bool getSolidColorOnly()
+		{
+			return d.SolidColorOnly;
+		}
+
+		public virtual void setSolidColorOnly(bool value)
+		{
+			d.SolidColorOnly = value;
+		}
 	}
 
 	public class FontDialog : CommonDialog
 	{
 		private readonly SWF.FontDialog d = new SWF.FontDialog();
 
-		internal override SWF.CommonDialog dialog() { return d; }
+		internal override SWF.CommonDialog dialog()
+		{
+			return d;
+		}
 
-		public virtual Font getFont() { return Font.fromFont(d.Font); }
-		public virtual void setFont(Font f) { d.Font = f; }
-		public virtual Color getColor() { return new Color(d.Color); }
-		public virtual void setColor(Color c) { d.Color = c; }
-		public virtual bool getShowColor() { return d.ShowColor; }
-		public virtual void setShowColor(bool value) { d.ShowColor = value; }
-		public virtual bool getShowEffects() { return d.ShowEffects; }
-		public virtual void setShowEffects(bool value) { d.ShowEffects = value; }
-		public virtual bool getShowApply() { return d.ShowApply; }
-		public virtual void setShowApply(bool value) { d.ShowApply = value; }
-		public virtual bool getFontMustExist() { return d.FontMustExist; }
-		public virtual void setFontMustExist(bool value) { d.FontMustExist = value; }
-		public virtual int getMinSize() { return d.MinSize; }
-		public virtual void setMinSize(int value) { d.MinSize = value; }
-		public virtual int getMaxSize() { return d.MaxSize; }
-		public virtual void setMaxSize(int value) { d.MaxSize = value; }
+		public virtual Font getFont()
+		{
+			return Font.fromFont(d.Font);
+		}
+
+		public virtual void setFont(Font f)
+		{
+			d.Font = f;
+		}
+
+		public virtual Color getColor()
+		{
+			return new Color(d.Color);
+		}
+
+		public virtual void setColor(Color c)
+		{
+			d.Color = c;
+		}
+
+		public virtual bool getShowColor()
+		{
+			return d.ShowColor;
+		}
+
+		public virtual void setShowColor(bool value)
+		{
+			d.ShowColor = value;
+		}
+
+		public virtual bool getShowEffects()
+		{
+			return d.ShowEffects;
+		}
+
+		public virtual void setShowEffects(bool value)
+		{
+			d.ShowEffects = value;
+		}
+
+		public virtual bool getShowApply()
+		{
+			return d.ShowApply;
+		}
+
+		public virtual void setShowApply(bool value)
+		{
+			d.ShowApply = value;
+		}
+
+		public virtual bool getFontMustExist()
+		{
+			return d.FontMustExist;
+		}
+
+		public virtual void setFontMustExist(bool value)
+		{
+			d.FontMustExist = value;
+		}
+
+		public virtual int getMinSize()
+		{
+			return d.MinSize;
+		}
+
+		public virtual void setMinSize(int value)
+		{
+			d.MinSize = value;
+		}
+
+		public virtual int getMaxSize()
+		{
+			return d.MaxSize;
+		}
+
+		public virtual void setMaxSize(int value)
+		{
+			d.MaxSize = value;
+		}
 	}
 
 	public class Screen
@@ -208,9 +451,24 @@ namespace com.ms.wfc.ui
 			return a;
 		}
 
-		public virtual Rectangle getBounds() { return new Rectangle(screen.Bounds); }
-		public virtual Rectangle getWorkingArea() { return new Rectangle(screen.WorkingArea); }
-		public virtual string getName() { return screen.DeviceName; }
-		public virtual bool isPrimary() { return screen.Primary; }
+		public virtual Rectangle getBounds()
+		{
+			return new Rectangle(screen.Bounds);
+		}
+
+		public virtual Rectangle getWorkingArea()
+		{
+			return new Rectangle(screen.WorkingArea);
+		}
+
+		public virtual string getName()
+		{
+			return screen.DeviceName;
+		}
+
+		public virtual bool isPrimary()
+		{
+			return screen.Primary;
+		}
 	}
 }

@@ -73,9 +73,20 @@ namespace com.ms.wfc.ui
 			return color.ToArgb();
 		}
 
-		public int getRed() { return color.R; }
-		public int getGreen() { return color.G; }
-		public int getBlue() { return color.B; }
+		public int getRed()
+		{
+			return color.R;
+		}
+
+		public int getGreen()
+		{
+			return color.G;
+		}
+
+		public int getBlue()
+		{
+			return color.B;
+		}
 
 		public bool isSysColor()
 		{
@@ -198,8 +209,15 @@ namespace com.ms.wfc.ui
 			return new global::com.ms.wfc.win32.RECT(x, y, x + width, y + height);
 		}
 
-		public int getRight() { return x + width; }
-		public int getBottom() { return y + height; }
+		public int getRight()
+		{
+			return x + width;
+		}
+
+		public int getBottom()
+		{
+			return y + height;
+		}
 
 		public bool contains(int px, int py)
 		{
@@ -321,15 +339,50 @@ namespace com.ms.wfc.ui
 			return f == null ? null : f.font;
 		}
 
-		public string getName() { return font.Name; }
-		public float getSize() { return font.Size; }
-		public int getUnits() { return FontSize.fromUnit(font.Unit); }
-		public bool getBold() { return font.Bold; }
-		public int getWeight() { return font.Bold ? FontWeight.BOLD : FontWeight.NORMAL; }
-		public bool getItalic() { return font.Italic; }
-		public bool getUnderline() { return font.Underline; }
-		public bool getStrikeout() { return font.Strikeout; }
-		public int getHeight() { return font.Height; }
+		public string getName()
+		{
+			return font.Name;
+		}
+
+		public float getSize()
+		{
+			return font.Size;
+		}
+
+		public int getUnits()
+		{
+			return FontSize.fromUnit(font.Unit);
+		}
+
+		public bool getBold()
+		{
+			return font.Bold;
+		}
+
+		public int getWeight()
+		{
+			return font.Bold ? FontWeight.BOLD : FontWeight.NORMAL;
+		}
+
+		public bool getItalic()
+		{
+			return font.Italic;
+		}
+
+		public bool getUnderline()
+		{
+			return font.Underline;
+		}
+
+		public bool getStrikeout()
+		{
+			return font.Strikeout;
+		}
+
+		public int getHeight()
+		{
+			return font.Height;
+		}
 
 		public FontMetrics getFontMetrics()
 		{

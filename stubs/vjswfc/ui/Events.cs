@@ -46,11 +46,30 @@ namespace com.ms.wfc.ui
 				e.Handled = true;
 		}
 
-		public int getKeyCode() { return keyData & Key.KEY_CODE; }
-		public int getModifiers() { return keyData & Key.MODIFIERS; }
-		public bool getShift() { return (keyData & Key.SHIFT) != 0; }
-		public bool getControl() { return (keyData & Key.CONTROL) != 0; }
-		public bool getAlt() { return (keyData & Key.ALT) != 0; }
+		public int getKeyCode()
+		{
+			return keyData & Key.KEY_CODE;
+		}
+
+		public int getModifiers()
+		{
+			return keyData & Key.MODIFIERS;
+		}
+
+		public bool getShift()
+		{
+			return (keyData & Key.SHIFT) != 0;
+		}
+
+		public bool getControl()
+		{
+			return (keyData & Key.CONTROL) != 0;
+		}
+
+		public bool getAlt()
+		{
+			return (keyData & Key.ALT) != 0;
+		}
 	}
 
 	public class KeyPressEvent : Event
@@ -74,10 +93,25 @@ namespace com.ms.wfc.ui
 				e.Handled = true;
 		}
 
-		public char getKeyChar() { return keyChar; }
-		public bool getShift() { return (SWF.Control.ModifierKeys & SWF.Keys.Shift) != 0; }
-		public bool getControl() { return (SWF.Control.ModifierKeys & SWF.Keys.Control) != 0; }
-		public bool getAlt() { return (SWF.Control.ModifierKeys & SWF.Keys.Alt) != 0; }
+		public char getKeyChar()
+		{
+			return keyChar;
+		}
+
+		public bool getShift()
+		{
+			return (SWF.Control.ModifierKeys & SWF.Keys.Shift) != 0;
+		}
+
+		public bool getControl()
+		{
+			return (SWF.Control.ModifierKeys & SWF.Keys.Control) != 0;
+		}
+
+		public bool getAlt()
+		{
+			return (SWF.Control.ModifierKeys & SWF.Keys.Alt) != 0;
+		}
 	}
 
 	public class PaintEvent : Event
@@ -225,65 +259,146 @@ namespace com.ms.wfc.ui
 
 	public sealed class MouseEventHandler : Handler
 	{
-		public MouseEventHandler(object target, string name) : base(target, name, typeof(MouseEvent)) { }
-		public MouseEventHandler(System.Action<object, MouseEvent> callback) : base(callback) { }
-		public void invoke(object sender, MouseEvent e) { call(sender, e); }
+		public MouseEventHandler(object target, string name) : base(target, name, typeof(MouseEvent))
+		{
+		}
+
+		public MouseEventHandler(System.Action<object, MouseEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, MouseEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class KeyEventHandler : Handler
 	{
-		public KeyEventHandler(object target, string name) : base(target, name, typeof(KeyEvent)) { }
-		public KeyEventHandler(System.Action<object, KeyEvent> callback) : base(callback) { }
-		public void invoke(object sender, KeyEvent e) { call(sender, e); }
+		public KeyEventHandler(object target, string name) : base(target, name, typeof(KeyEvent))
+		{
+		}
+
+		public KeyEventHandler(System.Action<object, KeyEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, KeyEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class KeyPressEventHandler : Handler
 	{
-		public KeyPressEventHandler(object target, string name) : base(target, name, typeof(KeyPressEvent)) { }
-		public KeyPressEventHandler(System.Action<object, KeyPressEvent> callback) : base(callback) { }
-		public void invoke(object sender, KeyPressEvent e) { call(sender, e); }
+		public KeyPressEventHandler(object target, string name) : base(target, name, typeof(KeyPressEvent))
+		{
+		}
+
+		public KeyPressEventHandler(System.Action<object, KeyPressEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, KeyPressEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class PaintEventHandler : Handler
 	{
-		public PaintEventHandler(object target, string name) : base(target, name, typeof(PaintEvent)) { }
-		public PaintEventHandler(System.Action<object, PaintEvent> callback) : base(callback) { }
-		public void invoke(object sender, PaintEvent e) { call(sender, e); }
+		public PaintEventHandler(object target, string name) : base(target, name, typeof(PaintEvent))
+		{
+		}
+
+		public PaintEventHandler(System.Action<object, PaintEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, PaintEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class LayoutEventHandler : Handler
 	{
-		public LayoutEventHandler(object target, string name) : base(target, name, typeof(LayoutEvent)) { }
-		public LayoutEventHandler(System.Action<object, LayoutEvent> callback) : base(callback) { }
-		public void invoke(object sender, LayoutEvent e) { call(sender, e); }
+		public LayoutEventHandler(object target, string name) : base(target, name, typeof(LayoutEvent))
+		{
+		}
+
+		public LayoutEventHandler(System.Action<object, LayoutEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, LayoutEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class ScrollEventHandler : Handler
 	{
-		public ScrollEventHandler(object target, string name) : base(target, name, typeof(ScrollEvent)) { }
-		public ScrollEventHandler(System.Action<object, ScrollEvent> callback) : base(callback) { }
-		public void invoke(object sender, ScrollEvent e) { call(sender, e); }
+		public ScrollEventHandler(object target, string name) : base(target, name, typeof(ScrollEvent))
+		{
+		}
+
+		public ScrollEventHandler(System.Action<object, ScrollEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, ScrollEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class TreeViewEventHandler : Handler
 	{
-		public TreeViewEventHandler(object target, string name) : base(target, name, typeof(TreeViewEvent)) { }
-		public TreeViewEventHandler(System.Action<object, TreeViewEvent> callback) : base(callback) { }
-		public void invoke(object sender, TreeViewEvent e) { call(sender, e); }
+		public TreeViewEventHandler(object target, string name) : base(target, name, typeof(TreeViewEvent))
+		{
+		}
+
+		public TreeViewEventHandler(System.Action<object, TreeViewEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, TreeViewEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class DrawItemEventHandler : Handler
 	{
-		public DrawItemEventHandler(object target, string name) : base(target, name, typeof(DrawItemEvent)) { }
-		public DrawItemEventHandler(System.Action<object, DrawItemEvent> callback) : base(callback) { }
-		public void invoke(object sender, DrawItemEvent e) { call(sender, e); }
+		public DrawItemEventHandler(object target, string name) : base(target, name, typeof(DrawItemEvent))
+		{
+		}
+
+		public DrawItemEventHandler(System.Action<object, DrawItemEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, DrawItemEvent e)
+		{
+			call(sender, e);
+		}
 	}
 
 	public sealed class ToolBarButtonClickEventHandler : Handler
 	{
-		public ToolBarButtonClickEventHandler(object target, string name) : base(target, name, typeof(ToolBarButtonClickEvent)) { }
-		public ToolBarButtonClickEventHandler(System.Action<object, ToolBarButtonClickEvent> callback) : base(callback) { }
-		public void invoke(object sender, ToolBarButtonClickEvent e) { call(sender, e); }
+		public ToolBarButtonClickEventHandler(object target, string name) : base(target, name, typeof(ToolBarButtonClickEvent))
+		{
+		}
+
+		public ToolBarButtonClickEventHandler(System.Action<object, ToolBarButtonClickEvent> callback) : base(callback)
+		{
+		}
+
+		public void invoke(object sender, ToolBarButtonClickEvent e)
+		{
+			call(sender, e);
+		}
 	}
 }
 

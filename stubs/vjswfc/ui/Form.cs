@@ -45,14 +45,45 @@ namespace com.ms.wfc.ui
 			return host;
 		}
 
-		public void addOnClosing(CancelEventHandler h) { addHandler("closing", h); }
-		public void removeOnClosing(CancelEventHandler h) { removeHandler("closing", h); }
-		public void addOnClosed(EventHandler h) { addHandler("closed", h); }
-		public void removeOnClosed(EventHandler h) { removeHandler("closed", h); }
-		public void addOnActivate(EventHandler h) { addHandler("activate", h); }
-		public void removeOnActivate(EventHandler h) { removeHandler("activate", h); }
-		public void addOnDeactivate(EventHandler h) { addHandler("deactivate", h); }
-		public void removeOnDeactivate(EventHandler h) { removeHandler("deactivate", h); }
+		public void addOnClosing(CancelEventHandler h)
+		{
+			addHandler("closing", h);
+		}
+
+		public void removeOnClosing(CancelEventHandler h)
+		{
+			removeHandler("closing", h);
+		}
+
+		public void addOnClosed(EventHandler h)
+		{
+			addHandler("closed", h);
+		}
+
+		public void removeOnClosed(EventHandler h)
+		{
+			removeHandler("closed", h);
+		}
+
+		public void addOnActivate(EventHandler h)
+		{
+			addHandler("activate", h);
+		}
+
+		public void removeOnActivate(EventHandler h)
+		{
+			removeHandler("activate", h);
+		}
+
+		public void addOnDeactivate(EventHandler h)
+		{
+			addHandler("deactivate", h);
+		}
+
+		public void removeOnDeactivate(EventHandler h)
+		{
+			removeHandler("deactivate", h);
+		}
 
 		public virtual void onClosing(CancelEvent e)
 		{
@@ -71,14 +102,45 @@ namespace com.ms.wfc.ui
 			Text = host.Text;
 		}
 
-		public override int getLeft() { return host.Left; }
-		public override void setLeft(int x) { host.Left = x; }
-		public override int getTop() { return host.Top; }
-		public override void setTop(int y) { host.Top = y; }
-		public override int getWidth() { return host.Width; }
-		public override void setWidth(int w) { host.Width = w; }
-		public override int getHeight() { return host.Height; }
-		public override void setHeight(int h) { host.Height = h; }
+		public override int getLeft()
+		{
+			return host.Left;
+		}
+
+		public override void setLeft(int x)
+		{
+			host.Left = x;
+		}
+
+		public override int getTop()
+		{
+			return host.Top;
+		}
+
+		public override void setTop(int y)
+		{
+			host.Top = y;
+		}
+
+		public override int getWidth()
+		{
+			return host.Width;
+		}
+
+		public override void setWidth(int w)
+		{
+			host.Width = w;
+		}
+
+		public override int getHeight()
+		{
+			return host.Height;
+		}
+
+		public override void setHeight(int h)
+		{
+			host.Height = h;
+		}
 
 		public override Rectangle getBounds()
 		{
@@ -138,7 +200,10 @@ namespace com.ms.wfc.ui
 			host.ClientSize = new SD.Size(width, height);
 		}
 
-		public override bool getVisible() { return host.Visible; }
+		public override bool getVisible()
+		{
+			return host.Visible;
+		}
 
 		public override void setVisible(bool value)
 		{
@@ -148,8 +213,16 @@ namespace com.ms.wfc.ui
 				host.Hide();
 		}
 
-		public override bool getEnabled() { return host.Enabled; }
-		public override void setEnabled(bool value) { host.Enabled = value; Enabled = value; }
+		public override bool getEnabled()
+		{
+			return host.Enabled;
+		}
+
+		public override void setEnabled(bool value)
+		{
+			host.Enabled = value;
+			Enabled = value;
+		}
 
 		public override void show()
 		{
@@ -277,19 +350,70 @@ namespace com.ms.wfc.ui
 			return FormBorderStyle.fromStyle(host.FormBorderStyle);
 		}
 
-		public virtual void setControlBox(bool value) { host.ControlBox = value; }
-		public virtual bool getControlBox() { return host.ControlBox; }
-		public virtual void setMaximizeBox(bool value) { host.MaximizeBox = value; }
-		public virtual bool getMaximizeBox() { return host.MaximizeBox; }
-		public virtual void setMinimizeBox(bool value) { host.MinimizeBox = value; }
-		public virtual bool getMinimizeBox() { return host.MinimizeBox; }
-		public virtual void setShowInTaskbar(bool value) { host.ShowInTaskbar = value; }
-		public virtual bool getShowInTaskbar() { return host.ShowInTaskbar; }
-		public virtual void setTopMost(bool value) { host.TopMost = value; }
-		public virtual bool getTopMost() { return host.TopMost; }
-		public virtual void setKeyPreview(bool value) { host.KeyPreview = value; }
-		public virtual bool getKeyPreview() { return host.KeyPreview; }
-		public virtual void setAutoScroll(bool value) { host.AutoScroll = value; }
+		public virtual void setControlBox(bool value)
+		{
+			host.ControlBox = value;
+		}
+
+		public virtual bool getControlBox()
+		{
+			return host.ControlBox;
+		}
+
+		public virtual void setMaximizeBox(bool value)
+		{
+			host.MaximizeBox = value;
+		}
+
+		public virtual bool getMaximizeBox()
+		{
+			return host.MaximizeBox;
+		}
+
+		public virtual void setMinimizeBox(bool value)
+		{
+			host.MinimizeBox = value;
+		}
+
+		public virtual bool getMinimizeBox()
+		{
+			return host.MinimizeBox;
+		}
+
+		public virtual void setShowInTaskbar(bool value)
+		{
+			host.ShowInTaskbar = value;
+		}
+
+		public virtual bool getShowInTaskbar()
+		{
+			return host.ShowInTaskbar;
+		}
+
+		public virtual void setTopMost(bool value)
+		{
+			host.TopMost = value;
+		}
+
+		public virtual bool getTopMost()
+		{
+			return host.TopMost;
+		}
+
+		public virtual void setKeyPreview(bool value)
+		{
+			host.KeyPreview = value;
+		}
+
+		public virtual bool getKeyPreview()
+		{
+			return host.KeyPreview;
+		}
+
+		public virtual void setAutoScroll(bool value)
+		{
+			host.AutoScroll = value;
+		}
 
 		public virtual void setIcon(Icon icon)
 		{
@@ -473,8 +597,15 @@ namespace com.ms.wfc.ui
 			return new Rectangle(client.ClientRectangle);
 		}
 
-		public override int getWidth() { return client.Width; }
-		public override int getHeight() { return client.Height; }
+		public override int getWidth()
+		{
+			return client.Width;
+		}
+
+		public override int getHeight()
+		{
+			return client.Height;
+		}
 
 		public override void setBackColor(Color c)
 		{

@@ -41,19 +41,70 @@ namespace com.ms.wfc.ui
 				g.Dispose();
 		}
 
-		public Pen getPen() { return pen; }
-		public void setPen(Pen p) { pen = p ?? Pen.NULL; }
-		public Brush getBrush() { return brush; }
-		public void setBrush(Brush b) { brush = b ?? Brush.NULL; }
-		public Font getFont() { return font; }
-		public void setFont(Font f) { font = f ?? Font.DEFAULT_GUI; }
-		public Color getTextColor() { return textColor; }
-		public void setTextColor(Color c) { textColor = c; }
-		public Color getBackColor() { return backColor; }
-		public void setBackColor(Color c) { backColor = c; }
-		public bool getOpaque() { return opaque; }
-		public void setOpaque(bool value) { opaque = value; }
-		public int getCoordinateSystem() { return coordinateSystem; }
+		public Pen getPen()
+		{
+			return pen;
+		}
+
+		public void setPen(Pen p)
+		{
+			pen = p ?? Pen.NULL;
+		}
+
+		public Brush getBrush()
+		{
+			return brush;
+		}
+
+		public void setBrush(Brush b)
+		{
+			brush = b ?? Brush.NULL;
+		}
+
+		public Font getFont()
+		{
+			return font;
+		}
+
+		public void setFont(Font f)
+		{
+			font = f ?? Font.DEFAULT_GUI;
+		}
+
+		public Color getTextColor()
+		{
+			return textColor;
+		}
+
+		public void setTextColor(Color c)
+		{
+			textColor = c;
+		}
+
+		public Color getBackColor()
+		{
+			return backColor;
+		}
+
+		public void setBackColor(Color c)
+		{
+			backColor = c;
+		}
+
+		public bool getOpaque()
+		{
+			return opaque;
+		}
+
+		public void setOpaque(bool value)
+		{
+			opaque = value;
+		}
+
+		public int getCoordinateSystem()
+		{
+			return coordinateSystem;
+		}
 
 		/// <summary>Only the text coordinate system (pixels, y down) is kept.</summary>
 		public void setCoordinateSystem(int value)

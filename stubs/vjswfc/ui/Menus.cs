@@ -27,14 +27,45 @@ namespace com.ms.wfc.ui
 		{
 		}
 
-		public virtual MenuItem[] getMenuItems() { return MenuList.of(MenuItems); }
-		public virtual MenuItem getMenuItem(int index) { return MenuItems[index] as MenuItem; }
-		public virtual int getMenuItemCount() { return MenuItems.Count; }
-		public virtual void add(MenuItem item) { MenuItems.Add(item); }
-		public virtual void add(int index, MenuItem item) { MenuItems.Add(index, item); }
-		public virtual void remove(MenuItem item) { MenuItems.Remove(item); }
-		public virtual void removeMenuItem(int index) { MenuItems.RemoveAt(index); }
-		public virtual void removeAll() { MenuItems.Clear(); }
+		public virtual MenuItem[] getMenuItems()
+		{
+			return MenuList.of(MenuItems);
+		}
+
+		public virtual MenuItem getMenuItem(int index)
+		{
+			return MenuItems[index] as MenuItem;
+		}
+
+		public virtual int getMenuItemCount()
+		{
+			return MenuItems.Count;
+		}
+
+		public virtual void add(MenuItem item)
+		{
+			MenuItems.Add(item);
+		}
+
+		public virtual void add(int index, MenuItem item)
+		{
+			MenuItems.Add(index, item);
+		}
+
+		public virtual void remove(MenuItem item)
+		{
+			MenuItems.Remove(item);
+		}
+
+		public virtual void removeMenuItem(int index)
+		{
+			MenuItems.RemoveAt(index);
+		}
+
+		public virtual void removeAll()
+		{
+			MenuItems.Clear();
+		}
 
 		public virtual void setMenuItems(MenuItem[] items)
 		{
@@ -77,16 +108,55 @@ namespace com.ms.wfc.ui
 			MenuItems.AddRange(items);
 		}
 
-		public void addOnPopup(EventHandler h) { popup.Add(h); }
-		public void removeOnPopup(EventHandler h) { popup.Remove(h); }
-		public virtual MenuItem[] getMenuItems() { return MenuList.of(MenuItems); }
-		public virtual MenuItem getMenuItem(int index) { return MenuItems[index] as MenuItem; }
-		public virtual int getMenuItemCount() { return MenuItems.Count; }
-		public virtual void add(MenuItem item) { MenuItems.Add(item); }
-		public virtual void add(int index, MenuItem item) { MenuItems.Add(index, item); }
-		public virtual void remove(MenuItem item) { MenuItems.Remove(item); }
-		public virtual void removeMenuItem(int index) { MenuItems.RemoveAt(index); }
-		public virtual void removeAll() { MenuItems.Clear(); }
+		public void addOnPopup(EventHandler h)
+		{
+			popup.Add(h);
+		}
+
+		public void removeOnPopup(EventHandler h)
+		{
+			popup.Remove(h);
+		}
+
+		public virtual MenuItem[] getMenuItems()
+		{
+			return MenuList.of(MenuItems);
+		}
+
+		public virtual MenuItem getMenuItem(int index)
+		{
+			return MenuItems[index] as MenuItem;
+		}
+
+		public virtual int getMenuItemCount()
+		{
+			return MenuItems.Count;
+		}
+
+		public virtual void add(MenuItem item)
+		{
+			MenuItems.Add(item);
+		}
+
+		public virtual void add(int index, MenuItem item)
+		{
+			MenuItems.Add(index, item);
+		}
+
+		public virtual void remove(MenuItem item)
+		{
+			MenuItems.Remove(item);
+		}
+
+		public virtual void removeMenuItem(int index)
+		{
+			MenuItems.RemoveAt(index);
+		}
+
+		public virtual void removeAll()
+		{
+			MenuItems.Clear();
+		}
 
 		public virtual void setMenuItems(MenuItem[] items)
 		{
@@ -160,47 +230,205 @@ namespace com.ms.wfc.ui
 				h.invoke(this, Event.EMPTY);
 		}
 
-		public void addOnClick(EventHandler h) { if (h != null) click.Add(h); }
-		public void removeOnClick(EventHandler h) { click.Remove(h); }
-		public void addOnPopup(EventHandler h) { if (h != null) popup.Add(h); }
-		public void removeOnPopup(EventHandler h) { popup.Remove(h); }
-		public void addOnSelect(EventHandler h) { if (h != null) select.Add(h); }
-		public void removeOnSelect(EventHandler h) { select.Remove(h); }
+		public void addOnClick(EventHandler h)
+		{
+			if (h != null) click.Add(h);
+		}
 
-		public virtual string getText() { return Text; }
-		public virtual void setText(string text) { Text = text; }
-		public virtual bool getChecked() { return Checked; }
-		public virtual void setChecked(bool value) { Checked = value; }
-		public virtual bool getEnabled() { return Enabled; }
-		public virtual void setEnabled(bool value) { Enabled = value; }
-		public virtual bool getVisible() { return Visible; }
-		public virtual void setVisible(bool value) { Visible = value; }
-		public virtual bool getRadioCheck() { return RadioCheck; }
-		public virtual void setRadioCheck(bool value) { RadioCheck = value; }
-		public virtual bool getDefaultItem() { return DefaultItem; }
-		public virtual void setDefaultItem(bool value) { DefaultItem = value; }
-		public virtual bool getMDIList() { return MdiList; }
-		public virtual void setMDIList(bool value) { MdiList = value; }
-		public virtual bool getBreak() { return Break; }
-		public virtual void setBreak(bool value) { Break = value; }
-		public virtual int getShortcut() { return (int) Shortcut; }
-		public virtual void setShortcut(int value) { Shortcut = (SWF.Shortcut) value; }
-		public virtual bool getShowShortcut() { return ShowShortcut; }
-		public virtual void setShowShortcut(bool value) { ShowShortcut = value; }
-		public virtual int getIndex() { return Index; }
-		public virtual void setIndex(int value) { Index = value; }
-		public virtual int getMergeOrder() { return MergeOrder; }
-		public virtual void setMergeOrder(int value) { MergeOrder = value; }
-		public virtual int getMergeType() { return (int) MergeType; }
-		public virtual void setMergeType(int value) { MergeType = (SWF.MenuMerge) value; }
-		public virtual MenuItem[] getMenuItems() { return MenuList.of(MenuItems); }
-		public virtual MenuItem getMenuItem(int index) { return MenuItems[index] as MenuItem; }
-		public virtual int getMenuItemCount() { return MenuItems.Count; }
-		public virtual void add(MenuItem item) { MenuItems.Add(item); }
-		public virtual void add(int index, MenuItem item) { MenuItems.Add(index, item); }
-		public virtual void remove(MenuItem item) { MenuItems.Remove(item); }
-		public virtual void removeMenuItem(int index) { MenuItems.RemoveAt(index); }
-		public virtual void removeAll() { MenuItems.Clear(); }
+		public void removeOnClick(EventHandler h)
+		{
+			click.Remove(h);
+		}
+
+		public void addOnPopup(EventHandler h)
+		{
+			if (h != null) popup.Add(h);
+		}
+
+		public void removeOnPopup(EventHandler h)
+		{
+			popup.Remove(h);
+		}
+
+		public void addOnSelect(EventHandler h)
+		{
+			if (h != null) select.Add(h);
+		}
+
+		public void removeOnSelect(EventHandler h)
+		{
+			select.Remove(h);
+		}
+
+		public virtual string getText()
+		{
+			return Text;
+		}
+
+		public virtual void setText(string text)
+		{
+			Text = text;
+		}
+
+		public virtual bool getChecked()
+		{
+			return Checked;
+		}
+
+		public virtual void setChecked(bool value)
+		{
+			Checked = value;
+		}
+
+		public virtual bool getEnabled()
+		{
+			return Enabled;
+		}
+
+		public virtual void setEnabled(bool value)
+		{
+			Enabled = value;
+		}
+
+		public virtual bool getVisible()
+		{
+			return Visible;
+		}
+
+		public virtual void setVisible(bool value)
+		{
+			Visible = value;
+		}
+
+		public virtual bool getRadioCheck()
+		{
+			return RadioCheck;
+		}
+
+		public virtual void setRadioCheck(bool value)
+		{
+			RadioCheck = value;
+		}
+
+		public virtual bool getDefaultItem()
+		{
+			return DefaultItem;
+		}
+
+		public virtual void setDefaultItem(bool value)
+		{
+			DefaultItem = value;
+		}
+
+		public virtual bool getMDIList()
+		{
+			return MdiList;
+		}
+
+		public virtual void setMDIList(bool value)
+		{
+			MdiList = value;
+		}
+
+		public virtual bool getBreak()
+		{
+			return Break;
+		}
+
+		public virtual void setBreak(bool value)
+		{
+			Break = value;
+		}
+
+		public virtual int getShortcut()
+		{
+			return (int) Shortcut;
+		}
+
+		public virtual void setShortcut(int value)
+		{
+			Shortcut = (SWF.Shortcut) value;
+		}
+
+		public virtual bool getShowShortcut()
+		{
+			return ShowShortcut;
+		}
+
+		public virtual void setShowShortcut(bool value)
+		{
+			ShowShortcut = value;
+		}
+
+		public virtual int getIndex()
+		{
+			return Index;
+		}
+
+		public virtual void setIndex(int value)
+		{
+			Index = value;
+		}
+
+		public virtual int getMergeOrder()
+		{
+			return MergeOrder;
+		}
+
+		public virtual void setMergeOrder(int value)
+		{
+			MergeOrder = value;
+		}
+
+		public virtual int getMergeType()
+		{
+			return (int) MergeType;
+		}
+
+		public virtual void setMergeType(int value)
+		{
+			MergeType = (SWF.MenuMerge) value;
+		}
+
+		public virtual MenuItem[] getMenuItems()
+		{
+			return MenuList.of(MenuItems);
+		}
+
+		public virtual MenuItem getMenuItem(int index)
+		{
+			return MenuItems[index] as MenuItem;
+		}
+
+		public virtual int getMenuItemCount()
+		{
+			return MenuItems.Count;
+		}
+
+		public virtual void add(MenuItem item)
+		{
+			MenuItems.Add(item);
+		}
+
+		public virtual void add(int index, MenuItem item)
+		{
+			MenuItems.Add(index, item);
+		}
+
+		public virtual void remove(MenuItem item)
+		{
+			MenuItems.Remove(item);
+		}
+
+		public virtual void removeMenuItem(int index)
+		{
+			MenuItems.RemoveAt(index);
+		}
+
+		public virtual void removeAll()
+		{
+			MenuItems.Clear();
+		}
 
 		public virtual void setMenuItems(MenuItem[] items)
 		{

@@ -20,8 +20,15 @@ namespace com.ms.wfc.ui
 			Height = bar.Height;
 		}
 
-		public void addOnButtonClick(ToolBarButtonClickEventHandler h) { addHandler("buttonClick", h); }
-		public void removeOnButtonClick(ToolBarButtonClickEventHandler h) { removeHandler("buttonClick", h); }
+		public void addOnButtonClick(ToolBarButtonClickEventHandler h)
+		{
+			addHandler("buttonClick", h);
+		}
+
+		public void removeOnButtonClick(ToolBarButtonClickEventHandler h)
+		{
+			removeHandler("buttonClick", h);
+		}
 
 		public virtual void onButtonClick(ToolBarButtonClickEvent e)
 		{
@@ -82,13 +89,40 @@ namespace com.ms.wfc.ui
 			return null;
 		}
 
-		public virtual void setAppearance(int value) { bar.Appearance = (SWF.ToolBarAppearance) value; }
-		public virtual void setButtonSize(Point p) { bar.ButtonSize = new SD.Size(p.x, p.y); }
-		public virtual void setShowToolTips(bool value) { bar.ShowToolTips = value; }
-		public virtual void setDivider(bool value) { bar.Divider = value; }
-		public virtual void setWrappable(bool value) { bar.Wrappable = value; }
-		public virtual void setTextAlign(int value) { bar.TextAlign = (SWF.ToolBarTextAlign) value; }
-		public virtual void setBorderStyle(int value) { bar.BorderStyle = (SWF.BorderStyle) value; }
+		public virtual void setAppearance(int value)
+		{
+			bar.Appearance = (SWF.ToolBarAppearance) value;
+		}
+
+		public virtual void setButtonSize(Point p)
+		{
+			bar.ButtonSize = new SD.Size(p.x, p.y);
+		}
+
+		public virtual void setShowToolTips(bool value)
+		{
+			bar.ShowToolTips = value;
+		}
+
+		public virtual void setDivider(bool value)
+		{
+			bar.Divider = value;
+		}
+
+		public virtual void setWrappable(bool value)
+		{
+			bar.Wrappable = value;
+		}
+
+		public virtual void setTextAlign(int value)
+		{
+			bar.TextAlign = (SWF.ToolBarTextAlign) value;
+		}
+
+		public virtual void setBorderStyle(int value)
+		{
+			bar.BorderStyle = (SWF.BorderStyle) value;
+		}
 	}
 
 	public class ToolBarButtonStyle
@@ -115,23 +149,90 @@ namespace com.ms.wfc.ui
 		{
 		}
 
-		public virtual string getText() { return Text; }
-		public virtual void setText(string text) { Text = text; }
-		public virtual string getName() { return Text; }
-		public virtual string getToolTipText() { return ToolTipText; }
-		public virtual void setToolTipText(string text) { ToolTipText = text ?? ""; }
-		public virtual bool getEnabled() { return Enabled; }
-		public virtual void setEnabled(bool value) { Enabled = value; }
-		public virtual bool getVisible() { return Visible; }
-		public virtual void setVisible(bool value) { Visible = value; }
-		public virtual int getImageIndex() { return ImageIndex; }
-		public virtual void setImageIndex(int value) { ImageIndex = value; }
-		public virtual int getStyle() { return (int) Style; }
-		public virtual void setStyle(int value) { Style = (SWF.ToolBarButtonStyle) value; }
-		public virtual bool getPushed() { return Pushed; }
-		public virtual void setPushed(bool value) { Pushed = value; }
-		public virtual object getTag() { return Tag; }
-		public virtual void setTag(object value) { Tag = value; }
+		public virtual string getText()
+		{
+			return Text;
+		}
+
+		public virtual void setText(string text)
+		{
+			Text = text;
+		}
+
+		public virtual string getName()
+		{
+			return Text;
+		}
+
+		public virtual string getToolTipText()
+		{
+			return ToolTipText;
+		}
+
+		public virtual void setToolTipText(string text)
+		{
+			ToolTipText = text ?? "";
+		}
+
+		public virtual bool getEnabled()
+		{
+			return Enabled;
+		}
+
+		public virtual void setEnabled(bool value)
+		{
+			Enabled = value;
+		}
+
+		public virtual bool getVisible()
+		{
+			return Visible;
+		}
+
+		public virtual void setVisible(bool value)
+		{
+			Visible = value;
+		}
+
+		public virtual int getImageIndex()
+		{
+			return ImageIndex;
+		}
+
+		public virtual void setImageIndex(int value)
+		{
+			ImageIndex = value;
+		}
+
+		public virtual int getStyle()
+		{
+			return (int) Style;
+		}
+
+		public virtual void setStyle(int value)
+		{
+			Style = (SWF.ToolBarButtonStyle) value;
+		}
+
+		public virtual bool getPushed()
+		{
+			return Pushed;
+		}
+
+		public virtual void setPushed(bool value)
+		{
+			Pushed = value;
+		}
+
+		public virtual object getTag()
+		{
+			return Tag;
+		}
+
+		public virtual void setTag(object value)
+		{
+			Tag = value;
+		}
 
 		public virtual ToolBar getParent()
 		{
