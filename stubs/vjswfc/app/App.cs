@@ -93,36 +93,6 @@ namespace com.ms.wfc.app
 					foreach (SWF.Form c in f.MdiChildren)
 						c.Dispose();
 		}
-
-		public static string getStartupPath()
-		{
-			return SWF.Application.StartupPath;
-		}
-
-		public static string getExecutablePath()
-		{
-			return SWF.Application.ExecutablePath;
-		}
-
-		public static void addOnIdle(EventHandler h)
-		{
-			SWF.Application.Idle += (s, e) => h.invoke(null, Event.EMPTY);
-		}
-
-		public static void addOnThreadException(EventHandler h)
-		{
-			SWF.Application.ThreadException += (s, e) => h.invoke(null, new ThreadExceptionEvent(e.Exception));
-		}
-	}
-
-	public class ThreadExceptionEvent : Event
-	{
-		public System.Exception exception;
-
-		public ThreadExceptionEvent(System.Exception exception)
-		{
-			this.exception = exception;
-		}
 	}
 
 	public class SystemInformation
@@ -137,11 +107,6 @@ namespace com.ms.wfc.app
 			return SWF.SystemInformation.CaptionHeight;
 		}
 
-		public static int getMenuHeight()
-		{
-			return SWF.SystemInformation.MenuHeight;
-		}
-
 		public static int getHorizScrollBarHeight()
 		{
 			return SWF.SystemInformation.HorizontalScrollBarHeight;
@@ -150,36 +115,6 @@ namespace com.ms.wfc.app
 		public static int getVertScrollBarWidth()
 		{
 			return SWF.SystemInformation.VerticalScrollBarWidth;
-		}
-
-		public static global::com.ms.wfc.ui.Point getBorderSize()
-		{
-			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.BorderSize.Width, SWF.SystemInformation.BorderSize.Height);
-		}
-
-		public static global::com.ms.wfc.ui.Point getFrameBorderSize()
-		{
-			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.FrameBorderSize.Width, SWF.SystemInformation.FrameBorderSize.Height);
-		}
-
-		public static global::com.ms.wfc.ui.Point getPrimaryMonitorSize()
-		{
-			return new global::com.ms.wfc.ui.Point(SWF.SystemInformation.PrimaryMonitorSize.Width, SWF.SystemInformation.PrimaryMonitorSize.Height);
-		}
-
-		public static int getDoubleClickTime()
-		{
-			return SWF.SystemInformation.DoubleClickTime;
-		}
-
-		public static string getComputerName()
-		{
-			return SWF.SystemInformation.ComputerName;
-		}
-
-		public static string getUserName()
-		{
-			return SWF.SystemInformation.UserName;
 		}
 	}
 
@@ -193,13 +128,6 @@ namespace com.ms.wfc.app
 		void setData(string format, object data);
 		void setData(object data);
 		string[] getFormats();
-	}
-
-	public class DataFormats
-	{
-		public const string CF_TEXT = "Text";
-		public const string CF_UNICODETEXT = "UnicodeText";
-		public const string CF_BITMAP = "Bitmap";
 	}
 
 	public class DataObject : IDataObject

@@ -116,31 +116,4 @@ namespace com.ms.wfc.core
 			call(sender, e);
 		}
 	}
-
-	/// <summary>The handlers added for one event of a control.</summary>
-	public sealed class HandlerList<H> where H : Handler
-	{
-		private System.Collections.Generic.List<H> list = new System.Collections.Generic.List<H>();
-
-		public void add(H h)
-		{
-			if (h != null)
-				list.Add(h);
-		}
-
-		public void remove(H h)
-		{
-			list.Remove(h);
-		}
-
-		public bool isEmpty()
-		{
-			return list.Count == 0;
-		}
-
-		public H[] toArray()
-		{
-			return list.ToArray();
-		}
-	}
 }

@@ -49,13 +49,6 @@ namespace com.ms.wfc.core
 		}
 	}
 
-	public class WFCInvalidStateException : WFCException
-	{
-		public WFCInvalidStateException(string message) : base(message)
-		{
-		}
-	}
-
 	/// <summary>The components a container keeps.</summary>
 	public interface IContainer
 	{

@@ -12,13 +12,8 @@ namespace com.ms.wfc.ui
 		public const int TAB = 9;
 		public const int RETURN = 13;
 		public const int ENTER = 13;
-		public const int SHIFT_KEY = 16;
-		public const int CONTROL_KEY = 17;
-		public const int MENU = 18;
 		public const int ESCAPE = 27;
 		public const int SPACE = 32;
-		public const int PRIOR = 33;
-		public const int NEXT = 34;
 		public const int END = 35;
 		public const int HOME = 36;
 		public const int LEFT = 37;
@@ -35,7 +30,6 @@ namespace com.ms.wfc.ui
 		public const int F10 = 121;
 		public const int SHIFT = 0x10000;
 		public const int CONTROL = 0x20000;
-		public const int ALT = 0x40000;
 	}
 
 	/// <summary>The key values under their other name.</summary>
@@ -45,7 +39,6 @@ namespace com.ms.wfc.ui
 
 	public class ComboBoxStyle
 	{
-		public const int SIMPLE = 0;
 		public const int DROPDOWN = 1;
 		public const int DROPDOWNLIST = 2;
 	}
@@ -54,7 +47,6 @@ namespace com.ms.wfc.ui
 	{
 		public const int NORMAL = 0;
 		public const int OWNERDRAWFIXED = 1;
-		public const int OWNERDRAWVARIABLE = 2;
 	}
 
 	public class ControlDock
@@ -100,8 +92,6 @@ namespace com.ms.wfc.ui
 		public const int TOP = 2;
 		public const int RIGHT = 4;
 		public const int BOTTOM = 8;
-		public const int TOPLEFT = 3;
-		public const int ALL = 15;
 	}
 
 	public class DialogResult
@@ -109,20 +99,10 @@ namespace com.ms.wfc.ui
 		public const int NONE = 0;
 		public const int OK = 1;
 		public const int CANCEL = 2;
-		public const int ABORT = 3;
-		public const int RETRY = 4;
-		public const int IGNORE = 5;
 		public const int YES = 6;
-		public const int NO = 7;
-
 		internal static int fromResult(SWF.DialogResult r)
 		{
 			return (int) r;
-		}
-
-		internal static SWF.DialogResult toResult(int r)
-		{
-			return (SWF.DialogResult) r;
 		}
 	}
 
@@ -133,9 +113,6 @@ namespace com.ms.wfc.ui
 		public const int FIXED_3D = 2;
 		public const int FIXED_DIALOG = 3;
 		public const int SIZABLE = 4;
-		public const int FIXED_TOOLWINDOW = 5;
-		public const int SIZABLE_TOOLWINDOW = 6;
-
 		internal static SWF.FormBorderStyle toStyle(int s)
 		{
 			return (SWF.FormBorderStyle) s;
@@ -158,9 +135,6 @@ namespace com.ms.wfc.ui
 	{
 		public const int MANUAL = 0;
 		public const int CENTER_SCREEN = 1;
-		public const int WINDOWS_DEFAULT_LOCATION = 2;
-		public const int WINDOWS_DEFAULT_BOUNDS = 3;
-		public const int CENTER_PARENT = 4;
 	}
 
 	public class FormWindowState
@@ -199,7 +173,6 @@ namespace com.ms.wfc.ui
 	{
 		public const int UNCHECKED = 0;
 		public const int CHECKED = 1;
-		public const int INDETERMINATE = 2;
 	}
 
 	public class HorizontalAlignment
@@ -214,22 +187,6 @@ namespace com.ms.wfc.ui
 		public const int NONE = 0;
 		public const int HORIZONTAL = 1;
 		public const int VERTICAL = 2;
-		public const int BOTH = 3;
-	}
-
-	public class CharacterCasing
-	{
-		public const int NORMAL = 0;
-		public const int UPPER = 1;
-		public const int LOWER = 2;
-	}
-
-	public class ImeMode
-	{
-		public const int NOCONTROL = 0;
-		public const int ON = 1;
-		public const int OFF = 2;
-		public const int DISABLE = 3;
 	}
 
 	/// <summary>A window that can be shown at top level.</summary>

@@ -137,19 +137,9 @@ namespace com.ms.wfc.ui
 			addHandler("click", h);
 		}
 
-		public void removeOnClick(EventHandler h)
-		{
-			removeHandler("click", h);
-		}
-
 		public void addOnDoubleClick(EventHandler h)
 		{
 			addHandler("doubleClick", h);
-		}
-
-		public void removeOnDoubleClick(EventHandler h)
-		{
-			removeHandler("doubleClick", h);
 		}
 
 		public void addOnGotFocus(EventHandler h)
@@ -157,19 +147,9 @@ namespace com.ms.wfc.ui
 			addHandler("gotFocus", h);
 		}
 
-		public void removeOnGotFocus(EventHandler h)
-		{
-			removeHandler("gotFocus", h);
-		}
-
 		public void addOnLostFocus(EventHandler h)
 		{
 			addHandler("lostFocus", h);
-		}
-
-		public void removeOnLostFocus(EventHandler h)
-		{
-			removeHandler("lostFocus", h);
 		}
 
 		public void addOnEnter(EventHandler h)
@@ -177,19 +157,9 @@ namespace com.ms.wfc.ui
 			addHandler("enter", h);
 		}
 
-		public void removeOnEnter(EventHandler h)
-		{
-			removeHandler("enter", h);
-		}
-
 		public void addOnLeave(EventHandler h)
 		{
 			addHandler("leave", h);
-		}
-
-		public void removeOnLeave(EventHandler h)
-		{
-			removeHandler("leave", h);
 		}
 
 		public void addOnResize(EventHandler h)
@@ -207,19 +177,9 @@ namespace com.ms.wfc.ui
 			addHandler("textChanged", h);
 		}
 
-		public void removeOnTextChanged(EventHandler h)
-		{
-			removeHandler("textChanged", h);
-		}
-
 		public void addOnMouseEnter(EventHandler h)
 		{
 			addHandler("mouseEnter", h);
-		}
-
-		public void removeOnMouseEnter(EventHandler h)
-		{
-			removeHandler("mouseEnter", h);
 		}
 
 		public void addOnMouseLeave(EventHandler h)
@@ -227,19 +187,9 @@ namespace com.ms.wfc.ui
 			addHandler("mouseLeave", h);
 		}
 
-		public void removeOnMouseLeave(EventHandler h)
-		{
-			removeHandler("mouseLeave", h);
-		}
-
 		public void addOnDestroyHandle(EventHandler h)
 		{
 			addHandler("destroyHandle", h);
-		}
-
-		public void removeOnDestroyHandle(EventHandler h)
-		{
-			removeHandler("destroyHandle", h);
 		}
 
 		public void addOnMouseDown(MouseEventHandler h)
@@ -247,19 +197,9 @@ namespace com.ms.wfc.ui
 			addHandler("mouseDown", h);
 		}
 
-		public void removeOnMouseDown(MouseEventHandler h)
-		{
-			removeHandler("mouseDown", h);
-		}
-
 		public void addOnMouseUp(MouseEventHandler h)
 		{
 			addHandler("mouseUp", h);
-		}
-
-		public void removeOnMouseUp(MouseEventHandler h)
-		{
-			removeHandler("mouseUp", h);
 		}
 
 		public void addOnMouseMove(MouseEventHandler h)
@@ -267,19 +207,9 @@ namespace com.ms.wfc.ui
 			addHandler("mouseMove", h);
 		}
 
-		public void removeOnMouseMove(MouseEventHandler h)
-		{
-			removeHandler("mouseMove", h);
-		}
-
 		public void addOnMouseWheel(MouseEventHandler h)
 		{
 			addHandler("mouseWheel", h);
-		}
-
-		public void removeOnMouseWheel(MouseEventHandler h)
-		{
-			removeHandler("mouseWheel", h);
 		}
 
 		public void addOnKeyDown(KeyEventHandler h)
@@ -287,29 +217,14 @@ namespace com.ms.wfc.ui
 			addHandler("keyDown", h);
 		}
 
-		public void removeOnKeyDown(KeyEventHandler h)
-		{
-			removeHandler("keyDown", h);
-		}
-
 		public void addOnKeyUp(KeyEventHandler h)
 		{
 			addHandler("keyUp", h);
 		}
 
-		public void removeOnKeyUp(KeyEventHandler h)
-		{
-			removeHandler("keyUp", h);
-		}
-
 		public void addOnKeyPress(KeyPressEventHandler h)
 		{
 			addHandler("keyPress", h);
-		}
-
-		public void removeOnKeyPress(KeyPressEventHandler h)
-		{
-			removeHandler("keyPress", h);
 		}
 
 		public void addOnPaint(PaintEventHandler h)
@@ -322,26 +237,11 @@ namespace com.ms.wfc.ui
 			removeHandler("paint", h);
 		}
 
-		public void addOnLayout(LayoutEventHandler h)
-		{
-			addHandler("layout", h);
-		}
-
-		public void removeOnLayout(LayoutEventHandler h)
-		{
-			removeHandler("layout", h);
-		}
-
 		// ---- Windows Forms events handed on to the toolkit's handlers and hooks
 		protected override void OnClick(System.EventArgs e)
 		{
 			base.OnClick(e);
-			onClick(Event.EMPTY);
-		}
-
-		public virtual void onClick(Event e)
-		{
-			fire("click", e);
+			fire("click", Event.EMPTY);
 		}
 
 		protected override void OnDoubleClick(System.EventArgs e)
@@ -462,9 +362,9 @@ namespace com.ms.wfc.ui
 			onLayout(new LayoutEvent(e));
 		}
 
+		/// <summary>The toolkit's layout hook; Windows Forms has laid the children out already.</summary>
 		public virtual void onLayout(LayoutEvent e)
 		{
-			fire("layout", e);
 		}
 
 		protected override void OnPaint(SWF.PaintEventArgs e)
@@ -540,13 +440,6 @@ namespace com.ms.wfc.ui
 			SWF.Message m = msg.toMessage();
 			base.WndProc(ref m);
 			msg.result = (int) m.Result.ToInt64();
-		}
-
-		protected void defWndProc(global::com.ms.wfc.app.Message msg)
-		{
-			SWF.Message m = msg.toMessage();
-			DefWndProc(ref m);
-			msg.result = m.Result.ToInt32();
 		}
 
 		protected override SWF.CreateParams CreateParams
@@ -759,11 +652,6 @@ namespace com.ms.wfc.ui
 			return Right;
 		}
 
-		public virtual int getBottom()
-		{
-			return Bottom;
-		}
-
 		public virtual Rectangle getBounds()
 		{
 			return new Rectangle(Bounds);
@@ -856,21 +744,6 @@ namespace com.ms.wfc.ui
 			Dock = ControlDock.toDock(value);
 		}
 
-		public virtual Point pointToScreen(Point p)
-		{
-			return new Point(PointToScreen(p.toPoint()));
-		}
-
-		public virtual Point pointToClient(Point p)
-		{
-			return new Point(PointToClient(p.toPoint()));
-		}
-
-		public virtual Rectangle rectToScreen(Rectangle r)
-		{
-			return new Rectangle(RectangleToScreen(r.toRectangle()));
-		}
-
 		public virtual Rectangle rectToClient(Rectangle r)
 		{
 			return new Rectangle(RectangleToClient(r.toRectangle()));
@@ -879,16 +752,6 @@ namespace com.ms.wfc.ui
 		public static Point getMousePosition()
 		{
 			return new Point(MousePosition);
-		}
-
-		public static int getMouseButtons()
-		{
-			return MouseButton.fromButtons(MouseButtons);
-		}
-
-		public static int getModifierKeys()
-		{
-			return (int) ModifierKeys;
 		}
 
 		// ---- state
@@ -912,11 +775,6 @@ namespace com.ms.wfc.ui
 			Enabled = value;
 		}
 
-		public virtual bool getTabStop()
-		{
-			return native != null ? native.TabStop : TabStop;
-		}
-
 		public virtual void setTabStop(bool value)
 		{
 			if (native != null)
@@ -925,26 +783,9 @@ namespace com.ms.wfc.ui
 				TabStop = value;
 		}
 
-		public virtual int getTabIndex()
-		{
-			return TabIndex;
-		}
-
-		public virtual void setTabIndex(int value)
-		{
-			TabIndex = value;
-			if (native != null)
-				native.TabIndex = value;
-		}
-
 		public virtual bool getFocused()
 		{
 			return native != null ? native.Focused : Focused;
-		}
-
-		public virtual bool getContainsFocus()
-		{
-			return ContainsFocus;
 		}
 
 		public virtual bool focus()
@@ -965,29 +806,9 @@ namespace com.ms.wfc.ui
 			return native != null ? native.CanFocus : CanFocus;
 		}
 
-		public virtual bool canSelect()
-		{
-			return native != null ? native.CanSelect : CanSelect;
-		}
-
-		public virtual bool getAutoSize()
-		{
-			return AutoSize;
-		}
-
 		public virtual void setAutoSize(bool value)
 		{
 			AutoSize = value;
-		}
-
-		public virtual bool getCapture()
-		{
-			return Capture;
-		}
-
-		public virtual void setCapture(bool value)
-		{
-			Capture = value;
 		}
 
 		public virtual void show()
@@ -1103,12 +924,6 @@ namespace com.ms.wfc.ui
 			childHost().Controls.Remove(c);
 		}
 
-		public virtual void setNewControls(Control[] controls)
-		{
-			childHost().Controls.Clear();
-			childHost().Controls.AddRange(controls);
-		}
-
 		public virtual Control[] getControls()
 		{
 			System.Collections.Generic.List<Control> l = new System.Collections.Generic.List<Control>();
@@ -1159,16 +974,6 @@ namespace com.ms.wfc.ui
 		public virtual void performLayout()
 		{
 			PerformLayout();
-		}
-
-		public virtual void suspendLayout()
-		{
-			SuspendLayout();
-		}
-
-		public virtual void resumeLayout(bool perform)
-		{
-			ResumeLayout(perform);
 		}
 
 		// ---- threads

@@ -35,21 +35,6 @@ namespace com.ms.wfc.ui
 		{
 			button.TextAlign = LabelAlignment.toAlign(align);
 		}
-
-		public virtual int getDialogResult()
-		{
-			return (int) button.DialogResult;
-		}
-
-		public virtual void setDialogResult(int r)
-		{
-			button.DialogResult = (SWF.DialogResult) r;
-		}
-
-		public virtual void setFlatStyle(int s)
-		{
-			button.FlatStyle = (SWF.FlatStyle) s;
-		}
 	}
 
 	public class CheckBox : Control
@@ -59,34 +44,13 @@ namespace com.ms.wfc.ui
 		public CheckBox()
 		{
 			setNative(box);
-			box.CheckStateChanged += (s, e) => onCheckStateChanged(Event.EMPTY);
-			box.CheckedChanged += (s, e) => fire("checkedChanged", Event.EMPTY);
+			box.CheckStateChanged += (s, e) => fire("checkStateChanged", Event.EMPTY);
 			Size = new SD.Size(104, 24);
 		}
 
 		public void addOnCheckStateChanged(EventHandler h)
 		{
 			addHandler("checkStateChanged", h);
-		}
-
-		public void removeOnCheckStateChanged(EventHandler h)
-		{
-			removeHandler("checkStateChanged", h);
-		}
-
-		public void addOnCheckedChanged(EventHandler h)
-		{
-			addHandler("checkedChanged", h);
-		}
-
-		public void removeOnCheckedChanged(EventHandler h)
-		{
-			removeHandler("checkedChanged", h);
-		}
-
-		public virtual void onCheckStateChanged(Event e)
-		{
-			fire("checkStateChanged", e);
 		}
 
 		public bool Checked
@@ -110,39 +74,9 @@ namespace com.ms.wfc.ui
 			return (int) box.CheckState;
 		}
 
-		public virtual void setCheckState(int value)
-		{
-			box.CheckState = (SWF.CheckState) value;
-		}
-
-		public virtual bool getThreeState()
-		{
-			return box.ThreeState;
-		}
-
-		public virtual void setThreeState(bool value)
-		{
-			box.ThreeState = value;
-		}
-
-		public virtual bool getAutoCheck()
-		{
-			return box.AutoCheck;
-		}
-
-		public virtual void setAutoCheck(bool value)
-		{
-			box.AutoCheck = value;
-		}
-
 		public virtual void setTextAlign(int align)
 		{
 			box.TextAlign = LabelAlignment.toAlign(align);
-		}
-
-		public virtual void setCheckAlign(int align)
-		{
-			box.CheckAlign = LabelAlignment.toAlign(align);
 		}
 	}
 
@@ -153,23 +87,7 @@ namespace com.ms.wfc.ui
 		public RadioButton()
 		{
 			setNative(radio);
-			radio.CheckedChanged += (s, e) => onCheckedChanged(Event.EMPTY);
 			Size = new SD.Size(104, 24);
-		}
-
-		public void addOnCheckedChanged(EventHandler h)
-		{
-			addHandler("checkedChanged", h);
-		}
-
-		public void removeOnCheckedChanged(EventHandler h)
-		{
-			removeHandler("checkedChanged", h);
-		}
-
-		public virtual void onCheckedChanged(Event e)
-		{
-			fire("checkedChanged", e);
 		}
 
 		/// <summary>Radio buttons in one container (a group box) check each other off.</summary>
@@ -193,16 +111,6 @@ namespace com.ms.wfc.ui
 						((RadioButton) c).radio.Checked = false;
 		}
 
-		public virtual bool getAutoCheck()
-		{
-			return radio.AutoCheck;
-		}
-
-		public virtual void setAutoCheck(bool value)
-		{
-			radio.AutoCheck = value;
-		}
-
 		public virtual void setTextAlign(int align)
 		{
 			radio.TextAlign = LabelAlignment.toAlign(align);
@@ -216,9 +124,6 @@ namespace com.ms.wfc.ui
 
 	public class LabelAlignment
 	{
-		public const int TOP_LEFT = 0;
-		public const int MIDDLE_LEFT = 16;
-
 		internal static SD.ContentAlignment toAlign(int a)
 		{
 			return a == 0 ? SD.ContentAlignment.TopLeft : (SD.ContentAlignment) a;
@@ -257,7 +162,6 @@ namespace com.ms.wfc.ui
 		public Edit()
 		{
 			setNative(box);
-			box.ModifiedChanged += (s, e) => fire("modifiedChanged", Event.EMPTY);
 			Size = new SD.Size(100, 20);
 		}
 
@@ -281,19 +185,9 @@ namespace com.ms.wfc.ui
 			box.ReadOnly = value;
 		}
 
-		public virtual int getMaxLength()
-		{
-			return box.MaxLength;
-		}
-
 		public virtual void setMaxLength(int value)
 		{
 			box.MaxLength = value <= 0 ? 32767 : value;
-		}
-
-		public virtual char getPasswordChar()
-		{
-			return box.PasswordChar;
 		}
 
 		public virtual void setPasswordChar(char value)
@@ -301,64 +195,14 @@ namespace com.ms.wfc.ui
 			box.PasswordChar = value;
 		}
 
-		public virtual bool getWordWrap()
-		{
-			return box.WordWrap;
-		}
-
-		public virtual void setWordWrap(bool value)
-		{
-			box.WordWrap = value;
-		}
-
-		public virtual bool getHideSelection()
-		{
-			return box.HideSelection;
-		}
-
 		public virtual void setHideSelection(bool value)
 		{
 			box.HideSelection = value;
 		}
 
-		public virtual bool getAcceptsReturn()
-		{
-			return box.AcceptsReturn;
-		}
-
-		public virtual void setAcceptsReturn(bool value)
-		{
-			box.AcceptsReturn = value;
-		}
-
-		public virtual bool getAcceptsTab()
-		{
-			return box.AcceptsTab;
-		}
-
-		public virtual void setAcceptsTab(bool value)
-		{
-			box.AcceptsTab = value;
-		}
-
-		public virtual int getScrollBars()
-		{
-			return (int) box.ScrollBars;
-		}
-
 		public virtual void setScrollBars(int value)
 		{
 			box.ScrollBars = (SWF.ScrollBars) value;
-		}
-
-		public virtual int getCharacterCasing()
-		{
-			return (int) box.CharacterCasing;
-		}
-
-		public virtual void setCharacterCasing(int value)
-		{
-			box.CharacterCasing = (SWF.CharacterCasing) value;
 		}
 
 		public virtual int getBorderStyle()
@@ -371,24 +215,9 @@ namespace com.ms.wfc.ui
 			box.BorderStyle = (SWF.BorderStyle) value;
 		}
 
-		public virtual int getTextAlign()
-		{
-			return (int) box.TextAlign;
-		}
-
 		public virtual void setTextAlign(int value)
 		{
 			box.TextAlign = (SWF.HorizontalAlignment) value;
-		}
-
-		public virtual bool getModified()
-		{
-			return box.Modified;
-		}
-
-		public virtual void setModified(bool value)
-		{
-			box.Modified = value;
 		}
 
 		public virtual int getSelectionStart()
@@ -399,16 +228,6 @@ namespace com.ms.wfc.ui
 		public virtual void setSelectionStart(int value)
 		{
 			box.SelectionStart = value;
-		}
-
-		public virtual int getSelectionLength()
-		{
-			return box.SelectionLength;
-		}
-
-		public virtual void setSelectionLength(int value)
-		{
-			box.SelectionLength = value;
 		}
 
 		public virtual int getSelectionEnd()
@@ -431,21 +250,6 @@ namespace com.ms.wfc.ui
 			box.SelectedText = value;
 		}
 
-		public virtual int getTextLength()
-		{
-			return box.TextLength;
-		}
-
-		public virtual string[] getLines()
-		{
-			return box.Lines;
-		}
-
-		public virtual void setLines(string[] value)
-		{
-			box.Lines = value;
-		}
-
 		public virtual void select(int start, int length)
 		{
 			box.Select(start, length);
@@ -454,11 +258,6 @@ namespace com.ms.wfc.ui
 		public virtual void selectAll()
 		{
 			box.SelectAll();
-		}
-
-		public virtual void appendText(string s)
-		{
-			box.AppendText(s);
 		}
 
 		public virtual void clear()
@@ -485,31 +284,6 @@ namespace com.ms.wfc.ui
 		{
 			box.Undo();
 		}
-
-		public virtual bool getCanUndo()
-		{
-			return box.CanUndo;
-		}
-
-		public virtual void scrollToCaret()
-		{
-			box.ScrollToCaret();
-		}
-
-		public virtual int getLineFromCharIndex(int index)
-		{
-			return box.GetLineFromCharIndex(index);
-		}
-
-		public void addOnModifiedChanged(EventHandler h)
-		{
-			addHandler("modifiedChanged", h);
-		}
-
-		public void removeOnModifiedChanged(EventHandler h)
-		{
-			removeHandler("modifiedChanged", h);
-		}
 	}
 
 	/// <summary>The items of a combo box or list box, as the toolkit's list controls take them.</summary>
@@ -523,24 +297,9 @@ namespace com.ms.wfc.ui
 			addHandler("selectedIndexChanged", h);
 		}
 
-		public void removeOnSelectedIndexChanged(EventHandler h)
-		{
-			removeHandler("selectedIndexChanged", h);
-		}
-
 		public void addOnDrawItem(DrawItemEventHandler h)
 		{
 			addHandler("drawItem", h);
-		}
-
-		public void removeOnDrawItem(DrawItemEventHandler h)
-		{
-			removeHandler("drawItem", h);
-		}
-
-		public virtual void onSelectedIndexChanged(Event e)
-		{
-			fire("selectedIndexChanged", e);
 		}
 
 		internal void drawItem(SWF.DrawItemEventArgs e)
@@ -588,21 +347,6 @@ namespace com.ms.wfc.ui
 			items()[index] = item;
 		}
 
-		public virtual object[] getItems()
-		{
-			object[] a = new object[items().Count];
-			items().CopyTo(a, 0);
-			return a;
-		}
-
-		public virtual void setItems(object[] value)
-		{
-			items().Clear();
-			if (value != null)
-				foreach (object o in value)
-					items().Add(o);
-		}
-
 		public virtual int indexOf(object item)
 		{
 			return items().IndexOf(item);
@@ -623,11 +367,6 @@ namespace com.ms.wfc.ui
 			int i = list().SelectedIndex;
 			return i < 0 ? null : items()[i];
 		}
-
-		public virtual void setSelectedItem(object value)
-		{
-			list().SelectedIndex = items().IndexOf(value);
-		}
 	}
 
 	public class ComboBox : ListControl
@@ -637,9 +376,8 @@ namespace com.ms.wfc.ui
 		public ComboBox()
 		{
 			setNative(box);
-			box.SelectedIndexChanged += (s, e) => onSelectedIndexChanged(Event.EMPTY);
+			box.SelectedIndexChanged += (s, e) => fire("selectedIndexChanged", Event.EMPTY);
 			box.DrawItem += (s, e) => drawItem(e);
-			box.DropDown += (s, e) => fire("dropDown", Event.EMPTY);
 			Size = new SD.Size(121, 21);
 		}
 
@@ -653,16 +391,6 @@ namespace com.ms.wfc.ui
 			return box.Items;
 		}
 
-		public void addOnDropDown(EventHandler h)
-		{
-			addHandler("dropDown", h);
-		}
-
-		public void removeOnDropDown(EventHandler h)
-		{
-			removeHandler("dropDown", h);
-		}
-
 		public virtual int getStyle()
 		{
 			return (int) box.DropDownStyle;
@@ -673,19 +401,9 @@ namespace com.ms.wfc.ui
 			box.DropDownStyle = (SWF.ComboBoxStyle) value;
 		}
 
-		public virtual bool getDroppedDown()
-		{
-			return box.DroppedDown;
-		}
-
 		public virtual void setDroppedDown(bool value)
 		{
 			box.DroppedDown = value;
-		}
-
-		public virtual bool getSorted()
-		{
-			return box.Sorted;
 		}
 
 		public virtual void setSorted(bool value)
@@ -693,29 +411,9 @@ namespace com.ms.wfc.ui
 			box.Sorted = value;
 		}
 
-		public virtual int getMaxDropDownItems()
-		{
-			return box.MaxDropDownItems;
-		}
-
-		public virtual void setMaxDropDownItems(int value)
-		{
-			box.MaxDropDownItems = value;
-		}
-
-		public virtual int getMaxLength()
-		{
-			return box.MaxLength;
-		}
-
 		public virtual void setMaxLength(int value)
 		{
 			box.MaxLength = value;
-		}
-
-		public virtual int getItemHeight()
-		{
-			return box.ItemHeight;
 		}
 
 		public virtual void setItemHeight(int value)
@@ -723,29 +421,9 @@ namespace com.ms.wfc.ui
 			box.ItemHeight = value;
 		}
 
-		public virtual int getDrawMode()
-		{
-			return (int) box.DrawMode;
-		}
-
 		public virtual void setDrawMode(int value)
 		{
 			box.DrawMode = (SWF.DrawMode) value;
-		}
-
-		public virtual int getDropDownWidth()
-		{
-			return box.DropDownWidth;
-		}
-
-		public virtual void setDropDownWidth(int value)
-		{
-			box.DropDownWidth = value;
-		}
-
-		public virtual bool getIntegralHeight()
-		{
-			return box.IntegralHeight;
 		}
 
 		public virtual void setIntegralHeight(bool value)
@@ -763,16 +441,6 @@ namespace com.ms.wfc.ui
 			box.SelectionStart = value;
 		}
 
-		public virtual int getSelectionLength()
-		{
-			return box.SelectionLength;
-		}
-
-		public virtual void setSelectionLength(int value)
-		{
-			box.SelectionLength = value;
-		}
-
 		public virtual string getSelectedText()
 		{
 			return box.SelectedText;
@@ -787,16 +455,6 @@ namespace com.ms.wfc.ui
 		{
 			box.Select(start, length);
 		}
-
-		public virtual int findString(string s)
-		{
-			return box.FindString(s);
-		}
-
-		public virtual int findStringExact(string s)
-		{
-			return box.FindStringExact(s);
-		}
 	}
 
 	public class ListBox : ListControl
@@ -806,7 +464,7 @@ namespace com.ms.wfc.ui
 		public ListBox()
 		{
 			setNative(box);
-			box.SelectedIndexChanged += (s, e) => onSelectedIndexChanged(Event.EMPTY);
+			box.SelectedIndexChanged += (s, e) => fire("selectedIndexChanged", Event.EMPTY);
 			box.DrawItem += (s, e) => drawItem(e);
 			Size = new SD.Size(120, 96);
 		}
@@ -821,19 +479,9 @@ namespace com.ms.wfc.ui
 			return box.Items;
 		}
 
-		public virtual bool getSorted()
-		{
-			return box.Sorted;
-		}
-
 		public virtual void setSorted(bool value)
 		{
 			box.Sorted = value;
-		}
-
-		public virtual int getItemHeight()
-		{
-			return box.ItemHeight;
 		}
 
 		public virtual void setItemHeight(int value)
@@ -841,74 +489,14 @@ namespace com.ms.wfc.ui
 			box.ItemHeight = value;
 		}
 
-		public virtual int getDrawMode()
-		{
-			return (int) box.DrawMode;
-		}
-
 		public virtual void setDrawMode(int value)
 		{
 			box.DrawMode = (SWF.DrawMode) value;
 		}
 
-		public virtual bool getIntegralHeight()
-		{
-			return box.IntegralHeight;
-		}
-
 		public virtual void setIntegralHeight(bool value)
 		{
 			box.IntegralHeight = value;
-		}
-
-		public virtual int getSelectionMode()
-		{
-			return (int) box.SelectionMode;
-		}
-
-		public virtual void setSelectionMode(int value)
-		{
-			box.SelectionMode = (SWF.SelectionMode) value;
-		}
-
-		public virtual bool getMultiColumn()
-		{
-			return box.MultiColumn;
-		}
-
-		public virtual void setMultiColumn(bool value)
-		{
-			box.MultiColumn = value;
-		}
-
-		public virtual bool getHorizontalScrollbar()
-		{
-			return box.HorizontalScrollbar;
-		}
-
-		public virtual void setHorizontalScrollbar(bool value)
-		{
-			box.HorizontalScrollbar = value;
-		}
-
-		public virtual bool getScrollAlwaysVisible()
-		{
-			return box.ScrollAlwaysVisible;
-		}
-
-		public virtual void setScrollAlwaysVisible(bool value)
-		{
-			box.ScrollAlwaysVisible = value;
-		}
-
-		public virtual int getTopIndex()
-		{
-			return box.TopIndex;
-		}
-
-		public virtual void setTopIndex(int value)
-		{
-			box.TopIndex = value;
 		}
 
 		public virtual int getBorderStyle()
@@ -921,46 +509,9 @@ namespace com.ms.wfc.ui
 			box.BorderStyle = (SWF.BorderStyle) value;
 		}
 
-		public virtual bool getSelected(int index)
-		{
-			return box.GetSelected(index);
-		}
-
 		public virtual void setSelected(int index, bool value)
 		{
 			box.SetSelected(index, value);
-		}
-
-		public virtual void clearSelected()
-		{
-			box.ClearSelected();
-		}
-
-		public virtual int indexFromPoint(int x, int y)
-		{
-			return box.IndexFromPoint(x, y);
-		}
-
-		public virtual int findString(string s)
-		{
-			return box.FindString(s);
-		}
-
-		public virtual int findStringExact(string s)
-		{
-			return box.FindStringExact(s);
-		}
-
-		public virtual int[] getSelectedIndices()
-		{
-			int[] a = new int[box.SelectedIndices.Count];
-			box.SelectedIndices.CopyTo(a, 0);
-			return a;
-		}
-
-		public virtual Rectangle getItemRect(int index)
-		{
-			return new Rectangle(box.GetItemRectangle(index));
 		}
 	}
 
@@ -992,11 +543,6 @@ namespace com.ms.wfc.ui
 			else if (borderStyle == BorderStyle.FIXED_3D)
 				SWF.ControlPaint.DrawBorder3D(e.graphics.toGraphics(), ClientRectangle, SWF.Border3DStyle.Sunken);
 		}
-
-		public virtual bool getAutoScroll()
-		{
-			return false;
-		}
 	}
 
 	public class GroupBox : Control
@@ -1021,7 +567,7 @@ namespace com.ms.wfc.ui
 		public TabControl()
 		{
 			setNative(tabs);
-			tabs.SelectedIndexChanged += (s, e) => onSelectedIndexChanged(Event.EMPTY);
+			tabs.SelectedIndexChanged += (s, e) => fire("selectedIndexChanged", Event.EMPTY);
 		}
 
 		internal override SWF.Control childHost()
@@ -1034,16 +580,6 @@ namespace com.ms.wfc.ui
 			addHandler("selectedIndexChanged", h);
 		}
 
-		public void removeOnSelectedIndexChanged(EventHandler h)
-		{
-			removeHandler("selectedIndexChanged", h);
-		}
-
-		public virtual void onSelectedIndexChanged(Event e)
-		{
-			fire("selectedIndexChanged", e);
-		}
-
 		public virtual int getSelectedIndex()
 		{
 			return tabs.SelectedIndex;
@@ -1052,16 +588,6 @@ namespace com.ms.wfc.ui
 		public virtual void setSelectedIndex(int value)
 		{
 			tabs.SelectedIndex = value;
-		}
-
-		public virtual int getTabCount()
-		{
-			return tabs.TabCount;
-		}
-
-		public virtual int getRowCount()
-		{
-			return tabs.RowCount;
 		}
 
 		public virtual bool getMultiline()
@@ -1074,11 +600,6 @@ namespace com.ms.wfc.ui
 			tabs.Multiline = value;
 		}
 
-		public virtual bool getHotTrack()
-		{
-			return tabs.HotTrack;
-		}
-
 		public virtual void setHotTrack(bool value)
 		{
 			tabs.HotTrack = value;
@@ -1087,21 +608,6 @@ namespace com.ms.wfc.ui
 		public virtual void setImageList(ImageList list)
 		{
 			tabs.ImageList = list == null ? null : list.toImageList();
-		}
-
-		public virtual Rectangle getDisplayRectangle()
-		{
-			return new Rectangle(tabs.DisplayRectangle);
-		}
-
-		public virtual Rectangle getTabRect(int index)
-		{
-			return new Rectangle(tabs.GetTabRect(index));
-		}
-
-		public virtual TabPage getSelectedTab()
-		{
-			return tabs.SelectedTab == null ? null : TabPage.of(tabs.SelectedTab);
 		}
 
 		public virtual void setSelectedTab(TabPage page)
@@ -1123,14 +629,6 @@ namespace com.ms.wfc.ui
 				tabs.TabPages.Remove(((TabPage) c).page);
 			else
 				base.remove(c);
-		}
-
-		public virtual TabPage[] getTabPages()
-		{
-			TabPage[] a = new TabPage[tabs.TabPages.Count];
-			for (int i = 0; i < a.Length; i++)
-				a[i] = TabPage.of(tabs.TabPages[i]);
-			return a;
 		}
 	}
 
@@ -1191,38 +689,12 @@ namespace com.ms.wfc.ui
 		{
 			this.bar = bar;
 			setNative(bar);
-			bar.Scroll += (s, e) => onScroll(new ScrollEvent((int) e.Type, e.NewValue));
-			bar.ValueChanged += (s, e) => onValueChanged(Event.EMPTY);
+			bar.Scroll += (s, e) => fire("scroll", new ScrollEvent((int) e.Type, e.NewValue));
 		}
 
 		public void addOnScroll(ScrollEventHandler h)
 		{
 			addHandler("scroll", h);
-		}
-
-		public void removeOnScroll(ScrollEventHandler h)
-		{
-			removeHandler("scroll", h);
-		}
-
-		public void addOnValueChanged(EventHandler h)
-		{
-			addHandler("valueChanged", h);
-		}
-
-		public void removeOnValueChanged(EventHandler h)
-		{
-			removeHandler("valueChanged", h);
-		}
-
-		public virtual void onScroll(ScrollEvent e)
-		{
-			fire("scroll", e);
-		}
-
-		public virtual void onValueChanged(Event e)
-		{
-			fire("valueChanged", e);
 		}
 
 		public virtual int getValue()
@@ -1235,29 +707,14 @@ namespace com.ms.wfc.ui
 			bar.Value = System.Math.Max(bar.Minimum, System.Math.Min(bar.Maximum, value));
 		}
 
-		public virtual int getMinimum()
-		{
-			return bar.Minimum;
-		}
-
 		public virtual void setMinimum(int value)
 		{
 			bar.Minimum = value;
 		}
 
-		public virtual int getMaximum()
-		{
-			return bar.Maximum;
-		}
-
 		public virtual void setMaximum(int value)
 		{
 			bar.Maximum = value;
-		}
-
-		public virtual int getSmallChange()
-		{
-			return bar.SmallChange;
 		}
 
 		public virtual void setSmallChange(int value)
@@ -1299,39 +756,12 @@ namespace com.ms.wfc.ui
 		public TreeView()
 		{
 			setNative(tree);
-			tree.AfterSelect += (s, e) => onAfterSelect(new TreeViewEvent(TreeNode.of(e.Node), (int) e.Action));
-			tree.AfterExpand += (s, e) => fire("afterExpand", new TreeViewEvent(TreeNode.of(e.Node), (int) e.Action));
-			tree.AfterCollapse += (s, e) => fire("afterCollapse", new TreeViewEvent(TreeNode.of(e.Node), (int) e.Action));
+			tree.AfterSelect += (s, e) => fire("afterSelect", new TreeViewEvent(TreeNode.of(e.Node), (int) e.Action));
 		}
 
 		public void addOnAfterSelect(TreeViewEventHandler h)
 		{
 			addHandler("afterSelect", h);
-		}
-
-		public void removeOnAfterSelect(TreeViewEventHandler h)
-		{
-			removeHandler("afterSelect", h);
-		}
-
-		public void addOnAfterExpand(TreeViewEventHandler h)
-		{
-			addHandler("afterExpand", h);
-		}
-
-		public void addOnAfterCollapse(TreeViewEventHandler h)
-		{
-			addHandler("afterCollapse", h);
-		}
-
-		public virtual void onAfterSelect(TreeViewEvent e)
-		{
-			fire("afterSelect", e);
-		}
-
-		public virtual TreeNode[] getNodes()
-		{
-			return TreeNode.of(tree.Nodes);
 		}
 
 		public virtual void addNode(TreeNode node)
@@ -1342,13 +772,6 @@ namespace com.ms.wfc.ui
 		public virtual void insertNode(int index, TreeNode node)
 		{
 			tree.Nodes.Insert(index, node.toNode());
-		}
-
-		public virtual void setNodes(TreeNode[] nodes)
-		{
-			tree.Nodes.Clear();
-			foreach (TreeNode n in nodes)
-				tree.Nodes.Add(n.toNode());
 		}
 
 		public override void removeAll()
@@ -1376,11 +799,6 @@ namespace com.ms.wfc.ui
 			return getNodeAt(p.x, p.y);
 		}
 
-		public virtual int getNodeCount(bool all)
-		{
-			return tree.GetNodeCount(all);
-		}
-
 		public virtual void setImageList(ImageList list)
 		{
 			tree.ImageList = list == null ? null : list.toImageList();
@@ -1391,39 +809,9 @@ namespace com.ms.wfc.ui
 			tree.ImageIndex = index;
 		}
 
-		public virtual void setSelectedImageIndex(int index)
-		{
-			tree.SelectedImageIndex = index;
-		}
-
 		public virtual void setHideSelection(bool value)
 		{
 			tree.HideSelection = value;
-		}
-
-		public virtual void setShowLines(bool value)
-		{
-			tree.ShowLines = value;
-		}
-
-		public virtual void setShowPlusMinus(bool value)
-		{
-			tree.ShowPlusMinus = value;
-		}
-
-		public virtual void setShowRootLines(bool value)
-		{
-			tree.ShowRootLines = value;
-		}
-
-		public virtual void setHotTracking(bool value)
-		{
-			tree.HotTracking = value;
-		}
-
-		public virtual void setIndent(int value)
-		{
-			tree.Indent = value;
 		}
 
 		public virtual void setBorderStyle(int value)
@@ -1434,26 +822,6 @@ namespace com.ms.wfc.ui
 		public virtual void setSorted(bool value)
 		{
 			tree.Sorted = value;
-		}
-
-		public virtual void expandAll()
-		{
-			tree.ExpandAll();
-		}
-
-		public virtual void collapseAll()
-		{
-			tree.CollapseAll();
-		}
-
-		public virtual void beginUpdate()
-		{
-			tree.BeginUpdate();
-		}
-
-		public virtual void endUpdate()
-		{
-			tree.EndUpdate();
 		}
 	}
 
@@ -1533,24 +901,9 @@ namespace com.ms.wfc.ui
 			return of(node.Parent);
 		}
 
-		public virtual TreeNode[] getNodes()
-		{
-			return of(node.Nodes);
-		}
-
-		public virtual int getNodeCount()
-		{
-			return node.Nodes.Count;
-		}
-
 		public virtual int getIndex()
 		{
 			return node.Index;
-		}
-
-		public virtual bool isExpanded()
-		{
-			return node.IsExpanded;
 		}
 
 		public virtual bool isSelected()
@@ -1568,44 +921,14 @@ namespace com.ms.wfc.ui
 			node.Collapse();
 		}
 
-		public virtual void ensureVisible()
-		{
-			node.EnsureVisible();
-		}
-
 		public virtual void remove()
 		{
 			node.Remove();
 		}
 
-		public virtual TreeNode getFirstNode()
-		{
-			return of(node.FirstNode);
-		}
-
-		public virtual TreeNode getNextNode()
-		{
-			return of(node.NextNode);
-		}
-
-		public virtual TreeNode getPrevNode()
-		{
-			return of(node.PrevNode);
-		}
-
 		public virtual void setImageIndex(int index)
 		{
 			node.ImageIndex = index;
-		}
-
-		public virtual int getImageIndex()
-		{
-			return node.ImageIndex;
-		}
-
-		public virtual void setSelectedImageIndex(int index)
-		{
-			node.SelectedImageIndex = index;
 		}
 
 		public virtual void setForeColor(Color c)
@@ -1639,18 +962,6 @@ namespace com.ms.wfc.ui
 			node.Nodes.Clear();
 		}
 
-		public virtual void setNodes(TreeNode[] children)
-		{
-			node.Nodes.Clear();
-			foreach (TreeNode c in children)
-				node.Nodes.Add(c.node);
-		}
-
-		public virtual TreeView getTreeView()
-		{
-			return node.TreeView == null ? null : node.TreeView.Parent as TreeView;
-		}
-
 		public override string ToString()
 		{
 			return node.Text;
@@ -1675,11 +986,6 @@ namespace com.ms.wfc.ui
 			list.Images.Add(i.toImage());
 		}
 
-		public virtual void addStrip(Image i)
-		{
-			list.Images.AddStrip(i.toImage());
-		}
-
 		public virtual Image getImage(int index)
 		{
 			return new Bitmap(new SD.Bitmap(list.Images[index]));
@@ -1690,19 +996,9 @@ namespace com.ms.wfc.ui
 			return list.Images.Count;
 		}
 
-		public virtual Point getImageSize()
-		{
-			return new Point(list.ImageSize.Width, list.ImageSize.Height);
-		}
-
 		public virtual void setImageSize(Point p)
 		{
 			list.ImageSize = new SD.Size(p.x, p.y);
-		}
-
-		public virtual void setTransparentColor(Color c)
-		{
-			list.TransparentColor = c;
 		}
 
 		public virtual void removeAll()
@@ -1748,26 +1044,6 @@ namespace com.ms.wfc.ui
 		public virtual void setActive(bool value)
 		{
 			tip.Active = value;
-		}
-
-		public virtual void setShowAlways(bool value)
-		{
-			tip.ShowAlways = value;
-		}
-
-		public virtual void setInitialDelay(int value)
-		{
-			tip.InitialDelay = value;
-		}
-
-		public virtual void setAutomaticDelay(int value)
-		{
-			tip.AutomaticDelay = value;
-		}
-
-		public virtual void setAutoPopDelay(int value)
-		{
-			tip.AutoPopDelay = value;
 		}
 
 		public virtual void removeAll()

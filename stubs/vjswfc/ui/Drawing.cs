@@ -12,26 +12,10 @@ namespace com.ms.wfc.ui
 		public static readonly Color WHITE = new Color(SD.Color.White);
 		public static readonly Color GRAY = new Color(SD.Color.Gray);
 		public static readonly Color LIGHTGRAY = new Color(SD.Color.LightGray);
-		public static readonly Color DARKGRAY = new Color(SD.Color.DarkGray);
-		public static readonly Color RED = new Color(SD.Color.Red);
-		public static readonly Color GREEN = new Color(SD.Color.Green);
-		public static readonly Color BLUE = new Color(SD.Color.Blue);
-		public static readonly Color YELLOW = new Color(SD.Color.Yellow);
 		public static readonly Color CONTROL = new Color(SD.SystemColors.Control);
 		public static readonly Color CONTROLDARK = new Color(SD.SystemColors.ControlDark);
-		public static readonly Color CONTROLDARKDARK = new Color(SD.SystemColors.ControlDarkDark);
-		public static readonly Color CONTROLLIGHT = new Color(SD.SystemColors.ControlLight);
 		public static readonly Color CONTROLLIGHTLIGHT = new Color(SD.SystemColors.ControlLightLight);
-		public static readonly Color CONTROLTEXT = new Color(SD.SystemColors.ControlText);
 		public static readonly Color HIGHLIGHT = new Color(SD.SystemColors.Highlight);
-		public static readonly Color HIGHLIGHTTEXT = new Color(SD.SystemColors.HighlightText);
-		public static readonly Color WINDOW = new Color(SD.SystemColors.Window);
-		public static readonly Color WINDOWTEXT = new Color(SD.SystemColors.WindowText);
-		public static readonly Color GRAYTEXT = new Color(SD.SystemColors.GrayText);
-		public static readonly Color APPWORKSPACE = new Color(SD.SystemColors.AppWorkspace);
-		public static readonly Color INFO = new Color(SD.SystemColors.Info);
-		public static readonly Color INFOTEXT = new Color(SD.SystemColors.InfoText);
-
 		public Color(SD.Color color)
 		{
 			this.color = color;
@@ -86,21 +70,6 @@ namespace com.ms.wfc.ui
 		public int getBlue()
 		{
 			return color.B;
-		}
-
-		public bool isSysColor()
-		{
-			return color.IsSystemColor;
-		}
-
-		public Color getDarkColor()
-		{
-			return new Color(SWF.ControlPaint.Dark(color));
-		}
-
-		public Color getLightColor()
-		{
-			return new Color(SWF.ControlPaint.Light(color));
 		}
 
 		public override bool Equals(object o)
@@ -214,11 +183,6 @@ namespace com.ms.wfc.ui
 			return x + width;
 		}
 
-		public int getBottom()
-		{
-			return y + height;
-		}
-
 		public bool contains(int px, int py)
 		{
 			return px >= x && py >= y && px < x + width && py < y + height;
@@ -229,27 +193,9 @@ namespace com.ms.wfc.ui
 			return contains(p.x, p.y);
 		}
 
-		public bool intersects(Rectangle r)
-		{
-			return toRectangle().IntersectsWith(r.toRectangle());
-		}
-
-		public Rectangle intersect(Rectangle r)
-		{
-			return new Rectangle(SD.Rectangle.Intersect(toRectangle(), r.toRectangle()));
-		}
-
 		public bool isEmpty()
 		{
 			return width <= 0 || height <= 0;
-		}
-
-		public void inflate(int dx, int dy)
-		{
-			x -= dx;
-			y -= dy;
-			width += 2 * dx;
-			height += 2 * dy;
 		}
 
 		public static Rectangle union(Rectangle a, Rectangle b)
@@ -410,8 +356,6 @@ namespace com.ms.wfc.ui
 	/// <summary>Font size units; the callers pass 8 for points.</summary>
 	public class FontSize
 	{
-		public const int EM = 0;
-		public const int CELLHEIGHT = 1;
 		public const int PIXELS = 2;
 		public const int POINTS = 8;
 
@@ -428,14 +372,8 @@ namespace com.ms.wfc.ui
 
 	public class FontWeight
 	{
-		public const int DONTCARE = 0;
-		public const int THIN = 100;
-		public const int LIGHT = 300;
 		public const int NORMAL = 400;
-		public const int MEDIUM = 500;
-		public const int SEMIBOLD = 600;
 		public const int BOLD = 700;
-		public const int HEAVY = 900;
 	}
 
 	/// <summary>The measures of a font as drawn on a graphics object.</summary>
@@ -444,7 +382,6 @@ namespace com.ms.wfc.ui
 		public int height;
 		public int ascent;
 		public int descent;
-		public int internalLeading;
 		public int externalLeading;
 		public int averageWidth;
 		public int maxWidth;
@@ -511,8 +448,6 @@ namespace com.ms.wfc.ui
 		public const int DASHDOT = 3;
 		public const int DASHDOTDOT = 4;
 		public const int NULL = 5;
-		public const int INSIDEFRAME = 6;
-
 		internal static System.Drawing.Drawing2D.DashStyle toDash(int s)
 		{
 			switch (s)
@@ -615,11 +550,6 @@ namespace com.ms.wfc.ui
 			return bitmap;
 		}
 
-		public SD.Bitmap toBitmap()
-		{
-			return bitmap;
-		}
-
 		public Graphics getGraphics()
 		{
 			Graphics g = new Graphics(SD.Graphics.FromImage(bitmap), true);
@@ -648,11 +578,6 @@ namespace com.ms.wfc.ui
 				bitmap.MakeTransparent();
 		}
 
-		public void setTransparentColor(Color c)
-		{
-			bitmap.MakeTransparent(c.toColor());
-		}
-
 		public void save(string file)
 		{
 			bitmap.Save(file);
@@ -678,11 +603,6 @@ namespace com.ms.wfc.ui
 		public Icon(System.IO.Stream stream)
 		{
 			icon = new SD.Icon(stream);
-		}
-
-		public SD.Icon toIcon()
-		{
-			return icon;
 		}
 
 		public override SD.Image toImage()
@@ -749,29 +669,15 @@ namespace com.ms.wfc.ui
 			u.Union(r.region);
 			return new Region(u);
 		}
-
-		public Region andWith(Region r)
-		{
-			SD.Region u = region.Clone();
-			u.Intersect(r.region);
-			return new Region(u);
-		}
 	}
 
 	public sealed class Cursor
 	{
 		public static readonly Cursor DEFAULT = new Cursor(SWF.Cursors.Default);
-		public static readonly Cursor ARROW = new Cursor(SWF.Cursors.Arrow);
 		public static readonly Cursor WAIT = new Cursor(SWF.Cursors.WaitCursor);
-		public static readonly Cursor HAND = new Cursor(SWF.Cursors.Hand);
-		public static readonly Cursor IBEAM = new Cursor(SWF.Cursors.IBeam);
 		public static readonly Cursor CROSS = new Cursor(SWF.Cursors.Cross);
 		public static readonly Cursor HSPLIT = new Cursor(SWF.Cursors.HSplit);
 		public static readonly Cursor VSPLIT = new Cursor(SWF.Cursors.VSplit);
-		public static readonly Cursor SIZEALL = new Cursor(SWF.Cursors.SizeAll);
-		public static readonly Cursor NO = new Cursor(SWF.Cursors.No);
-		public static readonly Cursor APPSTARTING = new Cursor(SWF.Cursors.AppStarting);
-		public static readonly Cursor HELP = new Cursor(SWF.Cursors.Help);
 		private readonly SWF.Cursor cursor;
 
 		public Cursor(SWF.Cursor cursor)

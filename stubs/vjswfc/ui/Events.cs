@@ -65,11 +65,6 @@ namespace com.ms.wfc.ui
 		{
 			return (keyData & Key.CONTROL) != 0;
 		}
-
-		public bool getAlt()
-		{
-			return (keyData & Key.ALT) != 0;
-		}
 	}
 
 	public class KeyPressEvent : Event
@@ -106,11 +101,6 @@ namespace com.ms.wfc.ui
 		public bool getControl()
 		{
 			return (SWF.Control.ModifierKeys & SWF.Keys.Control) != 0;
-		}
-
-		public bool getAlt()
-		{
-			return (SWF.Control.ModifierKeys & SWF.Keys.Alt) != 0;
 		}
 	}
 
@@ -163,19 +153,6 @@ namespace com.ms.wfc.ui
 		}
 	}
 
-	public class ScrollEventType
-	{
-		public const int SMALLDECREMENT = 0;
-		public const int SMALLINCREMENT = 1;
-		public const int LARGEDECREMENT = 2;
-		public const int LARGEINCREMENT = 3;
-		public const int THUMBPOSITION = 4;
-		public const int THUMBTRACK = 5;
-		public const int FIRST = 6;
-		public const int LAST = 7;
-		public const int ENDSCROLL = 8;
-	}
-
 	public class TreeViewEvent : Event
 	{
 		public TreeNode node;
@@ -186,15 +163,6 @@ namespace com.ms.wfc.ui
 			this.node = node;
 			this.action = action;
 		}
-	}
-
-	public class TreeViewAction
-	{
-		public const int UNKNOWN = 0;
-		public const int BYKEYBOARD = 1;
-		public const int BYMOUSE = 2;
-		public const int COLLAPSE = 3;
-		public const int EXPAND = 4;
 	}
 
 	public class DrawItemEvent : Event
@@ -235,15 +203,10 @@ namespace com.ms.wfc.ui
 	{
 		public const int NONE = 0;
 		public const int SELECTED = 1;
-		public const int GRAYED = 2;
-		public const int DISABLED = 4;
 		public const int CHECKED = 8;
 		public const int FOCUS = 16;
 		public const int DEFAULT = 32;
-		public const int HOTLIGHT = 64;
 		public const int INACTIVE = 128;
-		public const int NOACCELERATOR = 256;
-		public const int NOFOCUSRECT = 512;
 		public const int COMBOBOXEDIT = 4096;
 	}
 
@@ -316,22 +279,6 @@ namespace com.ms.wfc.ui
 		}
 
 		public void invoke(object sender, PaintEvent e)
-		{
-			call(sender, e);
-		}
-	}
-
-	public sealed class LayoutEventHandler : Handler
-	{
-		public LayoutEventHandler(object target, string name) : base(target, name, typeof(LayoutEvent))
-		{
-		}
-
-		public LayoutEventHandler(System.Action<object, LayoutEvent> callback) : base(callback)
-		{
-		}
-
-		public void invoke(object sender, LayoutEvent e)
 		{
 			call(sender, e);
 		}

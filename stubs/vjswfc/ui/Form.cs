@@ -29,10 +29,9 @@ namespace com.ms.wfc.ui
 			host.FormClosing += (s, e) =>
 			{
 				CancelEvent c = new CancelEvent(e.Cancel);
-				onClosing(c);
+				fire("closing", c);
 				e.Cancel = c.cancel;
 			};
-			host.FormClosed += (s, e) => fire("closed", Event.EMPTY);
 			host.KeyDown += (s, e) => { if (host.KeyPreview) OnKeyDown(e); };
 			host.KeyUp += (s, e) => { if (host.KeyPreview) OnKeyUp(e); };
 			host.KeyPress += (s, e) => { if (host.KeyPreview) OnKeyPress(e); };
@@ -50,44 +49,14 @@ namespace com.ms.wfc.ui
 			addHandler("closing", h);
 		}
 
-		public void removeOnClosing(CancelEventHandler h)
-		{
-			removeHandler("closing", h);
-		}
-
-		public void addOnClosed(EventHandler h)
-		{
-			addHandler("closed", h);
-		}
-
-		public void removeOnClosed(EventHandler h)
-		{
-			removeHandler("closed", h);
-		}
-
 		public void addOnActivate(EventHandler h)
 		{
 			addHandler("activate", h);
 		}
 
-		public void removeOnActivate(EventHandler h)
-		{
-			removeHandler("activate", h);
-		}
-
 		public void addOnDeactivate(EventHandler h)
 		{
 			addHandler("deactivate", h);
-		}
-
-		public void removeOnDeactivate(EventHandler h)
-		{
-			removeHandler("deactivate", h);
-		}
-
-		public virtual void onClosing(CancelEvent e)
-		{
-			fire("closing", e);
 		}
 
 		// ---- the window
@@ -167,12 +136,6 @@ namespace com.ms.wfc.ui
 		public virtual Point getDesktopLocation()
 		{
 			return new Point(host.DesktopLocation);
-		}
-
-		public virtual void setDesktopLocation(int x, int y)
-		{
-			host.StartPosition = SWF.FormStartPosition.Manual;
-			host.DesktopLocation = new SD.Point(x, y);
 		}
 
 		public override Point getSize()
@@ -302,12 +265,6 @@ namespace com.ms.wfc.ui
 			host.Activate();
 		}
 
-		public static Form getActiveForm()
-		{
-			FormHost h = SWF.Form.ActiveForm as FormHost;
-			return h == null ? null : h.form;
-		}
-
 		public virtual int showDialog()
 		{
 			return showDialog(null);
@@ -318,22 +275,6 @@ namespace com.ms.wfc.ui
 			SWF.DialogResult r = owner == null ? host.ShowDialog() : host.ShowDialog(owner.FindForm());
 			dialogResult = DialogResult.fromResult(r);
 			return dialogResult;
-		}
-
-		public virtual int getDialogResult()
-		{
-			return DialogResult.fromResult(host.DialogResult);
-		}
-
-		public virtual void setDialogResult(int value)
-		{
-			dialogResult = value;
-			host.DialogResult = DialogResult.toResult(value);
-		}
-
-		public virtual bool getModal()
-		{
-			return host.Modal;
 		}
 
 		public virtual void setModal(bool value)
@@ -355,29 +296,14 @@ namespace com.ms.wfc.ui
 			host.ControlBox = value;
 		}
 
-		public virtual bool getControlBox()
-		{
-			return host.ControlBox;
-		}
-
 		public virtual void setMaximizeBox(bool value)
 		{
 			host.MaximizeBox = value;
 		}
 
-		public virtual bool getMaximizeBox()
-		{
-			return host.MaximizeBox;
-		}
-
 		public virtual void setMinimizeBox(bool value)
 		{
 			host.MinimizeBox = value;
-		}
-
-		public virtual bool getMinimizeBox()
-		{
-			return host.MinimizeBox;
 		}
 
 		public virtual void setShowInTaskbar(bool value)
@@ -390,24 +316,9 @@ namespace com.ms.wfc.ui
 			return host.ShowInTaskbar;
 		}
 
-		public virtual void setTopMost(bool value)
-		{
-			host.TopMost = value;
-		}
-
-		public virtual bool getTopMost()
-		{
-			return host.TopMost;
-		}
-
 		public virtual void setKeyPreview(bool value)
 		{
 			host.KeyPreview = value;
-		}
-
-		public virtual bool getKeyPreview()
-		{
-			return host.KeyPreview;
 		}
 
 		public virtual void setAutoScroll(bool value)
@@ -415,24 +326,9 @@ namespace com.ms.wfc.ui
 			host.AutoScroll = value;
 		}
 
-		public virtual void setIcon(Icon icon)
-		{
-			host.Icon = icon == null ? null : icon.toIcon();
-		}
-
-		public virtual Icon getIcon()
-		{
-			return host.Icon == null ? null : new Icon(host.Icon);
-		}
-
 		public virtual void setStartPosition(int value)
 		{
 			host.StartPosition = (SWF.FormStartPosition) value;
-		}
-
-		public virtual int getStartPosition()
-		{
-			return (int) host.StartPosition;
 		}
 
 		public virtual void setWindowState(int value)
@@ -454,27 +350,6 @@ namespace com.ms.wfc.ui
 		public virtual MainMenu getMenu()
 		{
 			return menu;
-		}
-
-		public virtual void setAcceptButton(Control button)
-		{
-			host.AcceptButton = button as SWF.IButtonControl ?? (button == null ? null : button.getNative() as SWF.IButtonControl);
-		}
-
-		public virtual void setCancelButton(Control button)
-		{
-			host.CancelButton = button as SWF.IButtonControl ?? (button == null ? null : button.getNative() as SWF.IButtonControl);
-		}
-
-		public virtual void setOwner(Form owner)
-		{
-			host.Owner = owner == null ? null : owner.host;
-		}
-
-		public virtual Form getOwner()
-		{
-			FormHost h = host.Owner as FormHost;
-			return h == null ? null : h.form;
 		}
 
 		public virtual Control getActiveControl()
@@ -515,11 +390,6 @@ namespace com.ms.wfc.ui
 			{
 				host.Controls.Add(this);
 			}
-		}
-
-		public virtual bool getIsMDIContainer()
-		{
-			return host.IsMdiContainer;
 		}
 
 		internal override SWF.Control childHost()

@@ -91,21 +91,6 @@ namespace com.ms.wfc.ui
 			backColor = c;
 		}
 
-		public bool getOpaque()
-		{
-			return opaque;
-		}
-
-		public void setOpaque(bool value)
-		{
-			opaque = value;
-		}
-
-		public int getCoordinateSystem()
-		{
-			return coordinateSystem;
-		}
-
 		/// <summary>Only the text coordinate system (pixels, y down) is kept.</summary>
 		public void setCoordinateSystem(int value)
 		{
@@ -125,20 +110,10 @@ namespace com.ms.wfc.ui
 			g.TranslateTransform(device.x - logical.x, device.y - logical.y);
 		}
 
-		public Point getCoordinateOrigin()
-		{
-			return new Point((int) g.Transform.OffsetX, (int) g.Transform.OffsetY);
-		}
-
 		public Rectangle getClip()
 		{
 			SD.RectangleF r = g.ClipBounds;
 			return new Rectangle(SD.Rectangle.Round(r));
-		}
-
-		public Region getClipRegion()
-		{
-			return new Region(g.Clip);
 		}
 
 		public void setClip(int x, int y, int width, int height)
@@ -154,16 +129,6 @@ namespace com.ms.wfc.ui
 		public void setClip(Region r)
 		{
 			g.SetClip(r.toRegion(), SD.Drawing2D.CombineMode.Replace);
-		}
-
-		public void clearClip()
-		{
-			g.ResetClip();
-		}
-
-		public void excludeClip(Rectangle r)
-		{
-			g.ExcludeClip(r.toRectangle());
 		}
 
 		public void drawLine(int x1, int y1, int x2, int y2)
@@ -212,14 +177,6 @@ namespace com.ms.wfc.ui
 				g.FillRectangle(brush.toBrush(), x, y, width, height);
 			if (pen.toPen() != null)
 				g.DrawRectangle(pen.toPen(), x, y, width - 1, height - 1);
-		}
-
-		public void drawEllipse(Rectangle r)
-		{
-			if (brush.toBrush() != null)
-				g.FillEllipse(brush.toBrush(), r.toRectangle());
-			if (pen.toPen() != null)
-				g.DrawEllipse(pen.toPen(), r.x, r.y, r.width - 1, r.height - 1);
 		}
 
 		public void fill(Rectangle r)
@@ -365,11 +322,6 @@ namespace com.ms.wfc.ui
 			return new FontMetrics(g, font);
 		}
 
-		public void drawEdge(Rectangle r, int edge, int flags)
-		{
-			SWF.ControlPaint.DrawBorder3D(g, r.toRectangle(), (SWF.Border3DStyle) edge, (SWF.Border3DSide) (flags & 0xF));
-		}
-
 		/// <summary>A 3-D border; the style is a Win32 edge value (raised 5, sunken 10, etched 6, bump 9).</summary>
 		public void drawBorder3D(int x, int y, int width, int height, int style)
 		{
@@ -414,7 +366,6 @@ namespace com.ms.wfc.ui
 
 	public class RasterOp
 	{
-		public const int SOURCE = 0xCC0020;
 		public const int BRUSH = 0xF00021;
 	}
 
@@ -423,10 +374,7 @@ namespace com.ms.wfc.ui
 	{
 		public const int NORMAL = 0;
 		public const int INACTIVE = 256;
-		public const int PUSHED = 512;
 		public const int CHECKED = 1024;
-		public const int FLAT = 16384;
-		public const int ALL = 18176;
 	}
 
 	public class TextFormat

@@ -67,12 +67,6 @@ namespace com.ms.wfc.ui
 			MenuItems.Clear();
 		}
 
-		public virtual void setMenuItems(MenuItem[] items)
-		{
-			MenuItems.Clear();
-			MenuItems.AddRange(items);
-		}
-
 		public new virtual object MemberwiseClone()
 		{
 			return base.MemberwiseClone();
@@ -111,11 +105,6 @@ namespace com.ms.wfc.ui
 		public void addOnPopup(EventHandler h)
 		{
 			popup.Add(h);
-		}
-
-		public void removeOnPopup(EventHandler h)
-		{
-			popup.Remove(h);
 		}
 
 		public virtual MenuItem[] getMenuItems()
@@ -158,20 +147,9 @@ namespace com.ms.wfc.ui
 			MenuItems.Clear();
 		}
 
-		public virtual void setMenuItems(MenuItem[] items)
-		{
-			MenuItems.Clear();
-			MenuItems.AddRange(items);
-		}
-
 		public virtual void show(Control c, Point p)
 		{
 			Show(c, p.toPoint());
-		}
-
-		public virtual Control getSourceControl()
-		{
-			return SourceControl as Control ?? (SourceControl == null ? null : SourceControl.Parent as Control);
 		}
 
 		public virtual void dispose()
@@ -235,29 +213,9 @@ namespace com.ms.wfc.ui
 			if (h != null) click.Add(h);
 		}
 
-		public void removeOnClick(EventHandler h)
-		{
-			click.Remove(h);
-		}
-
 		public void addOnPopup(EventHandler h)
 		{
 			if (h != null) popup.Add(h);
-		}
-
-		public void removeOnPopup(EventHandler h)
-		{
-			popup.Remove(h);
-		}
-
-		public void addOnSelect(EventHandler h)
-		{
-			if (h != null) select.Add(h);
-		}
-
-		public void removeOnSelect(EventHandler h)
-		{
-			select.Remove(h);
 		}
 
 		public virtual string getText()
@@ -300,59 +258,9 @@ namespace com.ms.wfc.ui
 			Visible = value;
 		}
 
-		public virtual bool getRadioCheck()
-		{
-			return RadioCheck;
-		}
-
-		public virtual void setRadioCheck(bool value)
-		{
-			RadioCheck = value;
-		}
-
-		public virtual bool getDefaultItem()
-		{
-			return DefaultItem;
-		}
-
-		public virtual void setDefaultItem(bool value)
-		{
-			DefaultItem = value;
-		}
-
-		public virtual bool getMDIList()
-		{
-			return MdiList;
-		}
-
-		public virtual void setMDIList(bool value)
-		{
-			MdiList = value;
-		}
-
-		public virtual bool getBreak()
-		{
-			return Break;
-		}
-
-		public virtual void setBreak(bool value)
-		{
-			Break = value;
-		}
-
-		public virtual int getShortcut()
-		{
-			return (int) Shortcut;
-		}
-
 		public virtual void setShortcut(int value)
 		{
 			Shortcut = (SWF.Shortcut) value;
-		}
-
-		public virtual bool getShowShortcut()
-		{
-			return ShowShortcut;
 		}
 
 		public virtual void setShowShortcut(bool value)
@@ -363,31 +271,6 @@ namespace com.ms.wfc.ui
 		public virtual int getIndex()
 		{
 			return Index;
-		}
-
-		public virtual void setIndex(int value)
-		{
-			Index = value;
-		}
-
-		public virtual int getMergeOrder()
-		{
-			return MergeOrder;
-		}
-
-		public virtual void setMergeOrder(int value)
-		{
-			MergeOrder = value;
-		}
-
-		public virtual int getMergeType()
-		{
-			return (int) MergeType;
-		}
-
-		public virtual void setMergeType(int value)
-		{
-			MergeType = (SWF.MenuMerge) value;
 		}
 
 		public virtual MenuItem[] getMenuItems()
@@ -428,12 +311,6 @@ namespace com.ms.wfc.ui
 		public virtual void removeAll()
 		{
 			MenuItems.Clear();
-		}
-
-		public virtual void setMenuItems(MenuItem[] items)
-		{
-			MenuItems.Clear();
-			MenuItems.AddRange(items);
 		}
 
 		public virtual object getParent()

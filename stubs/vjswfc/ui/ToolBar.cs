@@ -12,7 +12,7 @@ namespace com.ms.wfc.ui
 		public ToolBar()
 		{
 			bar.Appearance = SWF.ToolBarAppearance.Flat;
-			bar.ButtonClick += (s, e) => onButtonClick(new ToolBarButtonClickEvent(e.Button as ToolBarButton));
+			bar.ButtonClick += (s, e) => fire("buttonClick", new ToolBarButtonClickEvent(e.Button as ToolBarButton));
 			bar.SizeChanged += (s, e) => Height = bar.Height;
 			setNative(bar);
 			bar.Dock = SWF.DockStyle.Top;
@@ -25,24 +25,9 @@ namespace com.ms.wfc.ui
 			addHandler("buttonClick", h);
 		}
 
-		public void removeOnButtonClick(ToolBarButtonClickEventHandler h)
-		{
-			removeHandler("buttonClick", h);
-		}
-
-		public virtual void onButtonClick(ToolBarButtonClickEvent e)
-		{
-			fire("buttonClick", e);
-		}
-
 		public virtual void addButton(ToolBarButton b)
 		{
 			bar.Buttons.Add(b);
-		}
-
-		public virtual void insertButton(int index, ToolBarButton b)
-		{
-			bar.Buttons.Insert(index, b);
 		}
 
 		public virtual void removeButton(int index)
@@ -65,53 +50,9 @@ namespace com.ms.wfc.ui
 			return bar.Buttons[index] as ToolBarButton;
 		}
 
-		public virtual ToolBarButton[] getButtons()
-		{
-			ToolBarButton[] a = new ToolBarButton[bar.Buttons.Count];
-			for (int i = 0; i < a.Length; i++)
-				a[i] = bar.Buttons[i] as ToolBarButton;
-			return a;
-		}
-
-		public virtual void setButtons(ToolBarButton[] buttons)
-		{
-			bar.Buttons.Clear();
-			bar.Buttons.AddRange(buttons);
-		}
-
 		public virtual void setImageList(ImageList list)
 		{
 			bar.ImageList = list == null ? null : list.toImageList();
-		}
-
-		public virtual ImageList getImageList()
-		{
-			return null;
-		}
-
-		public virtual void setAppearance(int value)
-		{
-			bar.Appearance = (SWF.ToolBarAppearance) value;
-		}
-
-		public virtual void setButtonSize(Point p)
-		{
-			bar.ButtonSize = new SD.Size(p.x, p.y);
-		}
-
-		public virtual void setShowToolTips(bool value)
-		{
-			bar.ShowToolTips = value;
-		}
-
-		public virtual void setDivider(bool value)
-		{
-			bar.Divider = value;
-		}
-
-		public virtual void setWrappable(bool value)
-		{
-			bar.Wrappable = value;
 		}
 
 		public virtual void setTextAlign(int value)
@@ -127,16 +68,12 @@ namespace com.ms.wfc.ui
 
 	public class ToolBarButtonStyle
 	{
-		public const int PUSHBUTTON = 1;
-		public const int TOGGLEBUTTON = 2;
 		public const int SEPARATOR = 3;
-		public const int DROPDOWNBUTTON = 4;
 	}
 
 	public class ToolBarAppearance
 	{
 		public const int NORMAL = 0;
-		public const int FLAT = 1;
 	}
 
 	public class ToolBarButton : SWF.ToolBarButton
@@ -164,11 +101,6 @@ namespace com.ms.wfc.ui
 			return Text;
 		}
 
-		public virtual string getToolTipText()
-		{
-			return ToolTipText;
-		}
-
 		public virtual void setToolTipText(string text)
 		{
 			ToolTipText = text ?? "";
@@ -194,11 +126,6 @@ namespace com.ms.wfc.ui
 			Visible = value;
 		}
 
-		public virtual int getImageIndex()
-		{
-			return ImageIndex;
-		}
-
 		public virtual void setImageIndex(int value)
 		{
 			ImageIndex = value;
@@ -214,16 +141,6 @@ namespace com.ms.wfc.ui
 			Style = (SWF.ToolBarButtonStyle) value;
 		}
 
-		public virtual bool getPushed()
-		{
-			return Pushed;
-		}
-
-		public virtual void setPushed(bool value)
-		{
-			Pushed = value;
-		}
-
 		public virtual object getTag()
 		{
 			return Tag;
@@ -237,11 +154,6 @@ namespace com.ms.wfc.ui
 		public virtual ToolBar getParent()
 		{
 			return Parent == null ? null : Parent.Parent as ToolBar;
-		}
-
-		public virtual Rectangle getRectangle()
-		{
-			return new Rectangle(Rectangle);
 		}
 
 		public virtual void dispose()

@@ -15,11 +15,6 @@ namespace com.ms.wfc.win32
 		{
 			return (v >> 16) & 0xFFFF;
 		}
-
-		public static int MAKELONG(int low, int high)
-		{
-			return (low & 0xFFFF) | (high << 16);
-		}
 	}
 
 	/// <summary>
@@ -28,7 +23,6 @@ namespace com.ms.wfc.win32
 	/// </summary>
 	public class Windows
 	{
-		public const int GWL_WNDPROC = -4;
 		public const int GWL_HWNDPARENT = -8;
 		public const int GWL_STYLE = -16;
 		public const int GWL_EXSTYLE = -20;
@@ -37,8 +31,6 @@ namespace com.ms.wfc.win32
 		public const int SW_SHOWMINIMIZED = 2;
 		public const int SW_SHOWMAXIMIZED = 3;
 		public const int SW_MAXIMIZE = 3;
-		public const int SW_SHOWNOACTIVATE = 4;
-		public const int SW_SHOW = 5;
 		public const int SW_MINIMIZE = 6;
 		public const int SW_RESTORE = 9;
 
@@ -96,34 +88,6 @@ namespace com.ms.wfc.win32
 			return was;
 		}
 
-		public static bool EnableWindow(int hWnd, bool enable)
-		{
-			SWF.Control c = window(hWnd);
-			if (c == null)
-				return false;
-			bool was = !c.Enabled;
-			c.Enabled = enable;
-			return was;
-		}
-
-		public static bool IsWindowEnabled(int hWnd)
-		{
-			SWF.Control c = window(hWnd);
-			return c != null && c.Enabled;
-		}
-
-		public static bool IsWindowVisible(int hWnd)
-		{
-			SWF.Control c = window(hWnd);
-			return c != null && c.Visible;
-		}
-
-		public static bool IsWindow(int hWnd)
-		{
-			SWF.Control c = window(hWnd);
-			return c != null && !c.IsDisposed;
-		}
-
 		public static int SetFocus(int hWnd)
 		{
 			int was = GetFocus();
@@ -166,17 +130,6 @@ namespace com.ms.wfc.win32
 		public static int GetActiveWindow()
 		{
 			return handle(SWF.Form.ActiveForm);
-		}
-
-		public static int GetForegroundWindow()
-		{
-			return GetActiveWindow();
-		}
-
-		public static int GetParent(int hWnd)
-		{
-			SWF.Control c = window(hWnd);
-			return c == null ? 0 : handle(c.Parent);
 		}
 
 		/// <summary>The owner (GWL_HWNDPARENT) and styles come from the control; other values are kept per handle.</summary>
@@ -228,24 +181,6 @@ namespace com.ms.wfc.win32
 			return ((SWF.Message) args[0]).Result.ToInt32();
 		}
 
-		public static bool PostMessage(int hWnd, int msg, int wParam, int lParam)
-		{
-			SWF.Control c = control(hWnd);
-			if (c == null || !c.IsHandleCreated)
-				return false;
-			c.BeginInvoke(new System.Action(() => SendMessage(hWnd, msg, wParam, lParam)));
-			return true;
-		}
-
-		public static bool UpdateWindow(int hWnd)
-		{
-			SWF.Control c = window(hWnd);
-			if (c != null)
-				c.Update();
-			return c != null;
-		}
-
-		public const int SB_HORZ = 0;
 		public const int SB_VERT = 1;
 		public const int SIF_RANGE = 1;
 		public const int SIF_PAGE = 2;
@@ -284,26 +219,6 @@ namespace com.ms.wfc.win32
 			if (b.Visible)
 				b.BringToFront();
 			return b.Value;
-		}
-
-		public static bool GetScrollInfo(int hWnd, int bar, global::com.ms.win32.SCROLLINFO info)
-		{
-			SWF.Control c = control(hWnd);
-			if (c == null || info == null)
-				return false;
-			SWF.ScrollBar b = scrollBar(c, bar);
-			info.nMin = b.Minimum;
-			info.nMax = b.Maximum;
-			info.nPage = b.LargeChange;
-			info.nPos = b.Value;
-			info.nTrackPos = b.Value;
-			return true;
-		}
-
-		public static int GetScrollPos(int hWnd, int bar)
-		{
-			SWF.Control c = control(hWnd);
-			return c == null ? 0 : scrollBar(c, bar).Value;
 		}
 
 		private static SWF.ScrollBar scrollBar(SWF.Control c, int bar)
@@ -347,14 +262,6 @@ namespace com.ms.wfc.win32
 			if ((flags & SW_INVALIDATE) != 0)
 				c.Invalidate(true);
 			return 1;
-		}
-
-		public static bool InvalidateRect(int hWnd, object rect, bool erase)
-		{
-			SWF.Control c = control(hWnd);
-			if (c != null)
-				c.Invalidate(true);
-			return c != null;
 		}
 	}
 }
