@@ -1,5 +1,5 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.io byte and data streams and their exceptions.
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.io
 {

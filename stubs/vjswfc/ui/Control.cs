@@ -1,7 +1,7 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.ui.Control, the toolkit's base control over a Windows Forms control.
 using SWF = System.Windows.Forms;
 using SD = System.Drawing;
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.ui
 {
@@ -369,7 +369,7 @@ namespace com.ms.wfc.ui
 
 		protected override void OnPaint(SWF.PaintEventArgs e)
 		{
-			PaintEvent p = new PaintEvent(e);
+			PaintEvent p = new PaintEvent(e, this);
 			onPaint(p);
 			p.dispose();
 		}
@@ -384,7 +384,7 @@ namespace com.ms.wfc.ui
 
 		protected override void OnPaintBackground(SWF.PaintEventArgs e)
 		{
-			PaintEvent p = new PaintEvent(e);
+			PaintEvent p = new PaintEvent(e, this);
 			onEraseBackground(p);
 			p.dispose();
 		}
@@ -874,7 +874,7 @@ namespace com.ms.wfc.ui
 
 		public virtual Graphics createGraphics()
 		{
-			return new Graphics(CreateGraphics(), true);
+			return new Graphics(CreateGraphics(), true, this);
 		}
 
 		// ---- children and parents

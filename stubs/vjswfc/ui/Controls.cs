@@ -1,7 +1,7 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.ui native controls, each over the matching Windows Forms control.
 using SWF = System.Windows.Forms;
 using SD = System.Drawing;
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.ui
 {

@@ -1,6 +1,6 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.ui events with the public fields the code reads, and their handlers.
 using SWF = System.Windows.Forms;
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.ui
 {
@@ -116,7 +116,7 @@ namespace com.ms.wfc.ui
 			this.clipRect = clipRect;
 		}
 
-		internal PaintEvent(SWF.PaintEventArgs e) : this(new Graphics(e.Graphics), new Rectangle(e.ClipRectangle))
+		internal PaintEvent(SWF.PaintEventArgs e, SWF.Control c) : this(new Graphics(e.Graphics, false, c), new Rectangle(e.ClipRectangle))
 		{
 			args = e;
 		}
@@ -180,6 +180,9 @@ namespace com.ms.wfc.ui
 		{
 			args = e;
 			graphics = new Graphics(e.Graphics);
+			graphics.setBackColor(Color.fromColor(e.BackColor));
+			graphics.setTextColor(Color.fromColor(e.ForeColor));
+			graphics.setFont(Font.fromFont(e.Font));
 			font = Font.fromFont(e.Font);
 			rect = new Rectangle(e.Bounds);
 			index = e.Index;

@@ -1,7 +1,7 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.ui.Form, a toolkit control shown in a Windows Forms window.
 using SWF = System.Windows.Forms;
 using SD = System.Drawing;
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.ui
 {
@@ -15,7 +15,6 @@ namespace com.ms.wfc.ui
 		internal readonly FormHost host;
 		private MainMenu menu;
 		private MDIClient mdiClient;
-		private int dialogResult;
 		private Control activeControl;
 		private bool closing;
 
@@ -32,9 +31,6 @@ namespace com.ms.wfc.ui
 				fire("closing", c);
 				e.Cancel = c.cancel;
 			};
-			host.KeyDown += (s, e) => { if (host.KeyPreview) OnKeyDown(e); };
-			host.KeyUp += (s, e) => { if (host.KeyPreview) OnKeyUp(e); };
-			host.KeyPress += (s, e) => { if (host.KeyPreview) OnKeyPress(e); };
 			host.Resize += (s, e) => { if (host.IsMdiContainer) onResize(Event.EMPTY); };
 			host.Text = "";
 		}
@@ -273,8 +269,7 @@ namespace com.ms.wfc.ui
 		public virtual int showDialog(Control owner)
 		{
 			SWF.DialogResult r = owner == null ? host.ShowDialog() : host.ShowDialog(owner.FindForm());
-			dialogResult = DialogResult.fromResult(r);
-			return dialogResult;
+			return DialogResult.fromResult(r);
 		}
 
 		public virtual void setModal(bool value)
@@ -450,7 +445,7 @@ namespace com.ms.wfc.ui
 			this.client = client;
 			client.Paint += (s, e) =>
 			{
-				PaintEvent p = new PaintEvent(e);
+				PaintEvent p = new PaintEvent(e, client);
 				fire("paint", p);
 				p.dispose();
 			};
@@ -489,7 +484,7 @@ namespace com.ms.wfc.ui
 
 		public override Graphics createGraphics()
 		{
-			return new Graphics(client.CreateGraphics(), true);
+			return new Graphics(client.CreateGraphics(), true, client);
 		}
 
 		public override int getHandle()

@@ -17,8 +17,6 @@ namespace com.ms.wfc.ui
 		private Font font = Font.DEFAULT_GUI;
 		private Color textColor = Color.BLACK;
 		private Color backColor = Color.WHITE;
-		private bool opaque;
-		private int coordinateSystem;
 
 		public Graphics(SD.Graphics g, bool owned)
 		{
@@ -28,6 +26,14 @@ namespace com.ms.wfc.ui
 
 		public Graphics(SD.Graphics g) : this(g, false)
 		{
+		}
+
+		/// <summary>A graphics for drawing on a control starts with the control's colours and font.</summary>
+		internal Graphics(SD.Graphics g, bool owned, SWF.Control c) : this(g, owned)
+		{
+			backColor = Color.fromColor(c.BackColor) ?? backColor;
+			textColor = Color.fromColor(c.ForeColor) ?? textColor;
+			font = Font.fromFont(((SWF.Control) c).Font) ?? font;
 		}
 
 		public SD.Graphics toGraphics()
@@ -91,10 +97,9 @@ namespace com.ms.wfc.ui
 			backColor = c;
 		}
 
-		/// <summary>Only the text coordinate system (pixels, y down) is kept.</summary>
+		/// <summary>Coordinates stay the text system (pixels, y down), the only one the callers ask for.</summary>
 		public void setCoordinateSystem(int value)
 		{
-			coordinateSystem = value;
 		}
 
 		public void setCoordinateOrigin(Point p)
@@ -294,10 +299,17 @@ namespace com.ms.wfc.ui
 		{
 			if (s == null)
 				return;
-			if (opaque)
+			SWF.TextFormatFlags flags = TextFormat.toFlags(format);
+			// As on a Windows device context, text is drawn opaque: its box takes the back colour.
+			if (backColor != null)
+			{
+				SD.Size z = SWF.TextRenderer.MeasureText(g, s, font, new SD.Size(r.width, r.height), flags);
+				int x = (format & TextFormat.RIGHT) != 0 ? r.x + r.width - z.Width : (format & TextFormat.HORIZONTALCENTER) != 0 ? r.x + (r.width - z.Width) / 2 : r.x;
+				int y = (format & TextFormat.BOTTOM) != 0 ? r.y + r.height - z.Height : (format & TextFormat.VERTICALCENTER) != 0 ? r.y + (r.height - z.Height) / 2 : r.y;
 				using (SD.SolidBrush b = new SD.SolidBrush(backColor))
-					g.FillRectangle(b, r.toRectangle());
-			SWF.TextRenderer.DrawText(g, s, font, r.toRectangle(), textColor, TextFormat.toFlags(format));
+					g.FillRectangle(b, x, y, z.Width, z.Height);
+			}
+			SWF.TextRenderer.DrawText(g, s, font, r.toRectangle(), textColor, flags);
 		}
 
 		public Point getTextSize(string s)

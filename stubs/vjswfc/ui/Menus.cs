@@ -1,6 +1,6 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.ui menus over the Windows Forms menus.
 using SWF = System.Windows.Forms;
-using global::com.ms.wfc.core;
+using com.ms.wfc.core;
 
 namespace com.ms.wfc.ui
 {

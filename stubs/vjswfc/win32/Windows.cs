@@ -1,6 +1,6 @@
 // Stand-in for the Java-on-.NET Windows toolkit: com.ms.wfc.win32 calls on window handles, acting on the Windows Forms control that owns the handle.
 using SWF = System.Windows.Forms;
-using global::com.ms.wfc.ui;
+using com.ms.wfc.ui;
 
 namespace com.ms.wfc.win32
 {
