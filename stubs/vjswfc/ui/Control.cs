@@ -852,7 +852,7 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- painting
-		public new virtual void invalidate()
+		public virtual void invalidate()
 		{
 			Invalidate(true);
 		}
