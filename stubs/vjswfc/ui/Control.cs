@@ -533,7 +533,8 @@ namespace com.ms.wfc.ui
 		{
 			if (native != null)
 				native.Text = text;
-			Text = text;
+			else
+				Text = text;
 		}
 
 		public virtual Font getFont()
