@@ -11,7 +11,7 @@ namespace java.io
 			return read(b, 0, b.Length);
 		}
 
-		/// <summary>Reads up to len bytes; -1 at the end, as Java does.</summary>
+		/// <summary>Reads len bytes one at a time, fewer at the end; -1 when already at the end.</summary>
 		public virtual int read(sbyte[] b, int off, int len)
 		{
 			if (b == null)
@@ -27,8 +27,6 @@ namespace java.io
 			int i = 1;
 			for (; i < len; i++)
 			{
-				if (available() <= 0)
-					break;
 				c = read();
 				if (c == -1)
 					break;
