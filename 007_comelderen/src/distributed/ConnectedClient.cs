@@ -139,7 +139,7 @@ namespace com.elderen.distributed
 					catch (System.Exception ex)
 					{
 						Throwable e;
-						e = ThrowableWrapper.wrapThrowable(ex);
+						e = (Throwable)ThrowableWrapper.wrapThrowable(ex);
 						e.printStackTrace();
 					}
 				}

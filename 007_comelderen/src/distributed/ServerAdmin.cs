@@ -239,6 +239,35 @@ namespace com.elderen.distributed
 			}
 			s.close();
 		}
+		/// <summary>
+		/// Serves one admin request per connection until a shutdown request; a request that
+		/// fails is reported and the next one is served.
+		/// </summary>
+		public virtual void run()
+		{
+			try
+			{
+				ss = new ServerSocket(port);
+				while (!shutDown)
+				{
+					Socket s = ss.accept();
+					try
+					{
+						mainLevel(s);
+					}
+					catch (System.Exception e)
+					{
+						System.Console.Error.WriteLine("Admin request failed: " + e.Message);
+						s.close();
+					}
+				}
+				ss.close();
+			}
+			catch (java.io.IOException e)
+			{
+				e.printStackTrace();
+			}
+		}
 		private void  mainShutdown()
 		{
 			context.stopServer();

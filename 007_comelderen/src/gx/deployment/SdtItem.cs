@@ -44,6 +44,11 @@ namespace com.elderen.gx.deployment
 			return o;
 		}
 
+		object ICloneable.Clone()
+		{
+			return MemberwiseClone();
+		}
+
 		public System.String getNombre()
 		{
 			return gxTv_SdtItem_Nombre;

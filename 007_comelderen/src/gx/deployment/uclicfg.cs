@@ -32,6 +32,17 @@ namespace com.elderen.gx.deployment
          com.ms.vjsharp.util.Utilities.cleanupAfterMainReturns();
       }
 
+      public void executeCmdLine( string[] args )
+      {
+         // The first argument names the configuration file; with none, the name is empty.
+         string[] aP0 = new string[] {""};
+         if ( 0 < args.Length )
+         {
+            aP0[0] = args[0];
+         }
+         execute(aP0);
+      }
+
       public override string getObjectName( )
       {
          return "clicfg";

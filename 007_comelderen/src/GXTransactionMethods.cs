@@ -1,0 +1,9 @@
+namespace com.elderen
+{
+	/// <summary>
+	/// Marks a transaction screen.
+	/// </summary>
+	public interface GXTransactionMethods
+	{
+	}
+}

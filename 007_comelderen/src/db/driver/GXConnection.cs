@@ -1,0 +1,72 @@
+namespace com.elderen.db.driver
+{
+	/// <summary>
+	/// A database connection of a pool, as the application server's admin service reports it.
+	/// </summary>
+	public class GXConnection
+	{
+		private int id;
+		private int handle;
+		private int openCursors;
+		private bool locked;
+		private long assignTime;
+		private readonly com.elderen.db.ConnectionPoolState poolState = new com.elderen.db.ConnectionPoolState();
+
+		public virtual int getId()
+		{
+			return id;
+		}
+
+		public virtual int getHandle()
+		{
+			return handle;
+		}
+
+		public virtual int getOpenCursors()
+		{
+			return openCursors;
+		}
+
+		public virtual com.elderen.db.ConnectionPoolState getPoolState()
+		{
+			return poolState;
+		}
+
+		public virtual bool getLocked()
+		{
+			return locked;
+		}
+
+		/// <summary>
+		/// When the connection was given to its user (milliseconds since 1970); 0 while free.
+		/// </summary>
+		public virtual long getAssignTime()
+		{
+			return assignTime;
+		}
+
+		public virtual void close()
+		{
+			openCursors = 0;
+			assignTime = 0;
+		}
+
+		/// <summary>
+		/// Tests the settings of a data store and tells the result in a message box. A JDBC
+		/// driver is a Java class that a .NET client cannot load, so the test reports that.
+		/// </summary>
+		public static void check(string driver, string url, string user, string password, string dbms)
+		{
+			string message;
+			if (driver == null || driver.Trim().Length == 0)
+			{
+				message = "No JDBC driver is given for " + dbms + ".";
+			}
+			else
+			{
+				message = "The JDBC driver " + driver.Trim() + " cannot be loaded here, so " + url + " was not opened.";
+			}
+			System.Windows.Forms.MessageBox.Show(message, "Check connection");
+		}
+	}
+}
