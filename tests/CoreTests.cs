@@ -146,3 +146,55 @@ public class CoreTests : System.IDisposable
 		Assert.Equal("12/31/2005", local.dtoc(date));
 	}
 }
+
+public class AdminServiceTests
+{
+	private class Server : com.elderen.distributed.IApplicationServerContext
+	{
+		public bool stopped;
+
+		public void stopServer()
+		{
+			stopped = true;
+		}
+
+		public void restartServer()
+		{
+		}
+	}
+
+	[Fact]
+	public void MonitorTalksToTheAdminServiceUntilItShutsTheServerDown()
+	{
+		System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		Server server = new Server();
+		com.elderen.distributed.ServerAdmin admin = new com.elderen.distributed.ServerAdmin(port);
+		admin.setApplicationServerContext(server);
+		System.Threading.Thread thread = new System.Threading.Thread(admin.run);
+		thread.Start();
+
+		com.elderen.distributed.ClientAdmin client = new com.elderen.distributed.ClientAdmin("localhost", port);
+		int total = -1;
+		for (int attempt = 0; total < 0; attempt++)
+		{
+			try
+			{
+				total = client.getServerTotal();
+			}
+			catch (java.io.IOException)
+			{
+				Assert.True(attempt < 50, "the admin service does not answer");
+				System.Threading.Thread.Sleep(100);
+			}
+		}
+		Assert.Equal(0, total);
+		// An unknown pool answers with an empty list rather than ending the service.
+		Assert.Equal(0, client.getRWPoolListUser("App", "Default", "nobody").size());
+		client.shutDown();
+		Assert.True(thread.Join(5000));
+		Assert.True(server.stopped);
+	}
+}

@@ -3,6 +3,11 @@ namespace com.elderen
 	public partial class GXutil
 	{
 		/// <summary>
+		/// The zone dates are shown in: the machine's.
+		/// </summary>
+		public static java.util.TimeZone defaultTimeZone = java.util.TimeZone.getDefault();
+
+		/// <summary>
 		/// The empty date: midnight of 1 January 1753, local time. Its year, month and day read
 		/// as 0.
 		/// </summary>

@@ -5,10 +5,6 @@ namespace com.elderen.gx.deployment {
    using com.elderen.ui;
    using com.elderen.db;
    using com.elderen.xml;
-   using com.elderen.search;
-   using com.elderen.http;
-   using com.elderen.javaif;
-   using com.elderen.http.client;
    
    
    /// <summary>
