@@ -4,7 +4,7 @@ namespace com.elderen
 	/// <summary>
 	/// Helpers the runtime and the generated programs share.
 	/// </summary>
-	public class PrivateUtilities
+	public partial class PrivateUtilities
 	{
 		/// <summary>
 		/// Shows the message in a message box and waits until it is closed.
