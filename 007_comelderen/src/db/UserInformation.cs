@@ -20,11 +20,6 @@ namespace com.elderen.db
 			return handle;
 		}
 
-		public virtual Namespace getNamespace()
-		{
-			return @namespace;
-		}
-
 		/// <summary>
 		/// Marks a connection the client opened for a screen by itself; the client holds no
 		/// server connection that would need closing.
