@@ -99,6 +99,32 @@ namespace com.elderen.util
 			return _ret_;
 		} //end skip
 
+		/// <summary>
+		/// Reads a 2-byte or 4-byte integer stored low byte first, as in the BMP headers; throws
+		/// EOFException at end of stream.
+		/// </summary>
+		[JavaThrownExceptions("1;java/io/IOException;")]
+		public virtual short readShort()
+		{
+			return (short)(this.nextByte()|this.nextByte()<<8);
+		} //end readShort
+
+		[JavaThrownExceptions("1;java/io/IOException;")]
+		public virtual int readInt()
+		{
+			return this.nextByte()|this.nextByte()<<8|this.nextByte()<<16|this.nextByte()<<24;
+		} //end readInt
+
+		private int nextByte()
+		{
+			int b= this.read();
+			if( b<0 )
+			{
+				throw new EOFException();
+			}
+			return b;
+		} //end nextByte
+
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public override object MemberwiseClone()

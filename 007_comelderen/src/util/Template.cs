@@ -103,9 +103,9 @@ namespace com.elderen.util
 		} //end ToString
 
 		[JavaFlags(8)]
-		public static string start;
+		public static string start= "%";
 		[JavaFlags(8)]
-		public static string end;
+		public static string end= "%";
 		private Hashtable values;
 		private StringBuffer outLine;
 	} //end class Template

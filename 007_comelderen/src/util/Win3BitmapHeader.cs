@@ -29,18 +29,18 @@ namespace com.elderen.util
 			this.colorsImportant= dis.readInt();
 			// A negative height marks rows stored top to bottom.
 			this.topDown= (this.height<0?1:0) != 0;
-			this.noOfPixels= this.width*this.height;
+			this.noOfPixels= this.width*java.lang.Math.abs(this.height);
 			// Rows are padded to 4 bytes: width 10 at 24 bits gives (240+31)/32*4 = 32 bytes, not
 			// 30.
 			this.scanLineSize= (this.width*this.bitsPerPixel+31)/32*4;
-			// A zero stored size is replaced by row size times height.
+			// A zero stored size is replaced by row size times the number of rows.
 			if( this.sizeOfBitmap != 0 )
 			{
 				this.actualSizeOfBitmap= this.sizeOfBitmap;
 			}
 			else
 			{
-				this.actualSizeOfBitmap= this.scanLineSize*this.height;
+				this.actualSizeOfBitmap= this.scanLineSize*java.lang.Math.abs(this.height);
 			}
 
 			// A colour count of zero means a full palette below 16 bits (8 bits gives 256) and
