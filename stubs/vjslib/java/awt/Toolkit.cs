@@ -1,0 +1,96 @@
+// Stand-in for the Java-on-.NET class library: java.awt.Toolkit, the screen, font metrics and images from System.Drawing and Windows Forms.
+namespace java.awt
+{
+	using java.awt.image;
+
+	public class Toolkit
+	{
+		private static readonly Toolkit toolkit = new Toolkit();
+
+		protected Toolkit()
+		{
+		}
+
+		public static Toolkit getDefaultToolkit()
+		{
+			return toolkit;
+		}
+
+		public virtual Dimension getScreenSize()
+		{
+			System.Drawing.Rectangle b = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+			return new Dimension(b.Width, b.Height);
+		}
+
+		public virtual int getScreenResolution()
+		{
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(1, 1))) return (int)g.DpiX;
+		}
+
+		public virtual FontMetrics getFontMetrics(Font font)
+		{
+			return new FontMetrics(font);
+		}
+
+		public virtual string[] getFontList()
+		{
+			return new string[] { "Dialog", "SansSerif", "Serif", "Monospaced", "DialogInput" };
+		}
+
+		/// <summary>A file that can't be read gives an image whose size is -1, as in Java.</summary>
+		public virtual Image getImage(string filename)
+		{
+			return createImage(filename);
+		}
+
+		public virtual Image createImage(string filename)
+		{
+			try
+			{
+				using (System.Drawing.Image loaded = System.Drawing.Image.FromFile(filename)) return new Image(new System.Drawing.Bitmap(loaded));
+			}
+			catch (System.Exception)
+			{
+				return new Image(null);
+			}
+		}
+
+		public virtual Image createImage(byte[] imagedata)
+		{
+			return createImage(imagedata, 0, imagedata.Length);
+		}
+
+		public virtual Image createImage(byte[] imagedata, int imageoffset, int imagelength)
+		{
+			try
+			{
+				using (System.IO.MemoryStream stream = new System.IO.MemoryStream(imagedata, imageoffset, imagelength))
+				using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(stream))
+					return new Image(new System.Drawing.Bitmap(loaded));
+			}
+			catch (System.Exception)
+			{
+				return new Image(null);
+			}
+		}
+
+		public virtual Image createImage(ImageProducer producer)
+		{
+			return new Image(BitmapSource.Produce(producer));
+		}
+
+		public virtual bool prepareImage(Image image, int width, int height, ImageObserver observer)
+		{
+			return image != null && image.bitmap != null;
+		}
+
+		public virtual void sync()
+		{
+		}
+
+		public virtual void beep()
+		{
+			System.Media.SystemSounds.Beep.Play();
+		}
+	}
+}
