@@ -1,7 +1,7 @@
 // Stand-in for the Java-on-.NET class library: java.awt.AWTEvent, the base of the toolkit's events.
 namespace java.awt
 {
-	public abstract class AWTEvent
+	public abstract class AWTEvent : java.util.EventObject
 	{
 		public const long COMPONENT_EVENT_MASK = 0x01;
 		public const long CONTAINER_EVENT_MASK = 0x02;
@@ -16,21 +16,13 @@ namespace java.awt
 		public const long TEXT_EVENT_MASK = 0x400;
 		public const int RESERVED_ID_MAX = 1999;
 
-		[System.NonSerialized]
-		protected object source;
 		protected int id;
 		protected bool consumed;
 
 		protected AWTEvent(object source, int id)
+			: base(source)
 		{
-			if (source == null) throw new System.ArgumentException("null source");
-			this.source = source;
 			this.id = id;
-		}
-
-		public virtual object getSource()
-		{
-			return source;
 		}
 
 		public virtual void setSource(object newSource)

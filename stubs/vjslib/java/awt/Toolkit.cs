@@ -55,16 +55,17 @@ namespace java.awt
 			}
 		}
 
-		public virtual Image createImage(byte[] imagedata)
+		/// <summary>Java's bytes are signed: the data is the encoded file (bmp, gif, jpeg, png).</summary>
+		public virtual Image createImage(sbyte[] imagedata)
 		{
 			return createImage(imagedata, 0, imagedata.Length);
 		}
 
-		public virtual Image createImage(byte[] imagedata, int imageoffset, int imagelength)
+		public virtual Image createImage(sbyte[] imagedata, int imageoffset, int imagelength)
 		{
 			try
 			{
-				using (System.IO.MemoryStream stream = new System.IO.MemoryStream(imagedata, imageoffset, imagelength))
+				using (System.IO.MemoryStream stream = new System.IO.MemoryStream((byte[])(object)imagedata, imageoffset, imagelength))
 				using (System.Drawing.Image loaded = System.Drawing.Image.FromStream(stream))
 					return new Image(new System.Drawing.Bitmap(loaded));
 			}

@@ -37,6 +37,7 @@ namespace java.awt
 			parent = owner;
 			form.StartPosition = Forms.FormStartPosition.Manual;
 			form.ShowInTaskbar = this is Frame;
+			if (!(this is Frame) && !(this is Dialog)) form.FormBorderStyle = Forms.FormBorderStyle.None;
 			setLayout(new BorderLayout());
 			form.Move += (s, e) => syncBounds();
 			form.Resize += (s, e) => syncBounds();
