@@ -24,26 +24,6 @@ namespace java.awt
 			this.vgap = vgap;
 		}
 
-		public virtual int getHgap()
-		{
-			return hgap;
-		}
-
-		public virtual void setHgap(int hgap)
-		{
-			this.hgap = hgap;
-		}
-
-		public virtual int getVgap()
-		{
-			return vgap;
-		}
-
-		public virtual void setVgap(int vgap)
-		{
-			this.vgap = vgap;
-		}
-
 		public virtual void addLayoutComponent(Component comp, object constraints)
 		{
 			if (constraints != null && !(constraints is string)) throw new System.ArgumentException("cannot add to layout: constraint must be a string (or null)");
@@ -127,25 +107,6 @@ namespace java.awt
 		public virtual Dimension preferredLayoutSize(Container target)
 		{
 			return layoutSize(target, true);
-		}
-
-		public virtual Dimension maximumLayoutSize(Container target)
-		{
-			return new Dimension(int.MaxValue, int.MaxValue);
-		}
-
-		public virtual float getLayoutAlignmentX(Container parent)
-		{
-			return 0.5f;
-		}
-
-		public virtual float getLayoutAlignmentY(Container parent)
-		{
-			return 0.5f;
-		}
-
-		public virtual void invalidateLayout(Container target)
-		{
 		}
 
 		/// <summary>North and south take their preferred heights across the whole width; east and

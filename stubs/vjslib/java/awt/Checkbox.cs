@@ -5,7 +5,7 @@ namespace java.awt
 	using java.awt.@event;
 	using Forms = System.Windows.Forms;
 
-	public class Checkbox : Component, ItemSelectable
+	public class Checkbox : Component
 	{
 		private string label;
 		private CheckboxGroup group;
@@ -103,11 +103,6 @@ namespace java.awt
 		{
 			group = g;
 			if (g != null && getState()) g.setSelectedCheckbox(this);
-		}
-
-		public virtual object[] getSelectedObjects()
-		{
-			return getState() ? new object[] { label } : null;
 		}
 
 		public virtual void addItemListener(ItemListener l)

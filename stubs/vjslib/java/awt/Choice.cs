@@ -5,7 +5,7 @@ namespace java.awt
 	using java.awt.@event;
 	using Forms = System.Windows.Forms;
 
-	public class Choice : Component, ItemSelectable
+	public class Choice : Component
 	{
 		private readonly List<ItemListener> itemListeners = new List<ItemListener>();
 		private bool setting;
@@ -43,11 +43,6 @@ namespace java.awt
 		public virtual int getItemCount()
 		{
 			return combo.Items.Count;
-		}
-
-		public virtual int countItems()
-		{
-			return getItemCount();
 		}
 
 		public virtual string getItem(int index)
@@ -103,12 +98,6 @@ namespace java.awt
 		{
 			int i = combo.SelectedIndex;
 			return i < 0 ? null : getItem(i);
-		}
-
-		public virtual object[] getSelectedObjects()
-		{
-			int i = combo.SelectedIndex;
-			return i < 0 ? null : new object[] { getItem(i) };
 		}
 
 		public virtual int getSelectedIndex()

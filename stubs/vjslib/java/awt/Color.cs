@@ -9,12 +9,7 @@ namespace java.awt
 		public static readonly Color darkGray = new Color(64, 64, 64);
 		public static readonly Color black = new Color(0, 0, 0);
 		public static readonly Color red = new Color(255, 0, 0);
-		public static readonly Color pink = new Color(255, 175, 175);
-		public static readonly Color orange = new Color(255, 200, 0);
-		public static readonly Color yellow = new Color(255, 255, 0);
 		public static readonly Color green = new Color(0, 255, 0);
-		public static readonly Color magenta = new Color(255, 0, 255);
-		public static readonly Color cyan = new Color(0, 255, 255);
 		public static readonly Color blue = new Color(0, 0, 255);
 
 		private readonly int value;
@@ -59,11 +54,6 @@ namespace java.awt
 			return value & 0xFF;
 		}
 
-		public virtual int getAlpha()
-		{
-			return (value >> 24) & 0xFF;
-		}
-
 		public virtual int getRGB()
 		{
 			return value;
@@ -86,11 +76,6 @@ namespace java.awt
 		public virtual Color darker()
 		{
 			return new Color(System.Math.Max((int)(getRed() * 0.7), 0), System.Math.Max((int)(getGreen() * 0.7), 0), System.Math.Max((int)(getBlue() * 0.7), 0));
-		}
-
-		public static Color decode(string nm)
-		{
-			return new Color(System.Convert.ToInt32(nm.StartsWith("#") ? nm.Substring(1) : nm.StartsWith("0x") || nm.StartsWith("0X") ? nm.Substring(2) : nm, nm.StartsWith("#") || nm.StartsWith("0x") || nm.StartsWith("0X") ? 16 : 10));
 		}
 
 		internal System.Drawing.Color ToDrawing()

@@ -14,12 +14,6 @@ namespace java.awt
 	/// </summary>
 	public class Component : ImageObserver, MenuContainer
 	{
-		public const float TOP_ALIGNMENT = 0.0f;
-		public const float CENTER_ALIGNMENT = 0.5f;
-		public const float BOTTOM_ALIGNMENT = 1.0f;
-		public const float LEFT_ALIGNMENT = 0.0f;
-		public const float RIGHT_ALIGNMENT = 1.0f;
-
 		internal static readonly Font DEFAULT_FONT = new Font("Dialog", Font.PLAIN, 12);
 		private static readonly object treeLock = new object();
 		private static int counter;
@@ -39,6 +33,7 @@ namespace java.awt
 		private readonly List<MouseMotionListener> motionListeners = new List<MouseMotionListener>();
 		private readonly List<FocusListener> focusListeners = new List<FocusListener>();
 		private bool dragging;
+		private bool newEventsOnly;
 
 		protected Component()
 			: this(new PeerControl())
@@ -74,18 +69,6 @@ namespace java.awt
 				case Forms.Keys.Return: return KeyEvent.VK_ENTER;
 				case Forms.Keys.Delete: return KeyEvent.VK_DELETE;
 				case Forms.Keys.Insert: return KeyEvent.VK_INSERT;
-				case Forms.Keys.Oemcomma: return KeyEvent.VK_COMMA;
-				case Forms.Keys.OemPeriod: return KeyEvent.VK_PERIOD;
-				case Forms.Keys.OemMinus: return KeyEvent.VK_MINUS;
-				case Forms.Keys.Oemplus: return KeyEvent.VK_EQUALS;
-				case Forms.Keys.OemQuestion: return KeyEvent.VK_SLASH;
-				case Forms.Keys.OemSemicolon: return KeyEvent.VK_SEMICOLON;
-				case Forms.Keys.OemOpenBrackets: return KeyEvent.VK_OPEN_BRACKET;
-				case Forms.Keys.OemCloseBrackets: return KeyEvent.VK_CLOSE_BRACKET;
-				case Forms.Keys.OemPipe: return KeyEvent.VK_BACK_SLASH;
-				case Forms.Keys.ShiftKey: return KeyEvent.VK_SHIFT;
-				case Forms.Keys.ControlKey: return KeyEvent.VK_CONTROL;
-				case Forms.Keys.Menu: return KeyEvent.VK_ALT;
 				default: return (int)key & 0xFFFF;
 			}
 		}
@@ -119,7 +102,7 @@ namespace java.awt
 		{
 			if (!enabled) return;
 			char ch = args.KeyChar == '\r' ? '\n' : args.KeyChar;
-			KeyEvent e = new KeyEvent(this, KeyEvent.KEY_TYPED, now(), toModifiers(Forms.Control.ModifierKeys), KeyEvent.VK_UNDEFINED, ch);
+			KeyEvent e = new KeyEvent(this, KeyEvent.KEY_TYPED, now(), toModifiers(Forms.Control.ModifierKeys), 0, ch);
 			foreach (KeyListener l in keyListeners.ToArray()) l.keyTyped(e);
 			if (e.isConsumed()) args.Handled = true;
 		}
@@ -134,14 +117,13 @@ namespace java.awt
 			if (args != null)
 			{
 				if ((args.Button & Forms.MouseButtons.Left) != 0) mods |= InputEvent.BUTTON1_MASK;
-				if ((args.Button & Forms.MouseButtons.Middle) != 0) mods |= InputEvent.BUTTON2_MASK;
 				if ((args.Button & Forms.MouseButtons.Right) != 0) mods |= InputEvent.BUTTON3_MASK;
 			}
 			if (id == MouseEvent.MOUSE_PRESSED) dragging = true;
 			if (id == MouseEvent.MOUSE_RELEASED) dragging = false;
 			int clicks = args != null ? args.Clicks : 0;
 			MouseEvent e = new MouseEvent(this, id, now(), mods, p.X + origin.x, p.Y + origin.y, clicks, (mods & InputEvent.BUTTON3_MASK) != 0 && id == MouseEvent.MOUSE_PRESSED);
-			if (id == MouseEvent.MOUSE_PRESSED && mouseListeners.Count == 0)
+			if (id == MouseEvent.MOUSE_PRESSED && !newEventsOnly)
 				mouseDown(new Event(this, now(), Event.MOUSE_DOWN, e.getX(), e.getY(), 0, mods, null), e.getX(), e.getY());
 			if (id == MouseEvent.MOUSE_MOVED || id == MouseEvent.MOUSE_DRAGGED)
 			{
@@ -211,11 +193,6 @@ namespace java.awt
 			return treeLock;
 		}
 
-		public virtual Toolkit getToolkit()
-		{
-			return Toolkit.getDefaultToolkit();
-		}
-
 		public virtual bool isVisible()
 		{
 			return visible;
@@ -224,11 +201,6 @@ namespace java.awt
 		public virtual bool isShowing()
 		{
 			return visible && (parent == null ? this is Window && control.Visible : parent.isShowing());
-		}
-
-		public virtual bool isDisplayable()
-		{
-			return control.IsHandleCreated;
 		}
 
 		public virtual void setVisible(bool b)
@@ -341,12 +313,6 @@ namespace java.awt
 			if (f != null) control.Font = f.ToDrawing();
 			invalidate();
 			control.Invalidate();
-		}
-
-		public virtual Cursor getCursor()
-		{
-			if (cursor != null) return cursor;
-			return parent != null ? parent.getCursor() : Cursor.getDefaultCursor();
 		}
 
 		public virtual void setCursor(Cursor c)
@@ -520,16 +486,6 @@ namespace java.awt
 			return new Dimension(short.MaxValue, short.MaxValue);
 		}
 
-		public virtual float getAlignmentX()
-		{
-			return CENTER_ALIGNMENT;
-		}
-
-		public virtual float getAlignmentY()
-		{
-			return CENTER_ALIGNMENT;
-		}
-
 		/// <summary>The width and height of the text with the control's padding around it.</summary>
 		internal Dimension textSize(string text, int padWidth, int padHeight)
 		{
@@ -554,11 +510,6 @@ namespace java.awt
 		public virtual void update(Graphics g)
 		{
 			g.clearRect(0, 0, width, height);
-			paint(g);
-		}
-
-		public virtual void paintAll(Graphics g)
-		{
 			paint(g);
 		}
 
@@ -605,23 +556,6 @@ namespace java.awt
 			return new Image(new System.Drawing.Bitmap(width, height));
 		}
 
-		/// <summary>Images are read whole when made, so they are always prepared.</summary>
-		public virtual bool prepareImage(Image image, ImageObserver observer)
-		{
-			return image != null && image.bitmap != null;
-		}
-
-		public virtual bool prepareImage(Image image, int width, int height, ImageObserver observer)
-		{
-			return prepareImage(image, observer);
-		}
-
-		public virtual int checkImage(Image image, ImageObserver observer)
-		{
-			return image == null || image.bitmap == null ? ImageObserver.ERROR
-				: ImageObserver.WIDTH | ImageObserver.HEIGHT | ImageObserver.ALLBITS;
-		}
-
 		public virtual void requestFocus()
 		{
 			control.Focus();
@@ -643,16 +577,16 @@ namespace java.awt
 			if (top != null) top.SelectNextControl(control, true, true, true, true);
 		}
 
-		public virtual void addNotify()
+		/// <summary>
+		/// Once a listener is added or events are enabled, the component takes only the new
+		/// events, as in Java: the old model's mouseDown is no longer called.
+		/// </summary>
+		protected void enableEvents(long eventsToEnable)
 		{
-			control.CreateControl();
+			newEventsOnly = true;
 		}
 
-		public virtual void removeNotify()
-		{
-		}
-
-		/// <summary>The old event model: called for a mouse press when no mouse listener is added.</summary>
+		/// <summary>The old event model: called for a mouse press while the component takes old events.</summary>
 		public virtual bool mouseDown(Event evt, int x, int y)
 		{
 			return false;
@@ -660,7 +594,9 @@ namespace java.awt
 
 		public virtual void addKeyListener(KeyListener l)
 		{
-			if (l != null) keyListeners.Add(l);
+			if (l == null) return;
+			keyListeners.Add(l);
+			newEventsOnly = true;
 		}
 
 		public virtual void removeKeyListener(KeyListener l)
@@ -670,7 +606,9 @@ namespace java.awt
 
 		public virtual void addMouseListener(MouseListener l)
 		{
-			if (l != null) mouseListeners.Add(l);
+			if (l == null) return;
+			mouseListeners.Add(l);
+			newEventsOnly = true;
 		}
 
 		public virtual void removeMouseListener(MouseListener l)
@@ -680,7 +618,9 @@ namespace java.awt
 
 		public virtual void addMouseMotionListener(MouseMotionListener l)
 		{
-			if (l != null) motionListeners.Add(l);
+			if (l == null) return;
+			motionListeners.Add(l);
+			newEventsOnly = true;
 		}
 
 		public virtual void removeMouseMotionListener(MouseMotionListener l)
@@ -690,7 +630,9 @@ namespace java.awt
 
 		public virtual void addFocusListener(FocusListener l)
 		{
-			if (l != null) focusListeners.Add(l);
+			if (l == null) return;
+			focusListeners.Add(l);
+			newEventsOnly = true;
 		}
 
 		public virtual void removeFocusListener(FocusListener l)

@@ -24,11 +24,6 @@ namespace java.awt
 
 		public virtual int getComponentCount()
 		{
-			return countComponents();
-		}
-
-		public virtual int countComponents()
-		{
 			lock (getTreeLock()) return components.Count;
 		}
 
@@ -124,13 +119,6 @@ namespace java.awt
 		public virtual void removeAll()
 		{
 			foreach (Component c in getComponents()) remove(c);
-		}
-
-		public virtual bool isAncestorOf(Component c)
-		{
-			for (Container p = c == null ? null : c.parent; p != null; p = p.parent)
-				if (p == this) return true;
-			return false;
 		}
 
 		public virtual LayoutManager getLayout()

@@ -61,11 +61,6 @@ namespace java.awt
 			form.Text = this.title;
 		}
 
-		public virtual bool isResizable()
-		{
-			return resizable;
-		}
-
 		public virtual void setResizable(bool resizable)
 		{
 			this.resizable = resizable;

@@ -3,19 +3,7 @@ namespace java.awt
 {
 	public class Event
 	{
-		public const int SHIFT_MASK = 1;
-		public const int CTRL_MASK = 2;
-		public const int META_MASK = 4;
-		public const int ALT_MASK = 8;
-		public const int KEY_PRESS = 401;
-		public const int KEY_RELEASE = 402;
 		public const int MOUSE_DOWN = 501;
-		public const int MOUSE_UP = 502;
-		public const int MOUSE_MOVE = 503;
-		public const int MOUSE_ENTER = 504;
-		public const int MOUSE_EXIT = 505;
-		public const int MOUSE_DRAG = 506;
-		public const int ACTION_EVENT = 1001;
 
 		public object target;
 		public long when;
@@ -24,7 +12,6 @@ namespace java.awt
 		public int y;
 		public int key;
 		public int modifiers;
-		public int clickCount;
 		public object arg;
 		public Event evt;
 
@@ -48,21 +35,6 @@ namespace java.awt
 		public Event(object target, int id, object arg)
 			: this(target, 0, id, 0, 0, 0, 0, arg)
 		{
-		}
-
-		public virtual bool shiftDown()
-		{
-			return (modifiers & SHIFT_MASK) != 0;
-		}
-
-		public virtual bool controlDown()
-		{
-			return (modifiers & CTRL_MASK) != 0;
-		}
-
-		public virtual bool metaDown()
-		{
-			return (modifiers & META_MASK) != 0;
 		}
 
 		public virtual void translate(int dx, int dy)

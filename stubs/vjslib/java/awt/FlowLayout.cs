@@ -6,8 +6,6 @@ namespace java.awt
 		public const int LEFT = 0;
 		public const int CENTER = 1;
 		public const int RIGHT = 2;
-		public const int LEADING = 3;
-		public const int TRAILING = 4;
 
 		private int align;
 		private int hgap;
@@ -38,26 +36,6 @@ namespace java.awt
 		public virtual void setAlignment(int align)
 		{
 			this.align = align;
-		}
-
-		public virtual int getHgap()
-		{
-			return hgap;
-		}
-
-		public virtual void setHgap(int hgap)
-		{
-			this.hgap = hgap;
-		}
-
-		public virtual int getVgap()
-		{
-			return vgap;
-		}
-
-		public virtual void setVgap(int vgap)
-		{
-			this.vgap = vgap;
 		}
 
 		public virtual void addLayoutComponent(string name, Component comp)
@@ -102,8 +80,7 @@ namespace java.awt
 			switch (align)
 			{
 				case CENTER: x += width / 2; break;
-				case RIGHT:
-				case TRAILING: x += width; break;
+				case RIGHT: x += width; break;
 			}
 			for (int i = start; i < end; i++)
 			{
@@ -147,7 +124,7 @@ namespace java.awt
 
 		public override string ToString()
 		{
-			string[] names = { "left", "center", "right", "leading", "trailing" };
+			string[] names = { "left", "center", "right" };
 			return GetType().FullName + "[hgap=" + hgap + ",vgap=" + vgap + ",align=" + names[align] + "]";
 		}
 	}

@@ -24,11 +24,6 @@ namespace java.awt
 			return name;
 		}
 
-		public virtual string getFamily()
-		{
-			return ToDrawing().FontFamily.Name;
-		}
-
 		public virtual string getFontName()
 		{
 			return name;
@@ -42,11 +37,6 @@ namespace java.awt
 		public virtual int getSize()
 		{
 			return size;
-		}
-
-		public virtual bool isPlain()
-		{
-			return style == PLAIN;
 		}
 
 		public virtual bool isBold()
@@ -122,7 +112,7 @@ namespace java.awt
 
 		public override string ToString()
 		{
-			return "java.awt.Font[family=" + getFamily() + ",name=" + name + ",style="
+			return "java.awt.Font[family=" + ToDrawing().FontFamily.Name + ",name=" + name + ",style="
 				+ (isBold() ? isItalic() ? "bolditalic" : "bold" : isItalic() ? "italic" : "plain") + ",size=" + size + "]";
 		}
 	}

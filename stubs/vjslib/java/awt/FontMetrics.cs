@@ -45,19 +45,9 @@ namespace java.awt
 			return getAscent() + getDescent() + getLeading();
 		}
 
-		public virtual int getMaxAscent()
-		{
-			return getAscent();
-		}
-
 		public virtual int getMaxDescent()
 		{
 			return getDescent();
-		}
-
-		public virtual int getMaxAdvance()
-		{
-			return charWidth('W');
 		}
 
 		public virtual int stringWidth(string str)
@@ -75,18 +65,6 @@ namespace java.awt
 		public virtual int charWidth(char ch)
 		{
 			return stringWidth(ch.ToString());
-		}
-
-		public virtual int charsWidth(char[] data, int off, int len)
-		{
-			return stringWidth(new string(data, off, len));
-		}
-
-		public virtual int[] getWidths()
-		{
-			int[] widths = new int[256];
-			for (int i = 0; i < 256; i++) widths[i] = charWidth((char)i);
-			return widths;
 		}
 
 		public override string ToString()

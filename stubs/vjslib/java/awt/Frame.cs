@@ -47,11 +47,6 @@ namespace java.awt
 			invalidate();
 		}
 
-		public virtual Image getIconImage()
-		{
-			return icon;
-		}
-
 		/// <summary>An image that can't be read leaves the form's icon as it is.</summary>
 		public virtual void setIconImage(Image image)
 		{
@@ -64,11 +59,6 @@ namespace java.awt
 			catch (System.Exception)
 			{
 			}
-		}
-
-		public virtual bool isResizable()
-		{
-			return resizable;
 		}
 
 		public virtual void setResizable(bool resizable)

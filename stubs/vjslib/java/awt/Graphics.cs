@@ -92,15 +92,6 @@ namespace java.awt
 			if (c != null) color = c;
 		}
 
-		public virtual void setPaintMode()
-		{
-		}
-
-		/// <summary>GDI+ has no XOR drawing: later drawing paints in the current colour.</summary>
-		public virtual void setXORMode(Color c)
-		{
-		}
-
 		public virtual Font getFont()
 		{
 			return font;
@@ -124,11 +115,6 @@ namespace java.awt
 		public virtual Rectangle getClipBounds()
 		{
 			return clip == null ? null : new Rectangle(clip);
-		}
-
-		public virtual Rectangle getClipRect()
-		{
-			return getClipBounds();
 		}
 
 		public virtual Shape getClip()
@@ -187,19 +173,6 @@ namespace java.awt
 			color = keep;
 		}
 
-		public virtual void draw3DRect(int x, int y, int width, int height, bool raised)
-		{
-			Color keep = color;
-			Color bright = keep.brighter(), dark = keep.darker();
-			color = raised ? bright : dark;
-			drawLine(x, y, x, y + height);
-			drawLine(x + 1, y, x + width - 1, y);
-			color = raised ? dark : bright;
-			drawLine(x + 1, y + height, x + width, y + height);
-			drawLine(x + width, y, x + width, y + height - 1);
-			color = keep;
-		}
-
 		public virtual void fill3DRect(int x, int y, int width, int height, bool raised)
 		{
 			Color keep = color;
@@ -215,24 +188,9 @@ namespace java.awt
 			color = keep;
 		}
 
-		public virtual void drawOval(int x, int y, int width, int height)
-		{
-			using (SD.Pen p = new SD.Pen(color.ToDrawing())) begin().DrawEllipse(p, x, y, width, height);
-		}
-
-		public virtual void fillOval(int x, int y, int width, int height)
-		{
-			using (SD.SolidBrush b = brush()) begin().FillEllipse(b, x, y, width, height);
-		}
-
 		public virtual void drawPolygon(int[] xPoints, int[] yPoints, int nPoints)
 		{
 			using (SD.Pen p = new SD.Pen(color.ToDrawing())) begin().DrawPolygon(p, points(xPoints, yPoints, nPoints));
-		}
-
-		public virtual void fillPolygon(int[] xPoints, int[] yPoints, int nPoints)
-		{
-			using (SD.SolidBrush b = brush()) begin().FillPolygon(b, points(xPoints, yPoints, nPoints));
 		}
 
 		private static SD.Point[] points(int[] xs, int[] ys, int n)
@@ -248,11 +206,6 @@ namespace java.awt
 			if (str == null) return;
 			using (SD.SolidBrush b = brush())
 				begin().DrawString(str, font.ToDrawing(), b, x, y - new FontMetrics(font).getAscent(), SD.StringFormat.GenericTypographic);
-		}
-
-		public virtual void drawChars(char[] data, int offset, int length, int x, int y)
-		{
-			drawString(new string(data, offset, length), x, y);
 		}
 
 		public virtual bool drawImage(Image img, int x, int y, ImageObserver observer)

@@ -22,11 +22,6 @@ namespace java.awt
 			comptable[comp] = (GridBagConstraints)constraints.clone();
 		}
 
-		public virtual GridBagConstraints getConstraints(Component comp)
-		{
-			return (GridBagConstraints)lookupConstraints(comp).clone();
-		}
-
 		protected virtual GridBagConstraints lookupConstraints(Component comp)
 		{
 			GridBagConstraints c;
@@ -178,25 +173,6 @@ namespace java.awt
 		public virtual Dimension minimumLayoutSize(Container parent)
 		{
 			return layoutSize(parent, false);
-		}
-
-		public virtual Dimension maximumLayoutSize(Container target)
-		{
-			return new Dimension(int.MaxValue, int.MaxValue);
-		}
-
-		public virtual float getLayoutAlignmentX(Container parent)
-		{
-			return 0.5f;
-		}
-
-		public virtual float getLayoutAlignmentY(Container parent)
-		{
-			return 0.5f;
-		}
-
-		public virtual void invalidateLayout(Container target)
-		{
 		}
 
 		private static int share(int[] sizes, double[] weights, int space)

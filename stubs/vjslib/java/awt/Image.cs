@@ -5,12 +5,6 @@ namespace java.awt
 
 	public class Image
 	{
-		public const int SCALE_DEFAULT = 1;
-		public const int SCALE_FAST = 2;
-		public const int SCALE_SMOOTH = 4;
-		public const int SCALE_REPLICATE = 8;
-		public const int SCALE_AREA_AVERAGING = 16;
-
 		/// <summary>Null when the image's data could not be read: its size is then -1.</summary>
 		internal System.Drawing.Bitmap bitmap;
 
@@ -38,14 +32,6 @@ namespace java.awt
 		public virtual ImageProducer getSource()
 		{
 			return new BitmapSource(this);
-		}
-
-		public virtual Image getScaledInstance(int width, int height, int hints)
-		{
-			if (bitmap == null) return new Image(null);
-			if (width < 0) width = bitmap.Width * height / bitmap.Height;
-			if (height < 0) height = bitmap.Height * width / bitmap.Width;
-			return new Image(new System.Drawing.Bitmap(bitmap, System.Math.Max(width, 1), System.Math.Max(height, 1)));
 		}
 
 		public virtual void flush()

@@ -17,14 +17,6 @@ namespace java.awt
 	public interface LayoutManager2 : LayoutManager
 	{
 		void addLayoutComponent(Component comp, object constraints);
-
-		Dimension maximumLayoutSize(Container target);
-
-		float getLayoutAlignmentX(Container target);
-
-		float getLayoutAlignmentY(Container target);
-
-		void invalidateLayout(Container target);
 	}
 
 	public interface MenuContainer

@@ -5,7 +5,7 @@ namespace java.awt
 	using java.awt.@event;
 	using Forms = System.Windows.Forms;
 
-	public class List : Component, ItemSelectable
+	public class List : Component
 	{
 		private readonly List<ItemListener> itemListeners = new List<ItemListener>();
 		private readonly List<ActionListener> actionListeners = new List<ActionListener>();
@@ -52,21 +52,9 @@ namespace java.awt
 			return box.Items.Count;
 		}
 
-		public virtual int countItems()
-		{
-			return getItemCount();
-		}
-
 		public virtual string getItem(int index)
 		{
 			return (string)box.Items[index];
-		}
-
-		public virtual string[] getItems()
-		{
-			string[] items = new string[box.Items.Count];
-			box.Items.CopyTo(items, 0);
-			return items;
 		}
 
 		public virtual void add(string item)
@@ -108,11 +96,6 @@ namespace java.awt
 			box.Items.RemoveAt(position);
 		}
 
-		public virtual void delItem(int position)
-		{
-			remove(position);
-		}
-
 		public virtual void removeAll()
 		{
 			box.Items.Clear();
@@ -128,30 +111,10 @@ namespace java.awt
 			return box.SelectedIndices.Count == 1 ? box.SelectedIndex : -1;
 		}
 
-		public virtual int[] getSelectedIndexes()
-		{
-			int[] sel = new int[box.SelectedIndices.Count];
-			box.SelectedIndices.CopyTo(sel, 0);
-			return sel;
-		}
-
 		public virtual string getSelectedItem()
 		{
 			int i = getSelectedIndex();
 			return i < 0 ? null : getItem(i);
-		}
-
-		public virtual string[] getSelectedItems()
-		{
-			int[] sel = getSelectedIndexes();
-			string[] items = new string[sel.Length];
-			for (int i = 0; i < sel.Length; i++) items[i] = getItem(sel[i]);
-			return items;
-		}
-
-		public virtual object[] getSelectedObjects()
-		{
-			return getSelectedItems();
 		}
 
 		public virtual void select(int index)
@@ -168,37 +131,9 @@ namespace java.awt
 			}
 		}
 
-		public virtual void deselect(int index)
-		{
-			setting = true;
-			try
-			{
-				box.SetSelected(index, false);
-			}
-			finally
-			{
-				setting = false;
-			}
-		}
-
-		public virtual bool isIndexSelected(int index)
-		{
-			return box.GetSelected(index);
-		}
-
-		public virtual bool isMultipleMode()
-		{
-			return box.SelectionMode == Forms.SelectionMode.MultiExtended;
-		}
-
 		public virtual void setMultipleMode(bool b)
 		{
 			box.SelectionMode = b ? Forms.SelectionMode.MultiExtended : Forms.SelectionMode.One;
-		}
-
-		public virtual int getRows()
-		{
-			return rows;
 		}
 
 		public virtual void makeVisible(int index)

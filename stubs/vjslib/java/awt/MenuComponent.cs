@@ -37,10 +37,6 @@ namespace java.awt
 			return parent;
 		}
 
-		public virtual void removeNotify()
-		{
-		}
-
 		public new virtual object MemberwiseClone()
 		{
 			return base.MemberwiseClone();
@@ -130,7 +126,7 @@ namespace java.awt
 		}
 	}
 
-	public class CheckboxMenuItem : MenuItem, ItemSelectable
+	public class CheckboxMenuItem : MenuItem
 	{
 		private readonly List<ItemListener> itemListeners = new List<ItemListener>();
 
@@ -168,11 +164,6 @@ namespace java.awt
 			item.Checked = b;
 		}
 
-		public virtual object[] getSelectedObjects()
-		{
-			return item.Checked ? new object[] { getLabel() } : null;
-		}
-
 		public virtual void addItemListener(ItemListener l)
 		{
 			if (l != null) itemListeners.Add(l);
@@ -201,11 +192,6 @@ namespace java.awt
 		public virtual int getItemCount()
 		{
 			return items.Count;
-		}
-
-		public virtual int countItems()
-		{
-			return getItemCount();
 		}
 
 		public virtual MenuItem getItem(int index)
@@ -258,16 +244,6 @@ namespace java.awt
 
 		public MenuBar()
 		{
-		}
-
-		public virtual int getMenuCount()
-		{
-			return menus.Count;
-		}
-
-		public virtual int countMenus()
-		{
-			return getMenuCount();
 		}
 
 		public virtual Menu getMenu(int i)

@@ -119,12 +119,6 @@ namespace java.awt
 			return contains(px, py);
 		}
 
-		public virtual bool intersects(Rectangle r)
-		{
-			return r.width > 0 && r.height > 0 && width > 0 && height > 0
-				&& r.x < x + width && r.y < y + height && x < r.x + r.width && y < r.y + r.height;
-		}
-
 		public virtual Rectangle intersection(Rectangle r)
 		{
 			int x1 = System.Math.Max(x, r.x);

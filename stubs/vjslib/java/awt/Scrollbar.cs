@@ -52,11 +52,6 @@ namespace java.awt
 			get { return (Forms.ScrollBar)control; }
 		}
 
-		public virtual int getOrientation()
-		{
-			return orientation;
-		}
-
 		public virtual int getValue()
 		{
 			return bar.Value;
@@ -67,19 +62,9 @@ namespace java.awt
 			setValues(newValue, visibleAmount, minimum, maximum);
 		}
 
-		public virtual int getMinimum()
-		{
-			return minimum;
-		}
-
 		public virtual void setMinimum(int newMinimum)
 		{
 			setValues(getValue(), visibleAmount, newMinimum, maximum);
-		}
-
-		public virtual int getMaximum()
-		{
-			return maximum;
 		}
 
 		public virtual void setMaximum(int newMaximum)
@@ -87,24 +72,9 @@ namespace java.awt
 			setValues(getValue(), visibleAmount, minimum, newMaximum);
 		}
 
-		public virtual int getVisibleAmount()
-		{
-			return visibleAmount;
-		}
-
 		public virtual int getVisible()
 		{
 			return visibleAmount;
-		}
-
-		public virtual void setVisibleAmount(int newAmount)
-		{
-			setValues(getValue(), newAmount, minimum, maximum);
-		}
-
-		public virtual int getUnitIncrement()
-		{
-			return bar.SmallChange;
 		}
 
 		public virtual void setUnitIncrement(int v)
@@ -119,7 +89,7 @@ namespace java.awt
 
 		public virtual void setBlockIncrement(int v)
 		{
-			setVisibleAmount(v);
+			setValues(getValue(), v, minimum, maximum);
 		}
 
 		/// <summary>Out of range numbers are brought into range, as in Java.</summary>

@@ -30,7 +30,6 @@ namespace java.awt
 		public static readonly SystemColor controlDkShadow = new SystemColor(SC.ControlDarkDark);
 		public static readonly SystemColor scrollbar = new SystemColor(SC.ScrollBar);
 		public static readonly SystemColor info = new SystemColor(SC.Info);
-		public static readonly SystemColor infoText = new SystemColor(SC.InfoText);
 
 		private SystemColor(System.Drawing.Color c)
 			: base(c)

@@ -68,22 +68,6 @@ namespace java.awt
 			setText(getText().Insert(pos, str));
 		}
 
-		public virtual void replaceRange(string str, int start, int end)
-		{
-			string t = getText();
-			setText(t.Substring(0, start) + str + t.Substring(end));
-		}
-
-		public virtual int getRows()
-		{
-			return rows;
-		}
-
-		public virtual void setRows(int rows)
-		{
-			this.rows = rows;
-		}
-
 		public virtual int getColumns()
 		{
 			return columns;

@@ -39,11 +39,6 @@ namespace java.awt
 			return box.SelectedText;
 		}
 
-		public virtual bool isEditable()
-		{
-			return !box.ReadOnly;
-		}
-
 		public virtual void setEditable(bool b)
 		{
 			box.ReadOnly = !b;
@@ -101,9 +96,5 @@ namespace java.awt
 			if (l != null) textListeners.Add(l);
 		}
 
-		public virtual void removeTextListener(TextListener l)
-		{
-			textListeners.Remove(l);
-		}
 	}
 }

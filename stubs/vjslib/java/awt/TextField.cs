@@ -51,25 +51,10 @@ namespace java.awt
 			invalidate();
 		}
 
-		public virtual char getEchoChar()
-		{
-			return echoChar;
-		}
-
 		public virtual void setEchoChar(char c)
 		{
 			echoChar = c;
 			box.PasswordChar = c;
-		}
-
-		public virtual void setEchoCharacter(char c)
-		{
-			setEchoChar(c);
-		}
-
-		public virtual bool echoCharIsSet()
-		{
-			return echoChar != 0;
 		}
 
 		public virtual void addActionListener(ActionListener l)

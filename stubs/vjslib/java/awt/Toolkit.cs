@@ -22,19 +22,9 @@ namespace java.awt
 			return new Dimension(b.Width, b.Height);
 		}
 
-		public virtual int getScreenResolution()
-		{
-			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(1, 1))) return (int)g.DpiX;
-		}
-
 		public virtual FontMetrics getFontMetrics(Font font)
 		{
 			return new FontMetrics(font);
-		}
-
-		public virtual string[] getFontList()
-		{
-			return new string[] { "Dialog", "SansSerif", "Serif", "Monospaced", "DialogInput" };
 		}
 
 		/// <summary>A file that can't be read gives an image whose size is -1, as in Java.</summary>
@@ -80,18 +70,9 @@ namespace java.awt
 			return new Image(BitmapSource.Produce(producer));
 		}
 
-		public virtual bool prepareImage(Image image, int width, int height, ImageObserver observer)
-		{
-			return image != null && image.bitmap != null;
-		}
-
 		public virtual void sync()
 		{
 		}
 
-		public virtual void beep()
-		{
-			System.Media.SystemSounds.Beep.Play();
-		}
 	}
 }

@@ -103,8 +103,6 @@ namespace java.awt
 					case WindowEvent.WINDOW_OPENED: l.windowOpened(e); break;
 					case WindowEvent.WINDOW_CLOSING: l.windowClosing(e); break;
 					case WindowEvent.WINDOW_CLOSED: l.windowClosed(e); break;
-					case WindowEvent.WINDOW_ICONIFIED: l.windowIconified(e); break;
-					case WindowEvent.WINDOW_DEICONIFIED: l.windowDeiconified(e); break;
 					case WindowEvent.WINDOW_ACTIVATED: l.windowActivated(e); break;
 					case WindowEvent.WINDOW_DEACTIVATED: l.windowDeactivated(e); break;
 				}
@@ -142,11 +140,6 @@ namespace java.awt
 		public override void invalidate()
 		{
 			valid = false;
-		}
-
-		public virtual Window getOwner()
-		{
-			return parent as Window;
 		}
 
 		public virtual void addWindowListener(WindowListener l)
@@ -225,11 +218,6 @@ namespace java.awt
 		{
 			form.BringToFront();
 			form.Activate();
-		}
-
-		public virtual void toBack()
-		{
-			form.SendToBack();
 		}
 
 		public virtual Component getFocusOwner()

@@ -3,11 +3,6 @@ namespace java.awt.@event
 {
 	public class ComponentEvent : AWTEvent
 	{
-		public const int COMPONENT_MOVED = 100;
-		public const int COMPONENT_RESIZED = 101;
-		public const int COMPONENT_SHOWN = 102;
-		public const int COMPONENT_HIDDEN = 103;
-
 		public ComponentEvent(Component source, int id)
 			: base(source, id)
 		{
@@ -23,7 +18,6 @@ namespace java.awt.@event
 	{
 		public const int SHIFT_MASK = 1;
 		public const int CTRL_MASK = 2;
-		public const int META_MASK = 4;
 		public const int ALT_MASK = 8;
 		public const int ACTION_PERFORMED = 1001;
 
@@ -79,11 +73,6 @@ namespace java.awt.@event
 			this.value = value;
 		}
 
-		public virtual Adjustable getAdjustable()
-		{
-			return adjustable;
-		}
-
 		public virtual int getValue()
 		{
 			return value;
@@ -104,16 +93,11 @@ namespace java.awt.@event
 		private readonly object item;
 		private readonly int stateChange;
 
-		public ItemEvent(ItemSelectable source, int id, object item, int stateChange)
+		public ItemEvent(object source, int id, object item, int stateChange)
 			: base(source, id)
 		{
 			this.item = item;
 			this.stateChange = stateChange;
-		}
-
-		public virtual ItemSelectable getItemSelectable()
-		{
-			return (ItemSelectable)source;
 		}
 
 		public virtual object getItem()
@@ -121,10 +105,6 @@ namespace java.awt.@event
 			return item;
 		}
 
-		public virtual int getStateChange()
-		{
-			return stateChange;
-		}
 	}
 
 	public class TextEvent : AWTEvent
@@ -166,8 +146,6 @@ namespace java.awt.@event
 		public const int WINDOW_OPENED = 200;
 		public const int WINDOW_CLOSING = 201;
 		public const int WINDOW_CLOSED = 202;
-		public const int WINDOW_ICONIFIED = 203;
-		public const int WINDOW_DEICONIFIED = 204;
 		public const int WINDOW_ACTIVATED = 205;
 		public const int WINDOW_DEACTIVATED = 206;
 
@@ -176,44 +154,14 @@ namespace java.awt.@event
 		{
 		}
 
-		public virtual Window getWindow()
-		{
-			return source as Window;
-		}
-	}
-
-	public class PaintEvent : ComponentEvent
-	{
-		public const int PAINT = 800;
-		public const int UPDATE = 801;
-
-		private Rectangle updateRect;
-
-		public PaintEvent(Component source, int id, Rectangle updateRect)
-			: base(source, id)
-		{
-			this.updateRect = updateRect;
-		}
-
-		public virtual Rectangle getUpdateRect()
-		{
-			return updateRect;
-		}
-
-		public virtual void setUpdateRect(Rectangle updateRect)
-		{
-			this.updateRect = updateRect;
-		}
 	}
 
 	public abstract class InputEvent : ComponentEvent
 	{
 		public const int SHIFT_MASK = 1;
 		public const int CTRL_MASK = 2;
-		public const int META_MASK = 4;
 		public const int ALT_MASK = 8;
 		public const int BUTTON1_MASK = 16;
-		public const int BUTTON2_MASK = 8;
 		public const int BUTTON3_MASK = 4;
 
 		protected long when;
@@ -234,21 +182,6 @@ namespace java.awt.@event
 		public virtual bool isControlDown()
 		{
 			return (modifiers & CTRL_MASK) != 0;
-		}
-
-		public virtual bool isMetaDown()
-		{
-			return (modifiers & META_MASK) != 0;
-		}
-
-		public virtual bool isAltDown()
-		{
-			return (modifiers & ALT_MASK) != 0;
-		}
-
-		public virtual long getWhen()
-		{
-			return when;
 		}
 
 		public virtual int getModifiers()
@@ -311,12 +244,6 @@ namespace java.awt.@event
 			return new Point(x, y);
 		}
 
-		public virtual void translatePoint(int dx, int dy)
-		{
-			x += dx;
-			y += dy;
-		}
-
 		public virtual int getClickCount()
 		{
 			return clickCount;
@@ -335,18 +262,10 @@ namespace java.awt.@event
 		public const int KEY_RELEASED = 402;
 		public const char CHAR_UNDEFINED = '\uffff';
 
-		public const int VK_UNDEFINED = 0;
 		public const int VK_BACK_SPACE = 8;
 		public const int VK_TAB = 9;
 		public const int VK_ENTER = 10;
-		public const int VK_CLEAR = 12;
-		public const int VK_SHIFT = 16;
-		public const int VK_CONTROL = 17;
-		public const int VK_ALT = 18;
-		public const int VK_PAUSE = 19;
-		public const int VK_CAPS_LOCK = 20;
 		public const int VK_ESCAPE = 27;
-		public const int VK_SPACE = 32;
 		public const int VK_PAGE_UP = 33;
 		public const int VK_PAGE_DOWN = 34;
 		public const int VK_END = 35;
@@ -355,27 +274,7 @@ namespace java.awt.@event
 		public const int VK_UP = 38;
 		public const int VK_RIGHT = 39;
 		public const int VK_DOWN = 40;
-		public const int VK_COMMA = 44;
-		public const int VK_MINUS = 45;
-		public const int VK_PERIOD = 46;
-		public const int VK_SLASH = 47;
-		public const int VK_0 = 48;
-		public const int VK_9 = 57;
-		public const int VK_SEMICOLON = 59;
-		public const int VK_EQUALS = 61;
-		public const int VK_A = 65;
-		public const int VK_Z = 90;
-		public const int VK_OPEN_BRACKET = 91;
-		public const int VK_BACK_SLASH = 92;
-		public const int VK_CLOSE_BRACKET = 93;
-		public const int VK_NUMPAD0 = 96;
-		public const int VK_NUMPAD9 = 105;
-		public const int VK_MULTIPLY = 106;
 		public const int VK_ADD = 107;
-		public const int VK_SEPARATER = 108;
-		public const int VK_SUBTRACT = 109;
-		public const int VK_DECIMAL = 110;
-		public const int VK_DIVIDE = 111;
 		public const int VK_F1 = 112;
 		public const int VK_F2 = 113;
 		public const int VK_F3 = 114;
@@ -389,14 +288,7 @@ namespace java.awt.@event
 		public const int VK_F11 = 122;
 		public const int VK_F12 = 123;
 		public const int VK_DELETE = 127;
-		public const int VK_NUM_LOCK = 144;
-		public const int VK_SCROLL_LOCK = 145;
-		public const int VK_PRINTSCREEN = 154;
 		public const int VK_INSERT = 155;
-		public const int VK_HELP = 156;
-		public const int VK_META = 157;
-		public const int VK_BACK_QUOTE = 192;
-		public const int VK_QUOTE = 222;
 
 		private int keyCode;
 		private char keyChar;
@@ -433,46 +325,5 @@ namespace java.awt.@event
 			this.keyChar = keyChar;
 		}
 
-		public virtual bool isActionKey()
-		{
-			return keyCode >= VK_PAGE_UP && keyCode <= VK_DOWN || keyCode >= VK_F1 && keyCode <= VK_F12 || keyCode == VK_INSERT
-				|| keyCode == VK_HELP || keyCode == VK_CAPS_LOCK || keyCode == VK_NUM_LOCK || keyCode == VK_SCROLL_LOCK
-				|| keyCode == VK_PAUSE || keyCode == VK_PRINTSCREEN;
-		}
-
-		public static string getKeyText(int keyCode)
-		{
-			if (keyCode >= VK_0 && keyCode <= VK_9 || keyCode >= VK_A && keyCode <= VK_Z) return ((char)keyCode).ToString();
-			switch (keyCode)
-			{
-				case VK_ENTER: return "Enter";
-				case VK_BACK_SPACE: return "Backspace";
-				case VK_TAB: return "Tab";
-				case VK_ESCAPE: return "Escape";
-				case VK_SPACE: return "Space";
-				case VK_DELETE: return "Delete";
-				case VK_INSERT: return "Insert";
-				case VK_HOME: return "Home";
-				case VK_END: return "End";
-				case VK_PAGE_UP: return "Page Up";
-				case VK_PAGE_DOWN: return "Page Down";
-				case VK_LEFT: return "Left";
-				case VK_UP: return "Up";
-				case VK_RIGHT: return "Right";
-				case VK_DOWN: return "Down";
-			}
-			if (keyCode >= VK_F1 && keyCode <= VK_F12) return "F" + (keyCode - VK_F1 + 1);
-			return "Unknown keyCode: 0x" + keyCode.ToString("x");
-		}
-
-		public static string getKeyModifiersText(int modifiers)
-		{
-			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
-			if ((modifiers & META_MASK) != 0) names.Add("Meta");
-			if ((modifiers & CTRL_MASK) != 0) names.Add("Ctrl");
-			if ((modifiers & ALT_MASK) != 0) names.Add("Alt");
-			if ((modifiers & SHIFT_MASK) != 0) names.Add("Shift");
-			return string.Join("+", names.ToArray());
-		}
 	}
 }

@@ -65,10 +65,6 @@ namespace java.awt.@event
 
 		void windowClosed(WindowEvent e);
 
-		void windowIconified(WindowEvent e);
-
-		void windowDeiconified(WindowEvent e);
-
 		void windowActivated(WindowEvent e);
 
 		void windowDeactivated(WindowEvent e);
@@ -128,14 +124,6 @@ namespace java.awt.@event
 		}
 
 		public virtual void windowClosed(WindowEvent e)
-		{
-		}
-
-		public virtual void windowIconified(WindowEvent e)
-		{
-		}
-
-		public virtual void windowDeiconified(WindowEvent e)
 		{
 		}
 

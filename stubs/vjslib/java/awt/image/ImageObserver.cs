@@ -5,8 +5,6 @@ namespace java.awt.image
 	{
 		public const int WIDTH = 1;
 		public const int HEIGHT = 2;
-		public const int PROPERTIES = 4;
-		public const int SOMEBITS = 8;
 		public const int FRAMEBITS = 16;
 		public const int ALLBITS = 32;
 		public const int ERROR = 64;
