@@ -12,7 +12,7 @@ namespace com.elderen.uifactory.awt
         /// The order is the index contract used by mapColor. Index 0 and index 11 both map to
         /// control, and the last four entries are fixed colours rather than system ones.
         /// </summary>
-        public static SystemColor[] colorMap = {
+        public static Color[] colorMap = {
 			SystemColor.control,
 			SystemColor.desktop,
 			SystemColor.activeCaption,

@@ -13,6 +13,7 @@ namespace com.elderen.uifactory.awt
 		/// </summary>
 		[JavaFlags(0)]public string name;
 		[JavaFlags(0)]public IActionListener actionListener;
+		[JavaFlags(0)]public GXButtonImage button;
 		/// <summary>
 		/// The separator flag is accepted but not used here; the tool bar adds separators through
 		/// addSeparator.

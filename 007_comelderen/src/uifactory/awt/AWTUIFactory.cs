@@ -408,6 +408,28 @@ namespace com.elderen.uifactory.awt
 			}
 			return null;
 		}
+		/// <summary>
+		/// Reads the named image file for component c; a blank name gives no image, and so does a
+		/// file that is missing.
+		/// </summary>
+		public static java.awt.Image getImage(string imageFile, java.awt.Component c)
+		{
+			if (imageFile == null || imageFile.Trim().Length == 0) return null;
+			return loadBitmap(imageFile.Trim());
+		}
+		/// <summary>
+		/// The whole stream is read and decoded by the toolkit (bmp, gif, jpeg, png).
+		/// </summary>
+		private static java.awt.Image loadBitmap(java.io.InputStream stream)
+		{
+			System.IO.MemoryStream bytes = new System.IO.MemoryStream();
+			sbyte[] buffer = new sbyte[4096];
+			int n;
+			while ((n = stream.read(buffer)) > 0)
+				for (int i = 0; i < n; i++) bytes.WriteByte((byte)buffer[i]);
+			stream.close();
+			return java.awt.Toolkit.getDefaultToolkit().createImage((sbyte[])(object)bytes.ToArray());
+		}
 		private static java.awt.Image loadBitmap(string sfile)
 		{
 			try

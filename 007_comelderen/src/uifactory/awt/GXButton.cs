@@ -18,6 +18,7 @@ namespace com.elderen.uifactory.awt
 		private IComponent comp;
 		private com.elderen.ui.GXPanel panel;
 		private GXButtonText btext;
+		private GXButtonImage bimage;
 		private IFont font;
 		private int x;
 		private int y;

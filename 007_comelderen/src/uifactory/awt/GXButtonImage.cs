@@ -7,6 +7,30 @@ namespace com.elderen.uifactory.awt
 {
 	public partial class GXButtonImage : AWTComponent, java.awt.@event.ActionListener, java.awt.@event.FocusListener, java.awt.@event.KeyListener, java.awt.@event.MouseListener, IButton
     {
+		private static int _defaultThickness;
+		/// <summary>How far the image moves right and down, and how many shadow lines show, while the button is pressed.</summary>
+		private static int _offset = 1;
+		private static BlackAndWhiteFilter _bwFilter;
+		/// <summary>Milliseconds the pointer rests on the button before its tooltip shows.</summary>
+		public static long tooltipInterval = 1000;
+		private ThreeDRectangle border;
+		private bool fb;
+		private bool armed;
+		private bool fc;
+		private java.awt.Dimension prefSize;
+		private int margin;
+		private int thickness;
+		private string caption;
+		private java.util.Vector actionList;
+		private java.awt.Image image;
+		private java.awt.Image disabledImage;
+		private GXButtonImageListener listener;
+		private java.awt.@event.ActionListener actionListener;
+		private java.awt.Window tooltip;
+		private TooltipThread tooltipThread;
+		private string tooltipText;
+		private com.elderen.ui.GXPanel panel;
+
         public static void setDefaultThickness(int defThickness)
 		{
 			_defaultThickness = defThickness;
@@ -475,6 +499,23 @@ namespace com.elderen.uifactory.awt
 			}
 		}
 		
+		/// <summary>
+		/// Shows the tooltip text in a small undecorated window just below the button, owned by
+		/// the button's frame; cleanupTooltip closes it.
+		/// </summary>
+		public virtual void showTooltip()
+		{
+			java.awt.Frame frame = AWTUIFactory.getFrame(this);
+			tooltip = new java.awt.Window(frame != null ? frame : new java.awt.Frame());
+			java.awt.Label text = new java.awt.Label(tooltipText);
+			text.setBackground(java.awt.SystemColor.info);
+			tooltip.add(text, "Center");
+			tooltip.pack();
+			java.awt.Point p = getLocationOnScreen();
+			tooltip.setLocation(p.x, p.y + getSize().height + 2);
+			tooltip.show();
+		}
+		
 		public virtual long getTooltipInterval()
 		{
 			return tooltipInterval;
@@ -507,6 +548,7 @@ namespace com.elderen.uifactory.awt
 		
 		public partial class GXButtonImageListener : java.awt.@event.MouseAdapter, java.awt.@event.MouseMotionListener
 		{
+			private GXButtonImage fd;
 			public GXButtonImageListener(GXButtonImage a)
 			{
 				fd = a;
@@ -625,6 +667,8 @@ namespace com.elderen.uifactory.awt
 		
 		private partial class TooltipThread : java.lang.Thread
 		{
+			private GXButtonImage ff;
+			private GXButtonImage button;
 			public TooltipThread(GXButtonImage a, GXButtonImage button)
 			{
 				ff = a;
