@@ -304,7 +304,7 @@ namespace java.awt
 		public virtual Font getFont()
 		{
 			if (font != null) return font;
-			return parent != null ? parent.getFont() : null;
+			return parent != null ? parent.getFont() : DEFAULT_FONT;
 		}
 
 		public virtual void setFont(Font f)

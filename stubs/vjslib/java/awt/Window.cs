@@ -36,6 +36,7 @@ namespace java.awt
 			visible = false;
 			parent = owner;
 			form.StartPosition = Forms.FormStartPosition.Manual;
+			form.Font = DEFAULT_FONT.ToDrawing();
 			form.ShowInTaskbar = this is Frame;
 			if (!(this is Frame) && !(this is Dialog)) form.FormBorderStyle = Forms.FormBorderStyle.None;
 			setLayout(new BorderLayout());
