@@ -372,16 +372,16 @@ namespace com.elderen.uifactory.awt
 			return key != null ? Convert.ToDouble(key) : 0;
 		}
 
-		public virtual DateTime getDateValue()
+		public virtual java.util.Date getDateValue()
 		{
 			object key = currentKey();
-			return key != null ? (DateTime)key : GXutil.nullDate();
+			return key != null ? (java.util.Date)key : GXutil.nullDate();
 		}
 
-		public virtual decimal getDecimalValue()
+		public virtual java.math.BigDecimal getDecimalValue()
 		{
 			object key = currentKey();
-			return key != null ? (decimal)key : DecimalUtil.ZERO;
+			return key != null ? (java.math.BigDecimal)key : DecimalUtil.ZERO;
 		}
 
 		public virtual string getStringValue()
@@ -429,12 +429,12 @@ namespace com.elderen.uifactory.awt
 				}
 		}
 
-		public virtual void setValue(DateTime value)
+		public virtual void setValue(java.util.Date value)
 		{
 			setValueObject(value);
 		}
 
-		public virtual void setValue(decimal value)
+		public virtual void setValue(java.math.BigDecimal value)
 		{
 			setValueObject(value);
 		}
