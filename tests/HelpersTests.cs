@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using com.elderen.gx.deployment;
+using com.elderen.gxoffice;
 using com.elderen.util;
 using Xunit;
 
@@ -99,6 +101,24 @@ public class HelpersTests
 	}
 
 	[Fact]
+	public void TemporaryFilesAreMadeInTheTemporaryFolderAndRemovedOnCleanup()
+	{
+		TemporaryFiles files = TemporaryFiles.getInstance();
+		string name = files.getTemporaryFile("tmp");
+		Assert.Equal(Path.GetFullPath(Path.GetTempPath()), Path.GetDirectoryName(name) + Path.DirectorySeparatorChar);
+		Assert.EndsWith(".tmp", name);
+		File.WriteAllText(name, "x");
+		string kept = files.getTemporaryFile(Temp("kept"), "txt");
+		File.WriteAllText(kept, "x");
+		Assert.True(files.removeFileFromList(kept));
+		files.cleanup();
+		Assert.False(File.Exists(name));
+		Assert.True(File.Exists(kept));
+		Assert.Equal(0, files.getFiles().size());
+		File.Delete(kept);
+	}
+
+	[Fact]
 	public void DoubleLinkedQueueGivesTheLeastRecentlyMovedItemAtTheEnd()
 	{
 		DoubleLinkedQueue queue = new DoubleLinkedQueue();
@@ -114,5 +134,58 @@ public class HelpersTests
 		Assert.True(queue.isEmpty());
 		Assert.Null(queue.takeFromStart());
 		Assert.Null(queue.takeFromEnd());
+	}
+
+	[Fact]
+	public void ExcelDocumentSavesCellsThatOpeningTheFileAgainReads()
+	{
+		string name = Path.GetFileName(Temp("sheet.xls"));
+		ExcelDocument document = new ExcelDocument();
+		document.setDefaultPath(Path.GetTempPath());
+		Assert.Equal(0, document.Open(name));
+		document.Cells(1, 1).setText("Total");
+		document.Cells(1, 2).setNumber(12.5);
+		document.Cells(2, 1, 1, 2).setDate(new java.util.Date(100, 2, 4, 5, 6, 7));
+		Assert.Equal(0, document.Save());
+		document.cleanup();
+		ExcelDocument again = new ExcelDocument();
+		again.setDefaultPath(Path.GetTempPath());
+		Assert.Equal(0, again.Open(name));
+		Assert.Equal(12.5, again.Cells(1, 2).getNumber());
+		java.util.Date date = again.Cells(2, 2).getDate();
+		Assert.Equal(new[] { 100, 2, 4, 5, 6, 7 }, new[] { date.getYear(), date.getMonth(), date.getDate(), date.getHours(), date.getMinutes(), date.getSeconds() });
+		Assert.Equal(0, again.Close());
+		File.Delete(Path.Combine(Path.GetTempPath(), name));
+	}
+
+	[Fact]
+	public void ElderenObjectsListsDevmenuObjectsByNameInEachGroup()
+	{
+		// Read once, from devmenu.xml in the current folder; "Prodecures" is the tag the reader asks for.
+		File.WriteAllText("devmenu.xml", "<Objects><Transactions><Object><Name>tcliente</Name><Description>Clientes</Description></Object></Transactions>"
+			+ "<Workpanels><Object><Name>wlancamento</Name><Description>Lancamento</Description></Object><Object><Name>wcarregar</Name><Description>Carregar</Description></Object></Workpanels>"
+			+ "<Prodecures><Object><Name>pvalorextenso</Name><Description>Valor por extenso</Description></Object></Prodecures><Reports/></Objects>");
+		try
+		{
+			Assert.Equal(new[] { "wcarregar Carregar", "wlancamento Lancamento" }, Names(ElderenObjects.getWorkpanels()));
+			Assert.Equal(new[] { "tcliente Clientes" }, Names(ElderenObjects.getTransactions()));
+			Assert.Equal(new[] { "pvalorextenso Valor por extenso" }, Names(ElderenObjects.getProcedures()));
+			Assert.Empty(Names(ElderenObjects.getReports()));
+		}
+		finally
+		{
+			File.Delete("devmenu.xml");
+		}
+	}
+
+	private static string[] Names(FastVector list)
+	{
+		string[] names = new string[list.size()];
+		for (int i = 0; i < names.Length; i++)
+		{
+			ElderenObjectsInfo info = (ElderenObjectsInfo)list.elementAt(i);
+			names[i] = info.name + " " + info.description;
+		}
+		return names;
 	}
 }

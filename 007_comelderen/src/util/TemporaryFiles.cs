@@ -51,7 +51,7 @@ namespace com.elderen.util
 			{
 				// A random number in 0..99999999 goes between the fixed prefix and the extension,
 				// retried until no file of that name exists.
-				filename= new StringBuffer().append("C:\\algo.gx").append(Utilities.doubleToInt(java.lang.Math.random()*100000000)).append(extension).ToString();
+				filename= new StringBuffer().append(Path.Combine(Path.GetTempPath(), "algo.gx")).append(Utilities.doubleToInt(java.lang.Math.random()*100000000)).append(extension).ToString();
 			}
 			while( new java.io.File(filename).exists() );
 			addFile(filename);
@@ -113,8 +113,8 @@ namespace com.elderen.util
 			return ObjectImpl.jloToString(this);
 		} //end ToString
 
-		private static readonly java.util.Vector files;
-		private static readonly com.elderen.platform.INativeFunctions nativeCode;
-		private static readonly com.elderen.util.TemporaryFiles temporaryFiles;
+		private static readonly java.util.Vector files= new java.util.Vector();
+		private static readonly com.elderen.platform.INativeFunctions nativeCode= com.elderen.platform.NativeFunctions.getInstance();
+		private static readonly com.elderen.util.TemporaryFiles temporaryFiles= new TemporaryFiles();
 	} //end class TemporaryFiles
 } //end namespace com.elderen.util
