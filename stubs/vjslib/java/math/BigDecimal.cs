@@ -222,6 +222,11 @@ namespace java.math
 			return decimal.Round(d + new decimal(0, 0, 0, false, (byte)scale), scale);
 		}
 
+		public static implicit operator decimal(BigDecimal d)
+		{
+			return d.value;
+		}
+
 		public virtual int compareTo(BigDecimal val)
 		{
 			return value.CompareTo(val.value);

@@ -115,6 +115,12 @@ namespace java.util
 			return base.MemberwiseClone();
 		}
 
+		/// <summary>The same instant as a local DateTime.</summary>
+		public static implicit operator DateTime(Date d)
+		{
+			return toLocal(d.time);
+		}
+
 		public override bool Equals(object o)
 		{
 			return o is Date && ((Date)o).time == time;
