@@ -12,7 +12,7 @@ namespace com.elderen.ui
 {
 	[JavaInterfaces("3;com/elderen/ui/IGXEditPicture;com/elderen/uifactory/IGXKeyListener;com/elderen/uifactory/ITextChangedListener;")]
 	[JavaFlags(32)]
-	public class GXEditPictureNumeric : GXEditPictureGeneric, IGXEditPicture, IGXKeyListener, ITextChangedListener
+	public partial class GXEditPictureNumeric : GXEditPictureGeneric, IGXEditPicture, IGXKeyListener, ITextChangedListener
 	{
 		private DecimalFormat numberFormat;
 		private char groupingSeparator = ',';

@@ -132,7 +132,7 @@ namespace com.elderen.ui {
 		public bool executeFocusFirst = true;
 
 		[com.ms.vjsharp.cor.JavaFlags(8)]
-		public static java.util.Vector callers;
+		public static java.util.Vector callers = new java.util.Vector();
 
 		private int busy = 0;
 

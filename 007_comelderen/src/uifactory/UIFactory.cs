@@ -6,8 +6,8 @@ namespace com.elderen.uifactory
 	using java.lang;
 	using com.elderen.common.classes;
 	/// <summary>
-	/// Static front for the toolkit picked at startup. Almost every method delegates to ui, which
-	/// must be set before first use or calls throw NullReferenceException.
+	/// Static front for the toolkit picked at startup. Almost every method delegates to ui, the
+	/// factory of the toolkit getBestUI picks, made when the class is first used.
 	/// </summary>
 	public sealed class UIFactory
 	{
@@ -21,7 +21,7 @@ namespace com.elderen.uifactory
 		const string wfcFactory = "com.elderen.uifactory.wfc.WFCUIFactory";
 		const string swtFactory = "com.elderen.uifactory.swt.SWTUIFactory";
 
-		static IUIFactory ui;
+		static IUIFactory ui = (IUIFactory)java.lang.Class.forName(getBestUI()).newInstance();
 
 		/// <summary>
 		/// Checked in this order, so only one name is returned; AWT is the default when no flag is

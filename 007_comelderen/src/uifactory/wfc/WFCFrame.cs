@@ -10,7 +10,7 @@ namespace com.elderen.uifactory.wfc
 	/// A top-level program window. Static tables track which frames are open under each object name
 	/// so one can be found and focused again.
 	/// </summary>
-	public class WFCFrame : Form, IFrame
+	public partial class WFCFrame : Form, IFrame
 	{
 		private const int GWL_HWNDPARENT = -8;
 		private const int SW_SHOWNORMAL = 1;

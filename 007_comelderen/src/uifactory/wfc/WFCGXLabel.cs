@@ -14,7 +14,7 @@ using com.elderen.ui;
 using java.sql;
 namespace com.elderen.uifactory.wfc {
 [JavaInterfaces("1;com/elderen/uifactory/ILabel;")]
-public class WFCGXLabel : WFCLightweightComponent, ILabel
+public partial class WFCGXLabel : WFCLightweightComponent, ILabel
 {
   /// <summary>
   /// Returns this same instance, not a duplicate.
@@ -554,14 +554,14 @@ public class WFCGXLabel : WFCLightweightComponent, ILabel
       String lword = word;
       if (line.Length != 0)
         lword = " " + lword;
-      if (size + g.getTextSize(lword).y < width)
+      if (size + g.getTextSize(lword).x < width)
       {
-        size += g.getTextSize(lword).y;
+        size += g.getTextSize(lword).x;
         line = (line + lword);
         continue;
       }
       acc += (line + "\n");
-      size = g.getTextSize(word).y;
+      size = g.getTextSize(word).x;
       line = word;
     }
     acc += line;

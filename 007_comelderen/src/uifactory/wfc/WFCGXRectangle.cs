@@ -9,7 +9,7 @@ namespace com.elderen.uifactory.wfc
 	/// Lightweight rectangle shape. The constructor's x and y are stored as absx and absy for
 	/// placing the caption label, while x and y hold 0 because they are local coordinates.
 	/// </summary>
-	public class WFCGXRectangle : WFCLightweightComponent, IGXRectangle
+	public partial class WFCGXRectangle : WFCLightweightComponent, IGXRectangle
 	{
 		public static int _defaultThickness;
 		public const int STYLE_3D = 2;

@@ -21,7 +21,7 @@ using com.elderen.dotnet;
 using com.ms.win32;
 namespace com.elderen.uifactory.wfc {
 [com.ms.vjsharp.cor.JavaInterfaces("1;com/elderen/uifactory/IMDIFrame;")]
-public class WFCMDIFrame  : com.ms.wfc.ui.Form, IMDIFrame
+public partial class WFCMDIFrame  : com.ms.wfc.ui.Form, IMDIFrame
 {
 	[com.ms.vjsharp.cor.JavaFlags(8)]
 	new public static WFCMDIFrame instance;

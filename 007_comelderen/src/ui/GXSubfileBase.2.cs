@@ -1,0 +1,53 @@
+// The other half of GXSubfileBase, which the first commit lacks: the Valid events of the cells the
+// cursor leaves behind, and the cell under the cursor.
+namespace com.elderen.ui
+{
+	public abstract partial class GXSubfileBase
+	{
+		/// <summary>
+		/// Runs the Valid event of each cell from lastDataPoint up to nextPoint (to the row's end
+		/// when nextPoint is on another row) whose value changed since the row's snapshot or that
+		/// was not validated yet. The first that cancels gives the point of its cell; otherwise
+		/// nextPoint comes back.
+		/// </summary>
+		public virtual GXSubfileBase.DataPoint executeIsValid(GXSubfileBase.DataPoint nextPoint)
+		{
+			if (lastDataPoint == null || lastElement == null || lastDataPoint.getRow() < 0 || lastDataPoint.getRow() >= getDataRows())
+				return nextPoint;
+			GXSubfileElement element = getElementAt(lastDataPoint.getRow());
+			int endCol = nextPoint.getRow() != lastDataPoint.getRow() ? columns.Length : nextPoint.getCol();
+			isValidExecuted = false;
+			for (int col = lastDataPoint.getCol(); col < endCol && col < columns.Length; col++)
+			{
+				bool changed = element.compareTo(lastElement, col) != 0;
+				if (changed || lastElementInitialized <= col)
+				{
+					if (changed)
+						lastElementInitialized = col + 1;
+					resetSubfileMove();
+					isValidExecuted = true;
+					if (!com.elderen.uifactory.UIFactory.isSWT())
+						parentWorkpanel.runFocusEvent(rowCells[col].getGXComponent().getIComponent().getUIPeer());
+					else
+						parentWorkpanel.runFocusEvent(rowCells[col].getGXComponent().getIComponent());
+					if (moveCancelled())
+						return new GXSubfileBase.DataPoint(this, lastDataPoint.getRow(), col, lastDataPoint.getFirstLine(), lastDataPoint.getFirstColumn());
+					if (lastElementInitialized <= col)
+						lastElementInitialized++;
+					lastElement.setField(col, element);
+					if (changed)
+						element.setUserModified(true);
+				}
+			}
+			return nextPoint;
+		}
+
+		/// <summary>
+		/// The cell control of the current column.
+		/// </summary>
+		public virtual GUIObject getCurrentCell()
+		{
+			return rowCells[currentDataPoint.getCol()];
+		}
+	}
+}
