@@ -24,7 +24,7 @@ namespace com.elderen.ui
 /// fonts, layout through the owning panel, and context menu actions. Subclasses supply Clear and
 /// getNewInstance.
 /// </summary>
-public abstract class GUIObject : System.ICloneable, IFocusableControl, IGetPanel, IActionListener, IMouseListener
+public abstract partial class GUIObject : System.ICloneable, IFocusableControl, IGetPanel, IActionListener, IMouseListener
 {
 	private GXPanel panel;
 	private int lstBackground = UIFactory.getColor(255, 255, 255);
@@ -685,7 +685,7 @@ public abstract class GUIObject : System.ICloneable, IFocusableControl, IGetPane
 		}
 	}
 
-	public virtual void suggestListBoxSetValue(GxStringCollection values)
+	public virtual void suggestListBoxSetValue(EldeRen.Utils.GxStringCollection values)
 	{
 		if (component is ITextArea)
 			((ITextArea) component).suggestListBoxSetValue(values);

@@ -197,7 +197,7 @@ namespace com.elderen.ui
 		}
 
 
-		public virtual IComponent getIComponent()
+		public virtual com.elderen.uifactory.IComponent getIComponent()
 		{
 			return choice;
 		}

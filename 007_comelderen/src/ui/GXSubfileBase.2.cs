@@ -49,5 +49,49 @@ namespace com.elderen.ui
 		{
 			return rowCells[currentDataPoint.getCol()];
 		}
+			public partial class KeyCellListener
+		{
+			/// <summary>
+			/// Down and Up move a row, Page Down and Page Up a page, Ctrl+Home and Ctrl+End to the
+			/// first and last row; Tab (Shift+Tab) moves to the next (previous) cell, and so do
+			/// Enter and the keypad '+' where the client's FIELD_EXIT makes them leave a field.
+			/// Ctrl+Tab is left to keyReleased.
+			/// </summary>
+			public virtual void keyPressed(com.elderen.uifactory.IKeyEvent e)
+			{
+				owner.isShiftPressed = e.isShiftDown();
+				owner.isControlPressed = e.isControlDown();
+				com.elderen.uifactory.IKeyCodes keys = com.elderen.uifactory.UIFactory.getKeyCodes();
+				int keyCode = e.getKeyCode() & ((keys.getShiftMask() | keys.getControlMask()) ^ -1);
+				int direction = 0;
+				bool wrap = false;
+				if (keys.isDown(keyCode))
+					direction = 1;
+				else if (keys.isUp(keyCode))
+					direction = 3;
+				else if (keys.isPageDown(keyCode))
+					direction = 2;
+				else if (keys.isPageUp(keyCode))
+					direction = 4;
+				else if (owner.isControlPressed && keys.isHome(keyCode))
+					direction = 7;
+				else if (owner.isControlPressed && keys.isEnd(keyCode))
+					direction = 8;
+				else if (keys.isTab(keyCode) && !owner.isControlPressed)
+				{
+					direction = owner.isShiftPressed ? 6 : 5;
+					wrap = true;
+				}
+				else if ((keys.isEnter(keyCode) && owner.enterIsFieldExit) || (keys.isAdd(keyCode) && owner.plusIsFieldExit))
+				{
+					direction = 5;
+					wrap = true;
+				}
+				if (direction == 0)
+					return;
+				e.consume();
+				owner.moveTo(direction, wrap, false);
+			}
+		}
 	}
 }

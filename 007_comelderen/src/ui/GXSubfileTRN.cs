@@ -1,7 +1,7 @@
 using com.elderen.uifactory;
 using com.ms.vjsharp.lang;
 namespace com.elderen.ui{
-public class GXSubfileTRN : GXSubfileBase{
+public partial class GXSubfileTRN : GXSubfileBase{
 
 public GXSubfileTRN(GXSubfileFlow flow, GXColumnDefinition[] columnDefinition, int rowsVisible, int titleHeight, GXPanel gxparent, int x, int y, int w, int h, int rowHeight) : base(flow, columnDefinition, rowsVisible, titleHeight, gxparent, x, y, w, h, rowHeight){
 }

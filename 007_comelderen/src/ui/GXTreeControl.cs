@@ -11,7 +11,7 @@ namespace com.elderen.ui
 	/// Turns a combo box into a folder-style tree whose item keys are paths divided by
 	/// File.separator.
 	/// </summary>
-	public class GXTreeControl
+	public partial class GXTreeControl
 	{
 		public static GUIObjectString setTreeControl(GUIObjectString parent, string title, int height, IGXButton[] menuItems, GXWorkpanel wkp)
 		{
@@ -209,7 +209,7 @@ namespace com.elderen.ui
 		[InnerAttribute]
 		[JavaFlags(32)]
 		[JavaInterfaces("1;com/elderen/util/Comparer;")]
-		public class NodeComparer : com.elderen.util.Comparer
+		public partial class NodeComparer : com.elderen.util.Comparer
 		{
 				public NodeComparer()
 				{

@@ -6,7 +6,7 @@ namespace com.elderen.ui
 	{
 		/// <summary>
 		/// "gx_win_N" brings the N-th open window to the front; "gx_selectWindow" opens the list of
-		/// all windows to choose from.
+		/// all windows and brings the one chosen there (its index counted from 1) to the front.
 		/// </summary>
 		private void processSubItem(com.elderen.uifactory.IMenuItem source)
 		{
@@ -19,7 +19,13 @@ namespace com.elderen.ui
 					com.elderen.uifactory.UIFactory.getMDIFrame().switchWindow(windows[idx], idx);
 			}
 			else if (name == "gx_selectWindow")
-				new WWINDOWSELECT(-1).execute();
+			{
+				string[] windows = com.elderen.uifactory.UIFactory.getMDIFrame().listWindows();
+				wwindowselect.setData(windows);
+				wwindowselect.selectWindow();
+				if (wwindowselect.getDone() && wwindowselect.getSelectedIndex() > 0)
+					com.elderen.uifactory.UIFactory.getMDIFrame().switchWindow(wwindowselect.getSelectedWindow(), wwindowselect.getSelectedIndex() - 1);
+			}
 		}
 	}
 }

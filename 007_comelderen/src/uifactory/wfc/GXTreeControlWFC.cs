@@ -150,6 +150,15 @@ namespace com.elderen.uifactory.wfc
 		{
 			return fl;
 		}
+
+		/// <summary>
+		/// Selects the idx-th added node; an index outside items is ignored.
+		/// </summary>
+		public virtual void select(int idx)
+		{
+			if (idx >= 0 && idx < items.size())
+				this.setSelectedNode((com.ms.wfc.ui.TreeNode)items.elementAt(idx));
+		}
 		/// <summary>
 		/// New items go under the selected node, so after selecting a child the next item becomes
 		/// its child, not a sibling.

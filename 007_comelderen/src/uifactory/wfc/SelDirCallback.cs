@@ -24,7 +24,7 @@ namespace com.elderen.uifactory.wfc
 				// Message 1 is BFFM_INITIALIZED; the start folder is set only if dir is non-blank,
 				// and dir must not be null.
 				case 1:
-					if ( (dir.trim().length()) > 0)
+					if ( (dir.Trim().Length) > 0)
 					com.ms.win32.User32.SendMessage(hwnd, BFFM_SETSELECTION, 1, com.ms.dll.DllLib.stringToCoTaskMemAnsi(dir));				
 					break;
 				// Message 3 is BFFM_VALIDATEFAILEDA; lparam points to the ANSI text typed.

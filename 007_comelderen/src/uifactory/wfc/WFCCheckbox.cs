@@ -58,7 +58,7 @@ namespace com.elderen.uifactory.wfc
 				if (!(component is com.elderen.uifactory.wfc.WFCGXRectangle))
 					setIBackground(component.getIBackground());
 				else
-					setBackColor(((com.elderen.uifactory.wfc.WFCGXRectangle)component).getFillColor());
+					setBackColor(new com.ms.wfc.ui.Color(((com.elderen.uifactory.wfc.WFCGXRectangle)component).getFillColor()));
 				invalidate();
 			}
 			else

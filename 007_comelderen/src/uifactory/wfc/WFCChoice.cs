@@ -66,7 +66,7 @@ namespace com.elderen.uifactory.wfc
 				if (!(component is com.elderen.uifactory.wfc.WFCGXRectangle))
 					setIBackground(component.getIBackground());
 				else
-					setBackColor(((com.elderen.uifactory.wfc.WFCGXRectangle)component).getFillColor());
+					setBackColor(new com.ms.wfc.ui.Color(((com.elderen.uifactory.wfc.WFCGXRectangle)component).getFillColor()));
 				invalidate();
 			}
 			else
@@ -190,6 +190,11 @@ namespace com.elderen.uifactory.wfc
 		public virtual void  parentUpdate()
 		{
 			getForm().update();
+		}
+
+		public virtual void  select(int idx)
+		{
+			setSelectedIndex(idx);
 		}
 		
 		public virtual void  UIUpdater()

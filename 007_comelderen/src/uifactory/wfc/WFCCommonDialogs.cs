@@ -36,11 +36,11 @@ namespace com.elderen.uifactory.wfc
 			openFileDialog1.setTitle(caption);
 			// Arguments must be non-null because they are trimmed; a blank filter leaves the
 			// dialog's default filter in place.
-			if ( (extensions.trim().length()) > 0 )
-			openFileDialog1.setFilter(extensions.trim());
+			if ( (extensions.Trim().Length) > 0 )
+			openFileDialog1.setFilter(extensions.Trim());
 			openFileDialog1.setMultiselect(true);
 			openFileDialog1.setRestoreDirectory(true);
-			openFileDialog1.setInitialDir(initialPath.trim());
+			openFileDialog1.setInitialDir(initialPath.Trim());
 			if (openFileDialog1.showDialog() == com.ms.wfc.ui.DialogResult.OK)
 			{
 				return openFileDialog1.getFileNames();
@@ -77,10 +77,10 @@ namespace com.elderen.uifactory.wfc
 
 			com.ms.wfc.ui.SaveFileDialog saveFileDialog1 = new com.ms.wfc.ui.SaveFileDialog();
 			saveFileDialog1.setTitle(caption);
-			if ( (extensions.trim().length()) > 0 )
-				saveFileDialog1.setFilter(extensions.trim());
-			saveFileDialog1.setInitialDir(initialPath.trim());
-			saveFileDialog1.setFileName(defaultName.trim());
+			if ( (extensions.Trim().Length) > 0 )
+				saveFileDialog1.setFilter(extensions.Trim());
+			saveFileDialog1.setInitialDir(initialPath.Trim());
+			saveFileDialog1.setFileName(defaultName.Trim());
 			saveFileDialog1.setRestoreDirectory(true);
 
 			int alert;
@@ -103,10 +103,10 @@ namespace com.elderen.uifactory.wfc
 			int res=0;
 			com.ms.wfc.ui.OpenFileDialog openFileDialog1 = new com.ms.wfc.ui.OpenFileDialog();
 			openFileDialog1.setTitle(caption);
-			if ( (extensions.trim().length()) > 0 )
-				openFileDialog1.setFilter(extensions.trim());
+			if ( (extensions.Trim().Length) > 0 )
+				openFileDialog1.setFilter(extensions.Trim());
 			openFileDialog1.setRestoreDirectory(true);
-			openFileDialog1.setInitialDir(initialPath.trim());
+			openFileDialog1.setInitialDir(initialPath.Trim());
 			if (openFileDialog1.showDialog() == com.ms.wfc.ui.DialogResult.OK)
 			{
 				output[0]=openFileDialog1.getFileName();

@@ -43,7 +43,7 @@ namespace com.elderen.uifactory.wfc
           // If the label wraps to a taller line than a single "i" when laid out in width w, it
           // cannot fit on one line, so an image button with the label as a caption is used instead
           // of a plain text button.
-          if (graphics.getTextSize("i", 100, 16).y < graphics.getTextSize(label, w, 16).y)
+          if (graphics.getTextSize("i", new com.ms.wfc.ui.Rectangle(0, 0, 100, 32767), 16).y < graphics.getTextSize(label, new com.ms.wfc.ui.Rectangle(0, 0, w, 32767), 16).y)
          {
             imgtxt = "";
             // Geometry is kept here so setBitmap can later rebuild an image button in the same

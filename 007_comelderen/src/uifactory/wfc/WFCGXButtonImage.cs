@@ -182,8 +182,8 @@ namespace com.elderen.uifactory.wfc
                 if (StringImpl.length(caption) != 0)
                 {
                     int align = 17;
-                    int width2 = pe.graphics.getTextSize(caption, width1, align).x;
-                    int height3 = pe.graphics.getTextSize(caption, width1, align).y;
+                    int width2 = pe.graphics.getTextSize(caption, new com.ms.wfc.ui.Rectangle(0, 0, width1, 32767), align).x;
+                    int height3 = pe.graphics.getTextSize(caption, new com.ms.wfc.ui.Rectangle(0, 0, width1, 32767), align).y;
                     graphics.drawString(caption, Utilities.doubleToInt((width1 - width2)/2.0), height1 - height3, width2,
                                         height3, align);
                 }
@@ -192,8 +192,8 @@ namespace com.elderen.uifactory.wfc
             {
                 int align = 17;
 
-                int width2 = pe.graphics.getTextSize(caption, width1, align).x;
-                int height3 = pe.graphics.getTextSize(caption, width1, align).y;
+                int width2 = pe.graphics.getTextSize(caption, new com.ms.wfc.ui.Rectangle(0, 0, width1, 32767), align).x;
+                int height3 = pe.graphics.getTextSize(caption, new com.ms.wfc.ui.Rectangle(0, 0, width1, 32767), align).y;
 
                 graphics.drawString(caption, Utilities.doubleToInt((width1 - width2)/2.0),
                                     Utilities.doubleToInt((height1 - height3)/2.0), width2, height3, align);

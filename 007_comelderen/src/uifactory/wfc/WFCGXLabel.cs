@@ -153,7 +153,7 @@ public partial class WFCGXLabel : WFCLightweightComponent, ILabel
   }
   private void paintBorders(com.ms.wfc.ui.Graphics graphics, com.ms.wfc.ui.Rectangle rect)
   {
-    com.ms.wfc.ui.Rectangle r = new com.ms.wfc.ui.Rectangle(rect);
+    com.ms.wfc.ui.Rectangle r = new com.ms.wfc.ui.Rectangle(rect.x, rect.y, rect.width, rect.height);
     // Borders are drawn outside the text area, so the rectangle is grown first. Single grows by 1
     // on each side, e.g. 10,10 100x20 becomes 9,9 102x22.
     if (border == com.elderen.uifactory.wfc.WFCGXLabel.BORDER_SINGLE)

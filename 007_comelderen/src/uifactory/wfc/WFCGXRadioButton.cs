@@ -71,9 +71,9 @@ namespace com.elderen.uifactory.wfc
 			// Key listeners are copied from the panel only once, here. Each button picks them up
 			// when it is created in addButton, so a listener added after a button exists never
 			// reaches that button.
-			IEnumerator it = panel.getKeyListeners().GetEnumerator();
-			while (it.MoveNext())
-				addKeyListener((IKeyListener)it.Current);
+			java.util.Enumeration it = panel.getKeyListeners();
+			while (it.hasMoreElements())
+				addKeyListener((IKeyListener)it.nextElement());
 			((Control)panel.getIPanel()).Controls.Add(cbg);
 			this.ipanel = (WFCPanel)panel.getIPanel();
 			vec = new ArrayList();
@@ -99,7 +99,7 @@ namespace com.elderen.uifactory.wfc
 			// The point is probed one pixel up and left of the group's origin to find the
 			// component that lies underneath it. A WFCGXRectangle found there lends its fill color
 			// to the box only, so the stored background is left unchanged.
-			IComponent comp = ipanel.getComponentAt(new Point(x-1, y-1));
+			IComponent comp = ipanel.getComponentAt(new com.ms.wfc.ui.Point(x-1, y-1));
 			if (comp != null)
 			{
 				if (comp is WFCGXRectangle)
@@ -144,7 +144,7 @@ namespace com.elderen.uifactory.wfc
 			cbg.TabStop = false;
 			cbg.ForeColor = Color.FromArgb(getIForeground());
 			cbg.BackColor = Color.FromArgb(getIBackground());
-			cbg.Font = (Font)getIFont().getUIPeer();
+			cbg.Font = (Font)(com.ms.wfc.ui.Font)getIFont().getUIPeer();
 			cbg.Text = title;
 		
 		}
@@ -469,20 +469,20 @@ namespace com.elderen.uifactory.wfc
 				return 0;
 		}
 	
-		public virtual DateTime getDateValue()
+		public virtual java.util.Date getDateValue()
 		{
 			object compareValue;
 			if ((compareValue= currentKey()) != null)
-				return (DateTime) currentKey();
+				return (java.util.Date) currentKey();
 			else
 				return GXutil.nullDate();
 		}
 
-		public virtual decimal getDecimalValue()
+		public virtual java.math.BigDecimal getDecimalValue()
 		{
 			object compareValue;
 			if ((compareValue= currentKey()) != null)
-				return (decimal) currentKey();
+				return (java.math.BigDecimal) currentKey();
 			else
 				return DecimalUtil.ZERO;
 		}
@@ -552,13 +552,13 @@ namespace com.elderen.uifactory.wfc
 				}
 		}
 
-		public virtual void setValue(DateTime idx)
+		public virtual void setValue(java.util.Date idx)
 		{
 			//RadioButton de Fecha
 			setValueObject (idx);
 		}
 
-		public virtual void setValue(decimal idx)
+		public virtual void setValue(java.math.BigDecimal idx)
 		{
 			//RadioButton de Decimal
 			setValueObject (idx);
@@ -863,7 +863,7 @@ namespace com.elderen.uifactory.wfc
 					Control c = (Control)objs[0];
 					// Layout is suspended on the containing form while the buttons below are moved
 					// up. The form must be a WFCFrame, or the cast throws.
-					WFCFrame frame = (WFCFrame)((Control)(WFCPanel)panel.getIPanel()).FindForm ();
+					WFCFrame frame = (WFCFrame)((WFCPanel)panel.getIPanel()).getForm ();
 					frame.SuspendLayout ();
 					// This shrinks the box by the same 1.5 times the button height that addItem
 					// added, and only while the count is above initialCount.
@@ -925,12 +925,12 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setTooltip(string tooltip)
 		{
 			this.tooltip = tooltip;
-			((WFCFrame)cbg.FindForm()).setTooltip(cbg, tooltip);
+			new ToolTip().SetToolTip(cbg, tooltip);
 			IEnumerator it = vec.GetEnumerator();
 			while (it.MoveNext())
 			{
 				object[] objs = (object[])it.Current;
-				((WFCFrame)cbg.FindForm()).setTooltip((Control)objs[0], tooltip);
+				((WFCFrame)((WFCPanel)panel.getIPanel()).getForm()).setTooltip((com.ms.wfc.ui.Control)objs[0], tooltip);
 			}
 		}
 

@@ -92,7 +92,7 @@ namespace com.elderen.uifactory.wfc
 					break;
 				case STYLE_NONE:
 					this.thick = thick;
-					setForeColor(this.lineColor);
+					setForeColor(new com.ms.wfc.ui.Color(this.lineColor));
 					break;				
 				default:
 					this.thick = thick;
@@ -150,7 +150,7 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setLineColor(int rgb)
 		{
 			lineColor = Color.FromArgb(rgb);
-			setForeColor(Color.FromArgb(rgb));
+			setForeColor(new com.ms.wfc.ui.Color(Color.FromArgb(rgb)));
 		}
 
 		public override void setIForeground(int fillColor)

@@ -69,7 +69,7 @@ public class WFCList  : com.ms.wfc.ui.ListBox, IList, IFillParent
 		if (bw != null)
 		{
 			if (bw is WFCGXRectangle)
-				this.setBackColor(((WFCGXRectangle) bw).getFillColor());
+				this.setBackColor(new com.ms.wfc.ui.Color(((WFCGXRectangle) bw).getFillColor()));
 			else 
 				setIBackground(bw.getIBackground());
 			this.invalidate();

@@ -166,6 +166,10 @@ public class WFCMenu  : IMenu
 	{
 		return menu.getMenuItemCount();
 	}
+	public virtual void  removeMenuItem(int index)
+	{
+		menu.removeMenuItem(index);
+	}
 	/// <summary>
 	/// Safe to call twice; menu becomes null, so later calls to the other members throw.
 	/// </summary>

@@ -114,7 +114,7 @@ namespace com.elderen.uifactory.wfc
 			return null;
 		}
 
-		public override IContainer getContainer()
+		public override com.ms.wfc.core.IContainer getContainer()
 		{
 			return container;
 		}

@@ -89,6 +89,13 @@ namespace com.elderen.uifactory.wfc
 		{
 			return menu.getMenuItemCount();
 		}
+
+		public override void  removeMenuItem(int index)
+		{
+			MenuItem item = this.menu.getMenuItem(index);
+			items.remove(item);
+			this.menu.remove(item);
+		}
 		
 		public override void  dispose()
 		{

@@ -107,6 +107,23 @@ namespace com.elderen.uifactory.wfc
 			paint(e.graphics, e.clipRect);
 		}
 
+		/// <summary>
+		/// Repaints the part rect of the grid at once; the clip goes to paint as left, top, right and
+		/// bottom, as a paint event gives it.
+		/// </summary>
+		public void paintClipped(java.awt.Rectangle rect)
+		{
+			try
+			{
+				Graphics graphics = createGraphics();
+				paint(graphics, new Rectangle(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height));
+				graphics.dispose();
+			}
+			catch(WFCException exception)
+			{
+			}
+		}
+
 		public void paint(com.ms.wfc.ui.Graphics g, Rectangle clipRect)
 		{
 			if (g == null || getBounds().width == 0 || getBounds().height == 0)
@@ -179,7 +196,7 @@ namespace com.elderen.uifactory.wfc
 			if(g == null)
 				return;
 
-			Region clip = g.getClip();
+			Rectangle clip = g.getClip();
 			int visibleRows = subfile.getVisibleRows();
 			int rowHeight = subfile.getRowHeight();
 

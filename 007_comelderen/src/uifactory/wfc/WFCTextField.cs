@@ -82,7 +82,7 @@ namespace com.elderen.uifactory.wfc
 			if(c != null)
 			{
 				if(c is WFCGXRectangle)
-					this.setBackColor(((WFCGXRectangle)c).getFillColor());
+					this.setBackColor(new com.ms.wfc.ui.Color(((WFCGXRectangle)c).getFillColor()));
 				else
 					this.setIBackground(c.getIBackground());
 				this.invalidate();
@@ -646,6 +646,11 @@ namespace com.elderen.uifactory.wfc
 					setText((string)suggestListBox.getSelectedItem());
 				}
 			}
+
+		public virtual void parentUpdate()
+		{
+			getForm().update();
+		}
 
 		bool firstTime=true;
 		public virtual void suggestListBoxSetValue(EldeRen.Utils.GxStringCollection dscs)
