@@ -43,15 +43,23 @@ namespace com.elderen.ui
 		public abstract void setField(int i, GXSubfileElement element);
 
 		/// <summary>
-		/// Reads the row's columns from a stream written by sendData; a row class that travels
-		/// between client and server overrides both.
+		/// Reads the row's state from a stream written by sendData; a row class that travels
+		/// between client and server reads its columns after it.
 		/// </summary>
 		public virtual void getData(GXParameterUnpacker gxu)
 		{
+			int state = gxu.readInt();
+			deleted = (state & 1) != 0;
+			inserted = (state & 2) != 0;
+			userModified = (state & 4) != 0;
 		}
 
+		/// <summary>
+		/// Writes the row's state (deleted, inserted, changed by the user) as one number.
+		/// </summary>
 		public virtual void sendData(GXParameterPacker gxp)
 		{
+			gxp.writeInt((deleted ? 1 : 0) | (inserted ? 2 : 0) | (userModified ? 4 : 0));
 		}
 
 		/// <summary>

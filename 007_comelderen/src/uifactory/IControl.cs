@@ -1,0 +1,9 @@
+namespace com.elderen.uifactory
+{
+	/// <summary>
+	/// A control of the toolkit that a panel hosts.
+	/// </summary>
+	public interface IControl
+	{
+	}
+}
