@@ -4,7 +4,7 @@ using com.elderen.util;
 
 namespace com.elderen.ui
 {
-	public class GXEdit : GXComponent, IFocusListener, IMouseListener
+	public partial class GXEdit : GXComponent, IFocusListener, IMouseListener
 	{
 		private int rows = 0;
 		private int style = 2;  //BORDER_2D  BORDER_NONE  BORDER_3D

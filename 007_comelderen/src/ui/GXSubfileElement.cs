@@ -38,9 +38,12 @@ namespace com.elderen.ui
 		public abstract void setField(int i, GXComponent value);
 
 		/// <summary>
-		/// Takes column <paramref name="i"/> from another row of the same class.
+		/// Takes column <paramref name="i"/> from another row of the same class; a row class that
+		/// is never copied column by column leaves it as this, doing nothing.
 		/// </summary>
-		public abstract void setField(int i, GXSubfileElement element);
+		public virtual void setField(int i, GXSubfileElement element)
+		{
+		}
 
 		/// <summary>
 		/// Reads the row's state from a stream written by sendData; a row class that travels

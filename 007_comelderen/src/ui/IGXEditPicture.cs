@@ -11,6 +11,12 @@ namespace com.elderen.ui
 		void formatOnValueChange();
 		void formatOnFocusGained();
 		void formatOnFocusLost();
+		sbyte getByteValue();
+		short getShortValue();
+		int getIntValue();
+		long getLongValue();
+		float getFloatValue();
+		double getDoubleValue();
 		java.math.BigDecimal getDecimalValue();
 		string getStringValue();
 		java.util.Date getDateValue();
