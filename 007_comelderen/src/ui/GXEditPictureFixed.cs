@@ -328,8 +328,10 @@ namespace com.elderen.ui
 			
 		}
 
-		public void formatOnLostFocus()
+		public void formatOnFocusLost()
 		{
+			if (com.elderen.GXTypeConstants.isJavaDate(gxType))
+				setCorrectYear();
 		}
 
         public virtual string getValueString(long value)

@@ -15,7 +15,7 @@ namespace com.elderen.ui
 	/// Free-form editor: no fixed mask; it filters keys by picture position and enforces a maximum
 	/// length.
 	/// </summary>
-	public class GXEditPictureFree : GXEditPictureGeneric, IGXEditPicture, IGXKeyListener, ITextChangedListener
+	public partial class GXEditPictureFree : GXEditPictureGeneric, IGXEditPicture, IGXKeyListener, ITextChangedListener
 	{
 		private bool isNumber;
 		private int length;

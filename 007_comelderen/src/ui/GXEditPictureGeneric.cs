@@ -6,7 +6,7 @@ using com.ms.vjsharp.lang;
 namespace com.elderen.ui
 {
 	[com.ms.vjsharp.cor.JavaFlags((int)1056)]
-	public abstract class GXEditPictureGeneric
+	public abstract partial class GXEditPictureGeneric
 	{
 		private static char[] freePictureChars;
 

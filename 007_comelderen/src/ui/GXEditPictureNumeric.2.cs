@@ -1,5 +1,5 @@
 // Part of GXEditPictureNumeric the first commit lacks: setNewText, which puts a number's text
-// into the field in the picture's form.
+// into the field in the picture's form, and the text of a number given as text.
 namespace com.elderen.ui
 {
 	using com.ms.vjsharp.lang;
@@ -62,6 +62,22 @@ namespace com.elderen.ui
 			}
 			needTransferFocus = digitCount >= intPicture.Replace(",", "").Length && StringImpl.length(texts[1]) >= StringImpl.length(picture) - integerPartLength;
 			return true;
+		}
+
+		/// <summary>
+		/// A number given as text, shown as the decimal it reads as; text that is no number is
+		/// shown as it is.
+		/// </summary>
+		public virtual string getValueString(string value)
+		{
+			try
+			{
+				return getValueString(new java.math.BigDecimal(value.Trim()));
+			}
+			catch (global::System.Exception)
+			{
+				return value;
+			}
 		}
 	}
 }
