@@ -6,15 +6,12 @@ namespace com.elderen.ui
 	/// </summary>
 	public abstract class GXLoadProducerAll : GXLoadProducer
 	{
-		private bool eof;
-
 		public GXLoadProducerAll()
 		{
 		}
 
 		public override void run()
 		{
-			eof = false;
 			try
 			{
 				runLoad();
@@ -25,7 +22,6 @@ namespace com.elderen.ui
 			finally
 			{
 				closeCursors();
-				eof = true;
 			}
 		}
 
@@ -42,17 +38,17 @@ namespace com.elderen.ui
 		{
 		}
 
-		/// <summary>
-		/// Rows come only from run, so there is never another one to ask for.
-		/// </summary>
 		public override bool next(int num)
 		{
 			return false;
 		}
 
+		/// <summary>
+		/// All the rows are in the grid once run returns, so there are never more to ask for.
+		/// </summary>
 		public override bool isEof()
 		{
-			return eof;
+			return true;
 		}
 
 		public override bool isLoadInNewThread()
