@@ -71,11 +71,6 @@ namespace java.io
 			return (sbyte)next();
 		}
 
-		public int readUnsignedByte()
-		{
-			return next();
-		}
-
 		public short readShort()
 		{
 			int a = next(), b = next();
@@ -86,11 +81,6 @@ namespace java.io
 		{
 			int a = next(), b = next();
 			return (a << 8) | b;
-		}
-
-		public char readChar()
-		{
-			return (char)readUnsignedShort();
 		}
 
 		public int readInt()
@@ -104,16 +94,6 @@ namespace java.io
 			long hi = readInt();
 			long lo = readInt() & 0xffffffffL;
 			return (hi << 32) | lo;
-		}
-
-		public float readFloat()
-		{
-			return System.BitConverter.ToSingle(System.BitConverter.GetBytes(readInt()), 0);
-		}
-
-		public double readDouble()
-		{
-			return System.BitConverter.Int64BitsToDouble(readLong());
 		}
 
 		/// <summary>A two-byte length, then that many bytes of modified UTF-8.</summary>

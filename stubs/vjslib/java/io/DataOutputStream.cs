@@ -56,16 +56,6 @@ namespace java.io
 			write(v);
 		}
 
-		public void writeShort(int v)
-		{
-			write(new sbyte[] { (sbyte)(v >> 8), (sbyte)v }, 0, 2);
-		}
-
-		public void writeChar(int v)
-		{
-			writeShort(v);
-		}
-
 		public void writeInt(int v)
 		{
 			write(new sbyte[] { (sbyte)(v >> 24), (sbyte)(v >> 16), (sbyte)(v >> 8), (sbyte)v }, 0, 4);
@@ -77,16 +67,6 @@ namespace java.io
 			for (int i = 0; i < 8; i++)
 				b[i] = (sbyte)(v >> (56 - 8 * i));
 			write(b, 0, 8);
-		}
-
-		public void writeFloat(float v)
-		{
-			writeInt(System.BitConverter.ToInt32(System.BitConverter.GetBytes(v), 0));
-		}
-
-		public void writeDouble(double v)
-		{
-			writeLong(System.BitConverter.DoubleToInt64Bits(v));
 		}
 
 		/// <summary>A two-byte length, then the text in modified UTF-8 (NUL as two bytes).</summary>

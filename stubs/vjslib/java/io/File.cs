@@ -38,19 +38,9 @@ namespace java.io
 			return i < 0 ? null : i == 0 ? path.Substring(0, 1) : path.Substring(0, i);
 		}
 
-		public virtual string getAbsolutePath()
-		{
-			return System.IO.Path.GetFullPath(path);
-		}
-
 		public virtual bool exists()
 		{
 			return System.IO.File.Exists(path) || System.IO.Directory.Exists(path);
-		}
-
-		public virtual bool isDirectory()
-		{
-			return System.IO.Directory.Exists(path);
 		}
 
 		public virtual bool isFile()

@@ -12,19 +12,9 @@ namespace java.lang
 			this.value = value;
 		}
 
-		public char charValue()
-		{
-			return value;
-		}
-
 		public static bool isDigit(char c)
 		{
 			return char.IsDigit(c);
-		}
-
-		public static bool isLetter(char c)
-		{
-			return char.IsLetter(c);
 		}
 
 		public static bool isLetterOrDigit(char c)
@@ -40,11 +30,6 @@ namespace java.lang
 		public static bool isLowerCase(char c)
 		{
 			return char.IsLower(c);
-		}
-
-		public static bool isWhitespace(char c)
-		{
-			return char.IsWhiteSpace(c);
 		}
 
 		public static char toUpperCase(char c)

@@ -26,10 +26,6 @@ namespace java.lang
 
 	public sealed class Byte : Number
 	{
-		public const sbyte MIN_VALUE = sbyte.MinValue;
-
-		public const sbyte MAX_VALUE = sbyte.MaxValue;
-
 		private readonly sbyte value;
 
 		public Byte(sbyte value)
@@ -109,10 +105,6 @@ namespace java.lang
 
 	public sealed class Short : Number
 	{
-		public const short MIN_VALUE = short.MinValue;
-
-		public const short MAX_VALUE = short.MaxValue;
-
 		private readonly short value;
 
 		public Short(short value)
@@ -192,8 +184,6 @@ namespace java.lang
 
 	public sealed class Integer : Number
 	{
-		public const int MIN_VALUE = int.MinValue;
-
 		public const int MAX_VALUE = int.MaxValue;
 
 		private readonly int value;
@@ -275,10 +265,6 @@ namespace java.lang
 
 	public sealed class Long : Number
 	{
-		public const long MIN_VALUE = long.MinValue;
-
-		public const long MAX_VALUE = long.MaxValue;
-
 		private readonly long value;
 
 		public Long(long value)
@@ -358,10 +344,6 @@ namespace java.lang
 
 	public sealed class Float : Number
 	{
-		public const float MIN_VALUE = float.Epsilon;
-
-		public const float MAX_VALUE = float.MaxValue;
-
 		private readonly float value;
 
 		public Float(float value)
@@ -441,10 +423,6 @@ namespace java.lang
 
 	public sealed class Double : Number
 	{
-		public const double MIN_VALUE = double.Epsilon;
-
-		public const double MAX_VALUE = double.MaxValue;
-
 		private readonly double value;
 
 		public Double(double value)

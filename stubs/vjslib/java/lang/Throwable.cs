@@ -44,11 +44,6 @@ namespace java.lang
 			s.println(ToString() + global::System.Environment.NewLine + StackTrace);
 		}
 
-		public virtual Throwable fillInStackTrace()
-		{
-			return this;
-		}
-
 		public new virtual object MemberwiseClone()
 		{
 			return base.MemberwiseClone();

@@ -111,11 +111,6 @@ namespace java.math
 			return (decimal.GetBits(value)[3] >> 16) & 0xff;
 		}
 
-		public virtual int signum()
-		{
-			return Math.Sign(value);
-		}
-
 		public virtual BigDecimal add(BigDecimal val)
 		{
 			return new BigDecimal(value + val.value);

@@ -5,24 +5,15 @@ namespace java.util
 
 	public abstract class Calendar
 	{
-		public const int ERA = 0;
 		public const int YEAR = 1;
 		public const int MONTH = 2;
-		public const int WEEK_OF_YEAR = 3;
 		public const int DATE = 5;
-		public const int DAY_OF_MONTH = 5;
 		public const int DAY_OF_YEAR = 6;
 		public const int DAY_OF_WEEK = 7;
-		public const int AM_PM = 9;
-		public const int HOUR = 10;
 		public const int HOUR_OF_DAY = 11;
 		public const int MINUTE = 12;
 		public const int SECOND = 13;
 		public const int MILLISECOND = 14;
-
-		public const int SUNDAY = 1;
-		public const int JANUARY = 0;
-		public const int DECEMBER = 11;
 
 		protected long time;
 
@@ -36,40 +27,22 @@ namespace java.util
 			return new Date(time);
 		}
 
-		public virtual void setTime(Date date)
-		{
-			time = date.getTime();
-		}
-
-		public virtual long getTimeInMillis()
-		{
-			return time;
-		}
-
-		/// <summary>A field of the local date; DAY_OF_WEEK counts from SUNDAY = 1 and MONTH from 0.</summary>
+		/// <summary>A field of the local date; DAY_OF_WEEK counts from Sunday = 1 and MONTH from 0.</summary>
 		public virtual int get(int field)
 		{
 			DateTime d = Date.toLocal(time);
 			switch (field)
 			{
-				case ERA:
-					return 1;
 				case YEAR:
 					return d.Year;
 				case MONTH:
 					return d.Month - 1;
-				case WEEK_OF_YEAR:
-					return System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
 				case DATE:
 					return d.Day;
 				case DAY_OF_YEAR:
 					return d.DayOfYear;
 				case DAY_OF_WEEK:
 					return (int)d.DayOfWeek + 1;
-				case AM_PM:
-					return d.Hour < 12 ? 0 : 1;
-				case HOUR:
-					return d.Hour % 12;
 				case HOUR_OF_DAY:
 					return d.Hour;
 				case MINUTE:
@@ -100,9 +73,6 @@ namespace java.util
 					break;
 				case HOUR_OF_DAY:
 					h = value;
-					break;
-				case HOUR:
-					h = (h >= 12 ? 12 : 0) + value;
 					break;
 				case MINUTE:
 					mi = value;
@@ -137,45 +107,6 @@ namespace java.util
 			DateTime d = Date.toLocal(time);
 			time = Date.fromLocal(year, month, date, hourOfDay, minute, second, d.Millisecond);
 		}
-
-		/// <summary>Adds an amount to a field, as Java's add does (months keep the day where they can).</summary>
-		public virtual void add(int field, int amount)
-		{
-			DateTime d = Date.toLocal(time);
-			switch (field)
-			{
-				case YEAR:
-					d = d.AddYears(amount);
-					break;
-				case MONTH:
-					d = d.AddMonths(amount);
-					break;
-				case DATE:
-				case DAY_OF_YEAR:
-				case DAY_OF_WEEK:
-					d = d.AddDays(amount);
-					break;
-				case WEEK_OF_YEAR:
-					d = d.AddDays(7 * amount);
-					break;
-				case HOUR:
-				case HOUR_OF_DAY:
-					time += amount * 3600000L;
-					return;
-				case MINUTE:
-					time += amount * 60000L;
-					return;
-				case SECOND:
-					time += amount * 1000L;
-					return;
-				case MILLISECOND:
-					time += amount;
-					return;
-				default:
-					throw new java.lang.IllegalArgumentException();
-			}
-			time = Date.fromLocal(d.Year, d.Month - 1, d.Day, d.Hour, d.Minute, d.Second, d.Millisecond);
-		}
 	}
 
 	public class GregorianCalendar : Calendar
@@ -190,18 +121,9 @@ namespace java.util
 		{
 		}
 
-		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute) : this(year, month, dayOfMonth, hourOfDay, minute, 0)
-		{
-		}
-
 		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute, int second)
 		{
 			time = Date.fromLocal(year, month, dayOfMonth, hourOfDay, minute, second, 0);
-		}
-
-		public virtual bool isLeapYear(int year)
-		{
-			return DateTime.IsLeapYear(year);
 		}
 	}
 }

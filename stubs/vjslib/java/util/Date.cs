@@ -54,11 +54,6 @@ namespace java.util
 			return time;
 		}
 
-		public virtual void setTime(long time)
-		{
-			this.time = time;
-		}
-
 		public virtual int getYear()
 		{
 			return local().Year - 1900;
@@ -72,12 +67,6 @@ namespace java.util
 		public virtual int getDate()
 		{
 			return local().Day;
-		}
-
-		/// <summary>Day of the week, 0 = Sunday.</summary>
-		public virtual int getDay()
-		{
-			return (int)local().DayOfWeek;
 		}
 
 		public virtual int getHours()

@@ -11,15 +11,4 @@ namespace java.util
 		{
 		}
 	}
-
-	public class EmptyStackException : java.lang.RuntimeException
-	{
-		public EmptyStackException()
-		{
-		}
-
-		public EmptyStackException(string message) : base(message)
-		{
-		}
-	}
 }

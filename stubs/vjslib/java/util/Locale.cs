@@ -25,16 +25,6 @@ namespace java.util
 			return new Locale(parts[0], parts.Length > 1 ? parts[parts.Length - 1] : "");
 		}
 
-		public string getLanguage()
-		{
-			return language;
-		}
-
-		public string getCountry()
-		{
-			return country;
-		}
-
 		/// <summary>The matching .NET culture; the invariant culture when there is none.</summary>
 		internal System.Globalization.CultureInfo culture()
 		{

@@ -23,24 +23,6 @@ namespace java.util
 					observers.Add(o);
 		}
 
-		public virtual void deleteObserver(Observer o)
-		{
-			lock (this)
-				observers.Remove(o);
-		}
-
-		public virtual void deleteObservers()
-		{
-			lock (this)
-				observers.Clear();
-		}
-
-		public virtual int countObservers()
-		{
-			lock (this)
-				return observers.Count;
-		}
-
 		public virtual void notifyObservers()
 		{
 			notifyObservers(null);
@@ -71,12 +53,6 @@ namespace java.util
 		{
 			lock (this)
 				changed = false;
-		}
-
-		public virtual bool hasChanged()
-		{
-			lock (this)
-				return changed;
 		}
 	}
 

@@ -66,16 +66,6 @@ namespace java.util
 			return elementAt(index);
 		}
 
-		public virtual object firstElement()
-		{
-			lock (this)
-			{
-				if (elementData.Count == 0)
-					throw new NoSuchElementException();
-				return elementData[0];
-			}
-		}
-
 		public virtual object lastElement()
 		{
 			lock (this)
@@ -245,31 +235,6 @@ namespace java.util
 		{
 			addElement(item);
 			return item;
-		}
-
-		public virtual object pop()
-		{
-			lock (this)
-			{
-				object o = peek();
-				removeElementAt(size() - 1);
-				return o;
-			}
-		}
-
-		public virtual object peek()
-		{
-			lock (this)
-			{
-				if (size() == 0)
-					throw new EmptyStackException();
-				return lastElement();
-			}
-		}
-
-		public virtual bool empty()
-		{
-			return size() == 0;
 		}
 	}
 }
