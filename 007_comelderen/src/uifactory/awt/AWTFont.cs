@@ -22,11 +22,11 @@ public class AWTFont: IFont
 	public String name;
 
 	/// <summary>
-	/// Each row holds an application value followed by its AWT value. Both tables must be filled
-	/// before any font is built, because the constructors index them with no null check.
+	/// Each row holds an application value followed by its AWT value. Both tables start empty, so
+	/// until rows are added sizes are scaled by 1.4 and names only lose their blanks.
 	/// </summary>
-	public static int[][] fontSizeMapping;
-	public static String[][] fontStringMapping;
+	public static int[][] fontSizeMapping = new int[0][];
+	public static String[][] fontStringMapping = new String[0][];
 
 	public virtual bool translateName(String fontWin)
 	{

@@ -68,7 +68,7 @@ namespace com.elderen.uifactory.awt
 
 		/// <summary>
 		/// The inner height is split into itemCount*3+1 equal units: each item takes 3 units and
-		/// one unit is left as a gap, under the title.
+		/// one unit is left as a gap, under the title. An item is never lower than its text.
 		/// </summary>
 		private void layoutItems()
 		{
@@ -80,7 +80,7 @@ namespace com.elderen.uifactory.awt
 			{
 				AWTCheckbox cb = (AWTCheckbox)((object[])vec[i])[0];
 				int t = h - (3 * (count - i) + 1) * nSep;
-				cb.setBounds(LEFT_MARGIN, t, w - LEFT_MARGIN - thickness() - 1, 2 * nSep);
+				cb.setBounds(LEFT_MARGIN, t, w - LEFT_MARGIN - thickness() - 1, Math.Max(2 * nSep, cb.getPreferredSize().height));
 			}
 		}
 

@@ -157,6 +157,12 @@ namespace java.awt
 			}
 		}
 
+		/// <summary>A plain component or container, drawn in Java by its parent rather than by a peer of its own.</summary>
+		internal bool lightweight
+		{
+			get { return control is PeerControl && !(this is Panel) && !(this is Canvas); }
+		}
+
 		/// <summary>Where the control's client area starts in this component's coordinates.</summary>
 		internal virtual Point clientOrigin()
 		{

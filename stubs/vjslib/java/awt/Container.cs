@@ -90,12 +90,25 @@ namespace java.awt
 				components.Insert(index, comp);
 				comp.parent = this;
 				control.Controls.Add(comp.control);
-				control.Controls.SetChildIndex(comp.control, index);
+				stack();
 				comp.applyBounds();
 				if (layoutMgr is LayoutManager2) ((LayoutManager2)layoutMgr).addLayoutComponent(comp, constraints);
-				else if (layoutMgr != null && (constraints == null || constraints is string)) layoutMgr.addLayoutComponent((string)constraints, comp);
+				else if (layoutMgr != null && constraints is string) layoutMgr.addLayoutComponent((string)constraints, comp);
 				invalidate();
 			}
+		}
+
+		/// <summary>
+		/// The z-order of the children's controls: the first child in front, as in Java, and the
+		/// lightweight ones (plain components and containers) behind all the others.
+		/// </summary>
+		private void stack()
+		{
+			int z = 0;
+			foreach (Component c in components)
+				if (!c.lightweight) control.Controls.SetChildIndex(c.control, z++);
+			foreach (Component c in components)
+				if (c.lightweight) control.Controls.SetChildIndex(c.control, z++);
 		}
 
 		public virtual void remove(int index)
