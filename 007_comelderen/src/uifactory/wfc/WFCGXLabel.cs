@@ -14,7 +14,7 @@ using com.elderen.ui;
 using java.sql;
 namespace com.elderen.uifactory.wfc {
 [JavaInterfaces("1;com/elderen/uifactory/ILabel;")]
-public class WFCGXLabel : WFCLightweightComponent, ILabel
+public partial class WFCGXLabel : WFCLightweightComponent, ILabel
 {
   /// <summary>
   /// Returns this same instance, not a duplicate.
@@ -153,7 +153,7 @@ public class WFCGXLabel : WFCLightweightComponent, ILabel
   }
   private void paintBorders(com.ms.wfc.ui.Graphics graphics, com.ms.wfc.ui.Rectangle rect)
   {
-    com.ms.wfc.ui.Rectangle r = new com.ms.wfc.ui.Rectangle(rect);
+    com.ms.wfc.ui.Rectangle r = new com.ms.wfc.ui.Rectangle(rect.x, rect.y, rect.width, rect.height);
     // Borders are drawn outside the text area, so the rectangle is grown first. Single grows by 1
     // on each side, e.g. 10,10 100x20 becomes 9,9 102x22.
     if (border == com.elderen.uifactory.wfc.WFCGXLabel.BORDER_SINGLE)
@@ -554,14 +554,14 @@ public class WFCGXLabel : WFCLightweightComponent, ILabel
       String lword = word;
       if (line.Length != 0)
         lword = " " + lword;
-      if (size + g.getTextSize(lword).y < width)
+      if (size + g.getTextSize(lword).x < width)
       {
-        size += g.getTextSize(lword).y;
+        size += g.getTextSize(lword).x;
         line = (line + lword);
         continue;
       }
       acc += (line + "\n");
-      size = g.getTextSize(word).y;
+      size = g.getTextSize(word).x;
       line = word;
     }
     acc += line;

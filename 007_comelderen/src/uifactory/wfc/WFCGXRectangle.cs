@@ -9,7 +9,7 @@ namespace com.elderen.uifactory.wfc
 	/// Lightweight rectangle shape. The constructor's x and y are stored as absx and absy for
 	/// placing the caption label, while x and y hold 0 because they are local coordinates.
 	/// </summary>
-	public class WFCGXRectangle : WFCLightweightComponent, IGXRectangle
+	public partial class WFCGXRectangle : WFCLightweightComponent, IGXRectangle
 	{
 		public static int _defaultThickness;
 		public const int STYLE_3D = 2;
@@ -92,7 +92,7 @@ namespace com.elderen.uifactory.wfc
 					break;
 				case STYLE_NONE:
 					this.thick = thick;
-					setForeColor(this.lineColor);
+					setForeColor(new com.ms.wfc.ui.Color(this.lineColor));
 					break;				
 				default:
 					this.thick = thick;
@@ -150,7 +150,7 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setLineColor(int rgb)
 		{
 			lineColor = Color.FromArgb(rgb);
-			setForeColor(Color.FromArgb(rgb));
+			setForeColor(new com.ms.wfc.ui.Color(Color.FromArgb(rgb)));
 		}
 
 		public override void setIForeground(int fillColor)
