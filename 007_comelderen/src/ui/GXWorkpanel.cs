@@ -1916,6 +1916,13 @@ namespace com.elderen.ui {
 			return "";
 		}
 
+		/// <summary>
+		/// The form's own help file; empty for the application's.
+		/// </summary>
+		public virtual string getHelpFileName() {
+			return "";
+		}
+
 		public virtual void  timerEvent() {
 			// Refresh when the window is focused or the timeout always applies
 			if (getFrame().isFocused() || getRefreshTimeoutAlways())
