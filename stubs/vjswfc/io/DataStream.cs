@@ -30,6 +30,7 @@ namespace com.ms.wfc.io
 		long getLength();
 		int read(sbyte[] data, int offset, int count);
 		void write(sbyte[] data, int offset, int count);
+		void close();
 	}
 
 	public interface IDataStream : IByteStream
@@ -65,6 +66,10 @@ namespace com.ms.wfc.io
 		public abstract long getPosition();
 
 		public abstract void setPosition(long value);
+
+		public virtual void close()
+		{
+		}
 
 		public virtual int read(sbyte[] data, int offset, int count)
 		{
