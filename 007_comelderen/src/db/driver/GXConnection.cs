@@ -53,12 +53,18 @@ namespace com.elderen.db.driver
 
 		/// <summary>
 		/// Tests the settings of a data store and tells the result in a message box. A JDBC
-		/// driver is a Java class that a .NET client cannot load, so the test reports that.
+		/// driver is a Java class that a .NET client cannot load; a URL of the form
+		/// jdbc:sqlite:FILE is opened with this machine's SQLite (Mono.Data.Sqlite) instead.
 		/// </summary>
 		public static void check(string driver, string url, string user, string password, string dbms)
 		{
 			string message;
-			if (driver == null || driver.Trim().Length == 0)
+			url = url == null ? "" : url.Trim();
+			if (url.StartsWith("jdbc:sqlite:"))
+			{
+				message = checkSqlite(url.Substring("jdbc:sqlite:".Length));
+			}
+			else if (driver == null || driver.Trim().Length == 0)
 			{
 				message = "No JDBC driver is given for " + dbms + ".";
 			}
@@ -67,6 +73,29 @@ namespace com.elderen.db.driver
 				message = "The JDBC driver " + driver.Trim() + " cannot be loaded here, so " + url + " was not opened.";
 			}
 			System.Windows.Forms.MessageBox.Show(message, "Check connection");
+		}
+
+		/// <summary>
+		/// Opens an existing SQLite database file and reads its catalogue.
+		/// </summary>
+		private static string checkSqlite(string file)
+		{
+			try
+			{
+				using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + file + ";FailIfMissing=True"))
+				{
+					connection.Open();
+					using (Mono.Data.Sqlite.SqliteCommand command = new Mono.Data.Sqlite.SqliteCommand("SELECT COUNT(*) FROM sqlite_master", connection))
+					{
+						command.ExecuteScalar();
+					}
+				}
+				return "Connection successful.";
+			}
+			catch (System.Exception e)
+			{
+				return "Connection failed: " + e.Message;
+			}
 		}
 	}
 }

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using com.elderen.gx.deployment;
+using GXWorkpanel = com.elderen.ui.GXWorkpanel;
+using Timer = System.Windows.Forms.Timer;
+using Xunit;
+
+// Screens' message boxes are read from the one list of open forms, so tests that open them run one
+// at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class ClientConfigTests
+{
+	/// <summary>Runs wclicfg on the file while a timer takes the steps in turn, each on the screen
+	/// then on top, and answers every message box (Yes where it asks); hands back the boxes' texts.</summary>
+	private static List<string> Run(string[] args, params Action<GXWorkpanel>[] steps)
+	{
+		List<string> texts = new List<string>();
+		int next = 0;
+		bool pending = false;
+		using (Timer timer = new Timer())
+		{
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+				{
+					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+					if (yes != null)
+					{
+						yes.PerformClick();
+					}
+					else
+					{
+						box.Close();
+					}
+					return;
+				}
+				Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("FileDialog"));
+				if (pending || fileDialog != null || next >= steps.Length || GXWorkpanel.lastCaller() == null)
+				{
+					return;
+				}
+				// A step may open a modal screen, whose loop runs until it is closed: it runs
+				// posted, so this tick ends and the next ones drive that screen.
+				pending = true;
+				Application.OpenForms[0].BeginInvoke((Action)delegate
+				{
+					pending = false;
+					steps[next++](GXWorkpanel.lastCaller());
+				});
+			};
+			timer.Start();
+			new wclicfg(-1).execute(args);
+		}
+		Assert.Equal(steps.Length, next);
+		return texts;
+	}
+
+	private static T Field<T>(object panel, string name)
+	{
+		return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(panel);
+	}
+
+	[Fact]
+	public void ToolEditsTheClientSectionNamespacesAndDataStores()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "clicfg" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		string cfg = Path.Combine(dir, "my.cfg");
+		File.WriteAllText(cfg, "[Client]\nLocation=appserver\nDATE_FMT=DMY\nNameSpace1=Sales\n\n[Sales]\nDataSource1=Default\n");
+		string db = Path.Combine(dir, "data.db");
+		using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + db))
+		{
+			connection.Open();
+			new Mono.Data.Sqlite.SqliteCommand("CREATE TABLE t (a INTEGER)", connection).ExecuteNonQuery();
+		}
+		string[] args = { cfg };
+		List<string> boxes = Run(args,
+			p =>
+			{
+				uclicfg u = (uclicfg)p;
+				Assert.Equal("appserver", u.AV5Locatio);
+				Assert.Equal("DMY", u.AV18DATE_F);
+				u.AV26HELPUR = "http://help";
+				u.VariablesToControls();
+				u.GXEnter();
+				Assert.Contains("HELPURL=http://help", File.ReadAllText(cfg));
+				u.e14V0T2();
+			},
+			p =>
+			{
+				wnamespa n = (wnamespa)p;
+				n.e16V0H2();
+			},
+			p =>
+			{
+				wnamespa n = (wnamespa)p;
+				n.AV13NameSp = "Billing";
+				n.VariablesToControls();
+				n.e18V0H2();
+			},
+			p =>
+			{
+				wdatasto d = (wdatasto)p;
+				d.AV26DataSt = "Main";
+				d.AV6JDBCDri = "org.sqlite.JDBC";
+				d.AV7JDBCURL = "jdbc:sqlite:" + db;
+				d.AV8User = "sa";
+				d.AV19Passwo = "secret";
+				d.VariablesToControls();
+				d.e21V032();
+				d.GXEnter();
+			},
+			p => ((wnamespa)p).e16V0H2(),
+			p =>
+			{
+				uclicfg u = (uclicfg)p;
+				u.GXEnter();
+				Assert.Contains("NameSpace2=Billing", File.ReadAllText(cfg));
+				u.AV15NameSp = "Sales";
+				u.VariablesToControls();
+				u.e16V0T2();
+				u.GXEnter();
+				Assert.DoesNotContain("NameSpace2", File.ReadAllText(cfg));
+				u.cleanup();
+			});
+		Assert.Equal(new[] { "The namespace name can't be empty.", "Connection successful.", "Do you really want to delete the Namespace" }, boxes);
+		com.elderen.util.IniFile ini = new com.elderen.util.IniFile(cfg);
+		Assert.Equal("Billing", ini.getProperty("Client", "NameSpace1", ""));
+		Assert.Equal("Main", ini.getProperty("Billing", "DataSource1", ""));
+		Assert.Equal("jdbc:sqlite:" + db, ini.getProperty("Billing|Main", "DB_URL", ""));
+		Assert.DoesNotContain("secret", File.ReadAllText(cfg));
+		Assert.Equal("secret", ini.getPropertyEncrypted("Billing|Main", "USER_PASSWORD", ""));
+		Directory.Delete(dir, true);
+	}
+}
