@@ -41,8 +41,13 @@ public class ClientConfigTests
 					}
 					return;
 				}
-				Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("FileDialog"));
-				if (pending || fileDialog != null || next >= steps.Length || GXWorkpanel.lastCaller() == null)
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm").ToArray())
+				{
+					Controls(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+					((Button)dialog.AcceptButton).PerformClick();
+					return;
+				}
+				if (pending || next >= steps.Length || GXWorkpanel.lastCaller() == null)
 				{
 					return;
 				}
@@ -60,6 +65,14 @@ public class ClientConfigTests
 		}
 		Assert.Equal(steps.Length, next);
 		return texts;
+	}
+
+	/// <summary>The name the next file dialog is given.</summary>
+	private static string FileName;
+
+	private static IEnumerable<Control> Controls(Control parent)
+	{
+		return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 	}
 
 	private static T Field<T>(object panel, string name)
@@ -128,8 +141,21 @@ public class ClientConfigTests
 				u.e16V0T2();
 				u.GXEnter();
 				Assert.DoesNotContain("NameSpace2", File.ReadAllText(cfg));
+				u.AV26HELPUR = "unsaved";
+				FileName = cfg;
+				u.e18V0T2();
+				Assert.Equal("http://help", u.AV26HELPUR);
+				string copy = FileName = Path.Combine(dir, "copy.cfg");
+				u.e19V0T2();
+				Assert.Equal(File.ReadAllText(cfg), File.ReadAllText(copy));
+				u.AV26HELPUR = "http://copy";
+				u.VariablesToControls();
+				u.e17V0T2();
+				Assert.Contains("HELPURL=http://copy", File.ReadAllText(copy));
+				Assert.Contains("HELPURL=http://help", File.ReadAllText(cfg));
 				u.cleanup();
 			});
+		Assert.Equal(Path.Combine(dir, "copy.cfg"), args[0]);
 		Assert.Equal(new[] { "The namespace name can't be empty.", "Connection successful.", "Do you really want to delete the Namespace" }, boxes);
 		com.elderen.util.IniFile ini = new com.elderen.util.IniFile(cfg);
 		Assert.Equal("Billing", ini.getProperty("Client", "NameSpace1", ""));

@@ -66,6 +66,7 @@ namespace com.elderen.gx.deployment
 			this.aP0 = aP0;
 			initialize();
 			new uclicfg(remoteHandle,  context ).execute( aP0) ;
+			AV2IniFile = aP0[0];
 			cleanup();
 		}
 
