@@ -93,6 +93,8 @@ public class ClientConfigTests
 			connection.Open();
 			new Mono.Data.Sqlite.SqliteCommand("CREATE TABLE t (a INTEGER)", connection).ExecuteNonQuery();
 		}
+		string server = Path.Combine(dir, "server.cfg");
+		File.WriteAllText(server, "[Server]\nNameSpace1=Sales\nNameSpace2=Billing\n\n[Billing]\nDataSource1=Old\n\n[Billing|Old]\nDBMS=postgresql\n");
 		string[] args = { cfg };
 		List<string> boxes = Run(args,
 			p =>
@@ -113,9 +115,20 @@ public class ClientConfigTests
 			},
 			p =>
 			{
+				FileName = server;
+				((wnamespa)p).e17V0H2();
+			},
+			p =>
+			{
+				wselns s = (wselns)p;
+				s.AV5Ns = "Billing";
+				s.VariablesToControls();
+				s.E12V0X2();
+			},
+			p =>
+			{
 				wnamespa n = (wnamespa)p;
-				n.AV13NameSp = "Billing";
-				n.VariablesToControls();
+				Assert.Equal("Billing", n.AV13NameSp);
 				n.e18V0H2();
 			},
 			p =>
@@ -159,7 +172,9 @@ public class ClientConfigTests
 		Assert.Equal(new[] { "The namespace name can't be empty.", "Connection successful.", "Do you really want to delete the Namespace" }, boxes);
 		com.elderen.util.IniFile ini = new com.elderen.util.IniFile(cfg);
 		Assert.Equal("Billing", ini.getProperty("Client", "NameSpace1", ""));
-		Assert.Equal("Main", ini.getProperty("Billing", "DataSource1", ""));
+		Assert.Equal("Old", ini.getProperty("Billing", "DataSource1", ""));
+		Assert.Equal("postgresql", ini.getProperty("Billing|Old", "DBMS", ""));
+		Assert.Equal("Main", ini.getProperty("Billing", "DataSource2", ""));
 		Assert.Equal("jdbc:sqlite:" + db, ini.getProperty("Billing|Main", "DB_URL", ""));
 		Assert.DoesNotContain("secret", File.ReadAllText(cfg));
 		Assert.Equal("secret", ini.getPropertyEncrypted("Billing|Main", "USER_PASSWORD", ""));

@@ -109,7 +109,7 @@ namespace com.elderen.gx.deployment
         [JavaFlags(4)]
         public override bool isModal ()
         {
-            return false;
+            return true;
         }
 
         [JavaFlags(4)]
