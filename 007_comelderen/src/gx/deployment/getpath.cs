@@ -14,10 +14,10 @@ namespace com.elderen.gx.deployment
         public virtual void execute(System.String[] pathName)
 		{
 			System.String S = (System.String) pathName[0];
-			if (S.LastIndexOf('\\') < 0)
+			if (S.LastIndexOf(System.IO.Path.DirectorySeparatorChar) < 0)
 				S = "";
 			else
-				S = S.Substring(0, (S.LastIndexOf('\\')) - (0)) + "\\";
+				S = S.Substring(0, (S.LastIndexOf(System.IO.Path.DirectorySeparatorChar)) - (0)) + System.IO.Path.DirectorySeparatorChar;
 			pathName[0] = S;
 		}
 	}
