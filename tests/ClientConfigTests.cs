@@ -22,11 +22,21 @@ public class ClientConfigTests
 		List<string> texts = new List<string>();
 		int next = 0;
 		bool pending = false;
+		Exception failure = null;
 		using (Timer timer = new Timer())
 		{
 			timer.Interval = 200;
 			timer.Tick += delegate
 			{
+				if (failure != null)
+				{
+					// After a failed step every window is hidden, so the run ends and tells it.
+					foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+					{
+						form.Hide();
+					}
+					return;
+				}
 				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
 				{
 					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
@@ -57,11 +67,23 @@ public class ClientConfigTests
 				Application.OpenForms[0].BeginInvoke((Action)delegate
 				{
 					pending = false;
-					steps[next++](GXWorkpanel.lastCaller());
+					try
+					{
+						steps[next++](GXWorkpanel.lastCaller());
+					}
+					catch (Exception e)
+					{
+						failure = failure ?? e;
+						next = steps.Length;
+					}
 				});
 			};
 			timer.Start();
 			new wclicfg(-1).execute(args);
+		}
+		if (failure != null)
+		{
+			throw failure;
 		}
 		Assert.Equal(steps.Length, next);
 		return texts;
@@ -149,6 +171,30 @@ public class ClientConfigTests
 				uclicfg u = (uclicfg)p;
 				u.GXEnter();
 				Assert.Contains("NameSpace2=Billing", File.ReadAllText(cfg));
+				u.AV15NameSp = "Billing";
+				u.VariablesToControls();
+				u.e15V0T2();
+			},
+			p =>
+			{
+				wnamespa n = (wnamespa)p;
+				Assert.Equal("Billing", n.AV13NameSp);
+				n.AV39DataSt = "Main";
+				n.VariablesToControls();
+				n.e19V0H2();
+			},
+			p =>
+			{
+				wdatasto d = (wdatasto)p;
+				Assert.Equal("sa", d.AV8User);
+				d.AV7JDBCURL = "jdbc:sqlite:" + db + "2";
+				d.VariablesToControls();
+				d.GXEnter();
+			},
+			p => ((wnamespa)p).e16V0H2(),
+			p =>
+			{
+				uclicfg u = (uclicfg)p;
 				u.AV15NameSp = "Sales";
 				u.VariablesToControls();
 				u.e16V0T2();
@@ -175,7 +221,7 @@ public class ClientConfigTests
 		Assert.Equal("Old", ini.getProperty("Billing", "DataSource1", ""));
 		Assert.Equal("postgresql", ini.getProperty("Billing|Old", "DBMS", ""));
 		Assert.Equal("Main", ini.getProperty("Billing", "DataSource2", ""));
-		Assert.Equal("jdbc:sqlite:" + db, ini.getProperty("Billing|Main", "DB_URL", ""));
+		Assert.Equal("jdbc:sqlite:" + db + "2", ini.getProperty("Billing|Main", "DB_URL", ""));
 		Assert.DoesNotContain("secret", File.ReadAllText(cfg));
 		Assert.Equal("secret", ini.getPropertyEncrypted("Billing|Main", "USER_PASSWORD", ""));
 		Directory.Delete(dir, true);
