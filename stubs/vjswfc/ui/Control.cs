@@ -756,9 +756,21 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- state
+		/// <summary>
+		/// The control's own visibility, as set: a control in a hidden window or on a page not
+		/// shown still answers true, as the toolkit's controls do.
+		/// </summary>
 		public virtual bool getVisible()
 		{
-			return Visible;
+			return ownVisible;
+		}
+
+		private bool ownVisible = true;
+
+		protected override void SetVisibleCore(bool value)
+		{
+			ownVisible = value;
+			base.SetVisibleCore(value);
 		}
 
 		public virtual void setVisible(bool value)
