@@ -9,7 +9,7 @@ using com.elderen.util;
 namespace com.elderen.uifactory.awt
 {
 	[JavaInterfaces("1;com/elderen/uifactory/ILabel;")]
-	public class GXLabel : AWTComponent, ILabel
+	public partial class GXLabel : AWTComponent, ILabel
 	{
 		public virtual System.Object copy()
 		{
