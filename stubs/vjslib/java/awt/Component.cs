@@ -684,8 +684,9 @@ namespace java.awt
 
 		public PeerControl()
 		{
-			SetStyle(Forms.ControlStyles.UserPaint | Forms.ControlStyles.AllPaintingInWmPaint | Forms.ControlStyles.OptimizedDoubleBuffer
-				| Forms.ControlStyles.ResizeRedraw | Forms.ControlStyles.Selectable, true);
+			// Not double-buffered: a paint that draws through getGraphics() must stay on the screen.
+			SetStyle(Forms.ControlStyles.UserPaint | Forms.ControlStyles.AllPaintingInWmPaint | Forms.ControlStyles.ResizeRedraw
+				| Forms.ControlStyles.Selectable, true);
 		}
 
 		protected override void OnPaint(Forms.PaintEventArgs e)
