@@ -111,11 +111,6 @@ namespace java.math
 			return (decimal.GetBits(value)[3] >> 16) & 0xff;
 		}
 
-		public virtual int signum()
-		{
-			return Math.Sign(value);
-		}
-
 		public virtual BigDecimal add(BigDecimal val)
 		{
 			return new BigDecimal(value + val.value);
@@ -220,6 +215,11 @@ namespace java.math
 		{
 			d = d / 1.0000000000000000000000000000m;
 			return decimal.Round(d + new decimal(0, 0, 0, false, (byte)scale), scale);
+		}
+
+		public static implicit operator decimal(BigDecimal d)
+		{
+			return d.value;
 		}
 
 		public virtual int compareTo(BigDecimal val)
