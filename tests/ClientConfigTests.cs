@@ -9,10 +9,6 @@ using GXWorkpanel = com.elderen.ui.GXWorkpanel;
 using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
-// Screens' message boxes are read from the one list of open forms, so tests that open them run one
-// at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class ClientConfigTests
 {
 	/// <summary>Runs wclicfg on the file while a timer takes the steps in turn, each on the screen
