@@ -93,10 +93,6 @@ public class ClientConfigTests
 		return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 	}
 
-	private static T Field<T>(object panel, string name)
-	{
-		return (T)panel.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(panel);
-	}
 
 	[Fact]
 	public void ToolEditsTheClientSectionNamespacesAndDataStores()
