@@ -10,10 +10,9 @@ namespace EldeRen.Windows
 			return new java.math.BigDecimal(value.ToString(CultureInfo.InvariantCulture));
 		}
 
-		/// <summary>The screen's controls already hand back .NET decimals.</summary>
-		public static decimal AnyDecimalToDecimal(decimal value)
+		public static decimal AnyDecimalToDecimal(java.math.BigDecimal value)
 		{
-			return value;
+			return decimal.Parse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture);
 		}
 	}
 }

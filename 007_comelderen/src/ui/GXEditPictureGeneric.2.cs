@@ -1,9 +1,19 @@
-// Part of GXEditPictureGeneric the first commit lacks: the decimal value of the text, and the
-// length and first-key checks its editors share.
+// Part of GXEditPictureGeneric the first commit lacks: the characters of free and numeric
+// pictures, the decimal value of the text, and the length and first-key checks its editors share.
 namespace com.elderen.ui
 {
 	public abstract partial class GXEditPictureGeneric
 	{
+		/// <summary>
+		/// A free picture holds only positions ('X' and '!' for any character, '9' and 'Z' for a
+		/// digit); a numeric picture only digits with its grouping ',' and decimal '.'.
+		/// </summary>
+		static GXEditPictureGeneric()
+		{
+			freePictureChars = new char[] { 'X', '!', '9', 'Z' };
+			numericPictureChars = new char[] { '9', 'Z', ',', '.' };
+		}
+
 		/// <summary>
 		/// The text as a decimal; blank text reads as zero, other text that is no number throws.
 		/// </summary>

@@ -2,6 +2,7 @@
 // error state).
 using System;
 using System.Collections;
+using System.IO;
 using EldeRen.Data;
 using EldeRen.Utils;
 
@@ -16,6 +17,9 @@ namespace EldeRen.Application
 		void CloseConnections();
 		void SetSubmitInitialConfig(IGxContext context);
 		void SetDefaultTheme(string theme);
+		string GetTheme();
+		string GetImagePath(string id, string language, string theme);
+		string GetPhysicalPath();
 	}
 
 	public class GxContext : IGxContext
@@ -68,6 +72,33 @@ namespace EldeRen.Application
 		public void SetDefaultTheme(string theme)
 		{
 			this.theme = theme;
+		}
+
+		public string GetTheme()
+		{
+			return theme ?? "";
+		}
+
+		/// <summary>An image is a file named by its id in the theme's folder under the program's
+		/// images folder (any picture extension); with no such file, the name of a PNG there, which
+		/// the screens show as a blank placeholder.</summary>
+		public string GetImagePath(string id, string language, string theme)
+		{
+			string folder = Path.Combine(Path.Combine(GetPhysicalPath(), "images"), theme ?? "");
+			foreach (string extension in new string[] {".png", ".gif", ".jpg", ".bmp"})
+			{
+				if (File.Exists(Path.Combine(folder, id + extension)))
+				{
+					return Path.Combine(folder, id + extension);
+				}
+			}
+			return Path.Combine(folder, id + ".png");
+		}
+
+		/// <summary>The program's folder, where its files are taken from and written to.</summary>
+		public string GetPhysicalPath()
+		{
+			return AppDomain.CurrentDomain.BaseDirectory;
 		}
 	}
 }

@@ -56,5 +56,28 @@ namespace EldeRen.Utils
 		{
 			return string.CompareOrdinal((first ?? "").TrimEnd(' '), (second ?? "").TrimEnd(' '));
 		}
+
+		/// <summary>The text without its blanks at either end, filled on the left with the fill
+		/// text up to the length (cut to its last characters when longer).</summary>
+		public static string PadL(string s, int length, string fill)
+		{
+			string text = (s ?? "").Trim(' ');
+			while (text.Length < length && !string.IsNullOrEmpty(fill))
+			{
+				text = fill + text;
+			}
+			return text.Length > length ? text.Substring(text.Length - length) : text;
+		}
+
+		/// <summary>The 1-based position of the second text in the first, looked for from the
+		/// given position on; 0 when it is not there.</summary>
+		public static int StringSearch(string s, string find, int start)
+		{
+			if (s == null || string.IsNullOrEmpty(find) || start < 1 || start > s.Length)
+			{
+				return 0;
+			}
+			return s.IndexOf(find, start - 1, StringComparison.Ordinal) + 1;
+		}
 	}
 }

@@ -21,11 +21,29 @@ namespace com.ms.wfc.ui
 			this.color = color;
 		}
 
-		/// <summary>An RGB value as System.Drawing writes it (0xRRGGBB); a zero alpha reads as opaque.</summary>
+		/// <summary>
+		/// An RGB value as System.Drawing writes it (0xRRGGBB); a zero alpha reads as opaque. A value
+		/// with only the top bit over a small number (0x80000000 | n) is the Windows system colour n.
+		/// </summary>
 		public Color(int rgb)
 		{
-			color = SD.Color.FromArgb((rgb & unchecked((int) 0xFF000000)) == 0 ? rgb | unchecked((int) 0xFF000000) : rgb);
+			int index = rgb & 0x7FFFFFFF;
+			if ((rgb & unchecked((int) 0x80000000)) != 0 && index < systemColors.Length)
+				color = systemColors[index];
+			else
+				color = SD.Color.FromArgb((rgb & unchecked((int) 0xFF000000)) == 0 ? rgb | unchecked((int) 0xFF000000) : rgb);
 		}
+
+		private static readonly SD.Color[] systemColors =
+		{
+			SD.SystemColors.ScrollBar, SD.SystemColors.Desktop, SD.SystemColors.ActiveCaption, SD.SystemColors.InactiveCaption,
+			SD.SystemColors.Menu, SD.SystemColors.Window, SD.SystemColors.WindowFrame, SD.SystemColors.MenuText,
+			SD.SystemColors.WindowText, SD.SystemColors.ActiveCaptionText, SD.SystemColors.ActiveBorder, SD.SystemColors.InactiveBorder,
+			SD.SystemColors.AppWorkspace, SD.SystemColors.Highlight, SD.SystemColors.HighlightText, SD.SystemColors.Control,
+			SD.SystemColors.ControlDark, SD.SystemColors.GrayText, SD.SystemColors.ControlText, SD.SystemColors.InactiveCaptionText,
+			SD.SystemColors.ControlLightLight, SD.SystemColors.ControlDarkDark, SD.SystemColors.ControlLight, SD.SystemColors.InfoText,
+			SD.SystemColors.Info
+		};
 
 		public Color(int red, int green, int blue)
 		{

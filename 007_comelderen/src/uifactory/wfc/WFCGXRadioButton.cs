@@ -196,7 +196,8 @@ namespace com.elderen.uifactory.wfc
 			cb.SetBounds(LEFT_MARGIN, t,w-LEFT_MARGIN - rect.getThickness()-1, t-t1);
 			object[] objs = new object[2];
 			objs[0] = cb;
-			objs[1] = key;
+			// The class library's boxed numbers are kept as .NET numbers, which the getters convert.
+			objs[1] = key is java.lang.Number && !(key is java.math.BigDecimal) ? (object)((java.lang.Number)key).doubleValue() : key;
 			cb.Visible=true;
 			vec.Add(objs);	
 		}
@@ -330,7 +331,7 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setIFont(IFont font)
 		{
 			this.font = font;
-			cbg.Font = (Font)font.getUIPeer();
+			cbg.Font = (Font)(com.ms.wfc.ui.Font)font.getUIPeer();
 			
 		}
 
