@@ -157,6 +157,12 @@ namespace java.awt
 			}
 		}
 
+		/// <summary>A plain component or container, drawn in Java by its parent rather than by a peer of its own.</summary>
+		internal bool lightweight
+		{
+			get { return control is PeerControl && !(this is Panel) && !(this is Canvas); }
+		}
+
 		/// <summary>Where the control's client area starts in this component's coordinates.</summary>
 		internal virtual Point clientOrigin()
 		{
@@ -678,8 +684,9 @@ namespace java.awt
 
 		public PeerControl()
 		{
-			SetStyle(Forms.ControlStyles.UserPaint | Forms.ControlStyles.AllPaintingInWmPaint | Forms.ControlStyles.OptimizedDoubleBuffer
-				| Forms.ControlStyles.ResizeRedraw | Forms.ControlStyles.Selectable, true);
+			// Not double-buffered: a paint that draws through getGraphics() must stay on the screen.
+			SetStyle(Forms.ControlStyles.UserPaint | Forms.ControlStyles.AllPaintingInWmPaint | Forms.ControlStyles.ResizeRedraw
+				| Forms.ControlStyles.Selectable, true);
 		}
 
 		protected override void OnPaint(Forms.PaintEventArgs e)
