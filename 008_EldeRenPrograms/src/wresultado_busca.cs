@@ -289,6 +289,8 @@ namespace EldeRen.Programs
                               new GXColumnDefinition(new GUIObjectString(new GXEdit(100, "@!", UIFactory.getFont( "Tahoma", 0, 8), 10, 10, 101, 18, GXPanel1, false, 0, GXTypeConstants.VARCHAR, false, false), null, 0, 0, 100, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont( "Tahoma", 0, 8), false, "AVMarca"), "Marca/Modelo", UIFactory.getColor(8), UIFactory.getColor(15), 100, UIFactory.getFont( "Tahoma", 0, 8), false, true),
                               new GXColumnDefinition(new GUIObjectDecimal2(new GXEdit(17, "ZZZ,ZZZ,ZZZ,ZZ9.9999", UIFactory.getFont( "Tahoma", 0, 8), 10, 10, 106, 18, GXPanel1, false, 0, GXTypeConstants.NUMERIC, false, false), null, 0, 0, 105, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont( "Tahoma", 0, 8), false, "AVValor"), "Valor", UIFactory.getColor(8), UIFactory.getColor(15), 105, UIFactory.getFont( "Tahoma", 0, 8), false, true),
                               new GXColumnDefinition(new GUIObjectDecimal2(new GXEdit(17, "ZZZ,ZZZ,ZZZ,ZZ9.9999", UIFactory.getFont( "Tahoma", 0, 8), 10, 10, 106, 18, GXPanel1, false, 0, GXTypeConstants.NUMERIC, false, false), null, 0, 0, 105, 17, UIFactory.getColor(5), UIFactory.getColor(8), UIFactory.getFont( "Tahoma", 0, 8), false, "AVTotal"), "Total", UIFactory.getColor(8), UIFactory.getColor(15), 105, UIFactory.getFont( "Tahoma", 0, 8), false, true)}, 8, 19, GXPanel1, 9, 12, 770, 260, 17));
+         subgrid01.addActionListener(this);
+         subgrid01.addFocusListener(this);
          subgrid01.setSortOnClick(true);
          bttSair = UIFactory.getGXButton( GXPanel1 , "Sair", 690, 285, 89, 27, UIFactory.getFont( "Verdana", 0, 8));
          bttSair.addActionListener(this);

@@ -24,9 +24,9 @@ namespace com.elderen.ui
 		public virtual void setValue(DateTime value)
 		{
 			if (value == DateTime.MinValue)
-				setValue(GXutil.nullDate());
+				base.setValue(GXutil.nullDate());
 			else
-				setValue(new java.util.Date(value.Year - 1900, value.Month - 1, value.Day, value.Hour, value.Minute, value.Second));
+				base.setValue(new java.util.Date(value.Year - 1900, value.Month - 1, value.Day, value.Hour, value.Minute, value.Second));
 		}
 
 		public new virtual DateTime getValue()

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using com.elderen;
+using com.elderen.ui;
+using EldeRen.Application;
+using EldeRen.Programs;
+using EldeRen.Utils;
+using EldeRen.Windows;
+using Xunit;
+using SWF = System.Windows.Forms;
+
+public class ProposalScreenTests
+{
+	private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
+	private static IGxCollection Read(string xml)
+	{
+		IGxCollection proposal = new GxObjectCollection(new GxContext(), "sdt_pregao_proposta.sdt_pregao_propostaItem", "Proposta", "Sdtsdt_pregao_proposta_sdt_pregao_propostaItem", "EldeRen.Programs");
+		Assert.True(proposal.FromXml(xml, "sdt_pregao_proposta", "Proposta"));
+		return proposal;
+	}
+
+	/// <summary>The bid of the hand-written proposal file at the position, alone in a collection.</summary>
+	private static IGxCollection Bid(int position)
+	{
+		IGxCollection all = Read(File.ReadAllText(Path.Combine(Folder, "proposta.xml")));
+		IGxCollection bid = Read("<sdt_pregao_proposta xmlns=\"Proposta\" />");
+		bid.Add(all.Item(position), 0);
+		return bid;
+	}
+
+	/// <summary>The collection's values in XML order, numbers without their scale (the grid's
+	/// edits give four decimals).</summary>
+	private static string[] Values(IGxCollection proposal)
+	{
+		decimal number;
+		return XDocument.Parse(proposal.ToXml(true, true, "sdt_pregao_proposta", "Proposta")).Descendants().Where(e => !e.HasElements)
+			.Select(e => e.Name.LocalName + "=" + (decimal.TryParse(e.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number) ? number.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture) : e.Value)).ToArray();
+	}
+
+	private static object Field(object screen, string name)
+	{
+		return screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(screen);
+	}
+
+	/// <summary>A left click of the mouse on the screen's panel, where the image is.</summary>
+	private static void Click(object screen, string image)
+	{
+		com.elderen.uifactory.wfc.WFCLightweightComponent control = (com.elderen.uifactory.wfc.WFCLightweightComponent)Field(screen, image);
+		com.ms.wfc.ui.Rectangle bounds = control.getBounds();
+		SWF.Control panel = (SWF.Control)control.getParent();
+		typeof(SWF.Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] {new SWF.MouseEventArgs(SWF.MouseButtons.Left, 1, bounds.x + 5, bounds.y + 5, 0)});
+	}
+
+	private static void Press(object button)
+	{
+		typeof(SWF.Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] {EventArgs.Empty});
+	}
+
+	private static List<subuwlancamento_proposta04> Rows(object screen)
+	{
+		List<subuwlancamento_proposta04> rows = new List<subuwlancamento_proposta04>();
+		java.util.Enumeration e = ((GXSubfile)Field(screen, "subGridcontrol4")).elements();
+		while (e.hasMoreElements())
+		{
+			rows.Add((subuwlancamento_proposta04)e.nextElement());
+		}
+		return rows;
+	}
+
+	/// <summary>Opens the screen on the bid and runs the steps one by one from a timer while it is
+	/// up; meanwhile the dialogs the steps open are answered: the save dialog with the file name,
+	/// a message box read and closed, any other window (the search results) noted and closed.</summary>
+	private static List<string> Run(IGxCollection bid, string saveAs, params Action<uwlancamento_proposta>[] steps)
+	{
+		List<string> seen = new List<string>();
+		uwlancamento_proposta screen = new uwlancamento_proposta(new GxContext(), -1, new ModelContext(java.lang.Class.FromType(typeof(uwlancamento_proposta))));
+		Queue<Action<uwlancamento_proposta>> queue = new Queue<Action<uwlancamento_proposta>>(steps);
+		Exception failure = null;
+		using (SWF.Timer stepper = new SWF.Timer())
+		using (SWF.Timer dialogs = new SWF.Timer())
+		{
+			// A timer does not tick again while its own tick waits in a dialog: the dialogs have their own.
+			dialogs.Interval = stepper.Interval = 200;
+			dialogs.Tick += delegate
+			{
+				SWF.Form dialog = SWF.Application.OpenForms.Cast<SWF.Form>().Skip(1).LastOrDefault();
+				if (dialog != null && dialog.GetType().Name == "MessageBoxForm")
+				{
+					seen.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+					dialog.Close();
+				}
+				else if (dialog != null && dialog.Text == "SALVAR COMO")
+				{
+					seen.Add(dialog.Text);
+					SWF.Control name = dialog.Controls.OfType<SWF.ComboBox>().Single(c => c.Text.StartsWith("0000"));
+					name.Text = saveAs;
+					dialog.Controls.OfType<SWF.Button>().Single(b => b.Text == "Save").PerformClick();
+				}
+				else if (dialog != null)
+				{
+					object results = GXWorkpanel.callers.lastElement();
+					java.util.Enumeration rows = ((GXSubfile)Field(results, "subgrid01")).elements();
+					seen.Add(dialog.Text);
+					while (rows.hasMoreElements())
+					{
+						seen.Add(((subwresultado_busca01)rows.nextElement()).getVDescricao());
+					}
+					Press(((com.elderen.uifactory.IGXButton)Field(results, "bttSair")).getUIPeer());
+				}
+			};
+			stepper.Tick += delegate
+			{
+				if (SWF.Application.OpenForms.Count == 1 && queue.Count > 0)
+				{
+					stepper.Stop();
+					try
+					{
+						queue.Dequeue()(screen);
+					}
+					catch (Exception e)
+					{
+						failure = failure ?? e;
+						queue.Clear();
+						screen.cleanup();
+					}
+					stepper.Start();
+				}
+			};
+			stepper.Start();
+			dialogs.Start();
+			screen.execute(bid, 1);
+		}
+		if (failure != null)
+		{
+			throw new Exception("step failed", failure);
+		}
+		Assert.Empty(queue);
+		return seen;
+	}
+
+	[Fact]
+	public void ProposalIsUpdatedSavedSearchedAndPrinted()
+	{
+		string saved = Path.Combine(Folder, "proposta-gravada");
+		File.Delete(saved + ".xml");
+		IGxCollection bid = Bid(1);
+		((Sdtsdt_pregao_proposta_sdt_pregao_propostaItem_produtoItem)((Sdtsdt_pregao_proposta_sdt_pregao_propostaItem)bid.Item(1)).gxTpr_Produto.Item(1)).gxTpr_Total = 0;
+		List<string> seen = Run(bid, saved,
+			screen =>
+			{
+				Assert.Equal(new[] {"CANETA AZUL", "ARROZ TIPO 1", "BORRACHA"}, Rows(screen).Select(r => r.getVGrid_produto_servico_descricao()));
+				Click(screen, "imgImgatualizar");
+				Assert.Equal(new[] {15.00m, 0m, 3.00m}, Rows(screen).Select(r => r.getVGrid_Total()));
+				Assert.Equal(18.00m, ((GUIObjectDecimal2)Field(screen, "edtavTotalproposta")).getValue());
+			},
+			screen => Click(screen, "imgImggravar"),
+			screen =>
+			{
+				((GUIObjectString)Field(screen, "edtavPes_produto_servico_descricao")).setValue("BORR");
+				Press(((com.elderen.uifactory.IGXButton)Field(screen, "bttBuscar")).getUIPeer());
+			},
+			screen => Click(screen, "imgImgimprimir"),
+			screen => Click(screen, "imgImagecontrol4"));
+		Assert.Equal(new[] {"SALVAR COMO", "Arquivo Gravado com sucesso.", "BRIREVEL - Resultado da Busca", "BORRACHA"}, seen);
+		// The file holds the bid as it came, the stale total made right: it reads back into the same collection.
+		Assert.Equal(Values(Bid(1)), Values(Read(File.ReadAllText(saved + ".xml"))));
+		Assert.Contains("BORRACHA", File.ReadAllText(Path.Combine(Folder, "Proposta de Precos.txt")));
+		File.Delete(Path.Combine(Folder, "Proposta de Precos.txt"));
+		File.Delete(saved + ".xml");
+	}
+}
