@@ -173,4 +173,20 @@ public class ProposalScreenTests
 		File.Delete(Path.Combine(Folder, "Proposta de Precos.txt"));
 		File.Delete(saved + ".xml");
 	}
+
+	[Fact]
+	public void LotBidShowsTheProductsOfTheLotChosen()
+	{
+		Assert.Empty(Run(Bid(2), null,
+			screen =>
+			{
+				Assert.Empty(Rows(screen));
+				SWF.ComboBox lots = ((SWF.Control)((GUIObject)Field(screen, "cmbavLicitacao_lote_id")).getGXComponent().getIComponent()).Controls.OfType<SWF.ComboBox>().Single();
+				Assert.Equal(new[] {"(SELECIONE)", "001 - INFORMATICA"}, lots.Items.Cast<object>().Select(item => item.ToString()));
+				lots.SelectedIndex = 1;
+				Assert.Equal(new[] {"TECLADO"}, Rows(screen).Select(r => r.getVGrid_produto_servico_descricao()));
+				Assert.Equal(1L, ((GUIObjectShort)Field(screen, "edtavTotalitens")).getValue());
+			},
+			screen => Click(screen, "imgImagecontrol4")));
+	}
 }
