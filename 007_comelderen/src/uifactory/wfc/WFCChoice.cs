@@ -194,7 +194,9 @@ namespace com.elderen.uifactory.wfc
 
 		public virtual void  select(int idx)
 		{
+			selectingState = true;
 			setSelectedIndex(idx);
+			selectingState = false;
 		}
 		
 		public virtual void  UIUpdater()

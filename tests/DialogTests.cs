@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using com.elderen.ui;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+public class DialogTests
+{
+	/// <summary>Runs the action while a timer hands each window it opens, once, to the user's act.</summary>
+	private static void Drive(Action action, Action<Form> act)
+	{
+		HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+		using (Timer timer = new Timer())
+		{
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && seen.Add(f)).ToArray())
+					act(form);
+			};
+			timer.Start();
+			action();
+		}
+	}
+
+	private static IEnumerable<Control> All(Control parent)
+	{
+		return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+	}
+
+	/// <summary>Presses and lets go of the mouse at x, y on the control, as a click does.</summary>
+	private static void Click(Control control, int x = 1, int y = 1)
+	{
+		MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+		typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+		typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+	}
+
+	[Fact]
+	public void CalendarHandsBackTheDayClickedTwice()
+	{
+		java.util.Date[] date = { new java.util.Date(126, 2, 10) };
+		List<string> seen = new List<string>();
+		wcalendar calendar = new wcalendar(-1);
+		Drive(() => calendar.execute(date), form =>
+		{
+			com.ms.wfc.ui.Rectangle day = ((com.elderen.uifactory.wfc.WFCLightweightComponent) calendar.days.First(d => d.getText() == "21")).getBounds();
+			Control panel = All(form).OfType<com.elderen.uifactory.wfc.WFCPanel>().First();
+			Click(panel, day.x + 2, day.y + 2);
+			Click(panel, day.x + 2, day.y + 2);
+		});
+		Assert.Equal(new java.util.Date(126, 2, 21), date[0]);
+	}
+}
