@@ -54,4 +54,31 @@ public class DialogTests
 		});
 		Assert.Equal(new java.util.Date(126, 2, 21), date[0]);
 	}
+
+	/// <summary>Presses the toolkit button whose caption is the text given.</summary>
+	private static void Press(Form form, string caption)
+	{
+		All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == caption).PerformClick();
+	}
+
+	[Fact]
+	public void ErrorBoxHandsBackRetryOrQuitAndRetryOnlyWhileTriesAreLeft()
+	{
+		GUIErrorManager.DialogThread retry = new GUIErrorManager.DialogThread(new GUIErrorManager(), -1, null, "GXM_dbnotfound", "no such table", 1);
+		List<bool> retryEnabled = new List<bool>();
+		Drive(retry.run, form =>
+		{
+			retryEnabled.Add(All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Retry").Enabled);
+			Press(form, "Retry");
+		});
+		Assert.Equal(1, retry.returnValue());
+		GUIErrorManager.DialogThread quit = new GUIErrorManager.DialogThread(new GUIErrorManager(), -1, null, "GXM_dbnotfound", "no such table", 0);
+		Drive(quit.run, form =>
+		{
+			retryEnabled.Add(All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Retry").Enabled);
+			Press(form, "Quit");
+		});
+		Assert.Equal(2, quit.returnValue());
+		Assert.Equal(new[] { true, false }, retryEnabled);
+	}
 }

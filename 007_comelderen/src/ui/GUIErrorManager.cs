@@ -73,6 +73,20 @@ namespace com.elderen.ui {
 			{
 				return dh;
 			}
+			/// <summary>
+			/// Shows the error box: its title the message id, its label the message's text (or the
+			/// error's), the detail in its details box, Retry on while tries are left; dh keeps the
+			/// button pressed (1 Retry, 2 Quit).
+			/// </summary>
+			public override void run()
+			{
+				sbyte[] result = new sbyte[1];
+				String label = new Messages().getMessage(msgId);
+				if (e != null && label == msgId)
+					label = e.getMessage();
+				new wmsg(handle).execute(msgId, label, detail, (sbyte) (retryCount > 0 ? 1 : 0), result);
+				dh = result[0];
+			}
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[JavaFlags(4227077)]
 			public override System.Object MemberwiseClone()
