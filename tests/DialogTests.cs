@@ -81,4 +81,57 @@ public class DialogTests
 		Assert.Equal(2, quit.returnValue());
 		Assert.Equal(new[] { true, false }, retryEnabled);
 	}
+
+	[Fact]
+	public void WindowListHandsBackTheWindowChosenOrNoneOnCancel()
+	{
+		wwindowselect.setData(new[] { "Proposals", "Files", "Reports" });
+		List<string> listed = new List<string>();
+		Drive(wwindowselect.selectWindow, form =>
+		{
+			ListBox list = All(form).OfType<ListBox>().First();
+			listed.AddRange(list.Items.Cast<object>().Select(i => i.ToString()));
+			list.SelectedIndex = 1;
+			Press(form, "Confirm");
+		});
+		Assert.Equal(new[] { "Proposals", "Files", "Reports" }, listed);
+		Assert.True(wwindowselect.getDone());
+		Assert.Equal(2, wwindowselect.getSelectedIndex());
+		Assert.Equal("Files", wwindowselect.getSelectedWindow());
+		Drive(wwindowselect.selectWindow, form => Press(form, "Cancel"));
+		Assert.False(wwindowselect.getDone());
+	}
+
+	[Fact]
+	public void AboutBoxShowsTheBuildAndClosesOnOk()
+	{
+		new wabout(-1).execute();
+		Application.DoEvents();
+		Form about = Application.OpenForms.Cast<Form>().Single(f => f.Text == "About");
+		Assert.Contains(All(about).OfType<Button>(), b => b.Text == "&OK");
+		Press(about, "OK");
+		Application.DoEvents();
+		Assert.False(about.Visible);
+	}
+
+	[Fact]
+	public void LogInPromptHandsBackWhatIsTypedOnlyWhenConfirmed()
+	{
+		string[] user = { "ana" };
+		string[] password = { "" };
+		Drive(() => new wpasswordprompter(-1).execute(user, password), form =>
+		{
+			TextBox[] boxes = All(form).OfType<TextBox>().ToArray();
+			boxes[0].Text = "bia";
+			boxes[1].Text = "s3cret";
+			Press(form, "OK");
+		});
+		Assert.Equal(new[] { "bia", "s3cret" }, new[] { user[0], password[0] });
+		Drive(() => new wpasswordprompter(-1).execute(user, password), form =>
+		{
+			All(form).OfType<TextBox>().First().Text = "eva";
+			Press(form, "Cancel");
+		});
+		Assert.Equal("bia", user[0]);
+	}
 }

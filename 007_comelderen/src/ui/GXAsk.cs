@@ -37,11 +37,23 @@ namespace com.elderen.ui
 		private static int defaultEditFontHeight;
 		private static int defaultTextFontWidth;
 		private static int defaultEditFontWidth;
-		/// <summary>
-		/// These static fonts and sizes are never assigned here, so they hold their defaults (null
-		/// and 0) unless set elsewhere; all layout arithmetic below multiplies by them.
-		/// </summary>
 		private static int highestFontHeight;
+
+		/// <summary>
+		/// The fonts of the prompts, fields and buttons and the sizes all layout arithmetic below
+		/// multiplies by.
+		/// </summary>
+		static GXAsk()
+		{
+			defaultTextFont = getdefaultTextFont();
+			defaultEditFont = getdefaultEditFont();
+			defaultButtonFont = UIFactory.getFont("MS Sans Serif", 0, 8);
+			defaultTextFontHeight = UIFactory.getFontHeight(defaultTextFont);
+			defaultEditFontHeight = UIFactory.getFontHeight(defaultEditFont);
+			defaultTextFontWidth = UIFactory.getFontWidth(defaultTextFont);
+			defaultEditFontWidth = UIFactory.getFontWidth(defaultEditFont);
+			highestFontHeight = System.Math.Max(defaultTextFontHeight, defaultEditFontHeight);
+		}
 
 		//Constantes que Modifican el aspecto de la ventana con las inputs
 		private const int buttonWidth = 73;
