@@ -134,4 +134,23 @@ public class DialogTests
 		});
 		Assert.Equal("bia", user[0]);
 	}
+
+	[Fact]
+	public void CacheStatisticsOpenOnceAndRestartTheCache()
+	{
+		com.elderen.db.ResultCache before = com.elderen.db.ResultCache.getInstance();
+		wcachestats.openWindow();
+		wcachestats.openWindow();
+		Application.DoEvents();
+		Form[] stats = Application.OpenForms.Cast<Form>().Where(f => f.Text == "Cache Stats" && f.Visible).ToArray();
+		Assert.Single(stats);
+		Press(stats[0], "Restart");
+		for (int i = 0; i < 20 && com.elderen.db.ResultCache.getInstance() == before; i++)
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(50);
+		}
+		Assert.NotSame(before, com.elderen.db.ResultCache.getInstance());
+		stats[0].Close();
+	}
 }
