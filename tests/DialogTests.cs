@@ -102,16 +102,47 @@ public class DialogTests
 		Assert.False(wwindowselect.getDone());
 	}
 
-	[Fact]
-	public void AboutBoxShowsTheBuildAndClosesOnOk()
+	/// <summary>Opens a window that does not wait for its close, hands back the one it opened.</summary>
+	private static Form Opened(Action open)
 	{
-		new wabout(-1).execute();
+		HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+		open();
 		Application.DoEvents();
-		Form about = Application.OpenForms.Cast<Form>().Single(f => f.Text == "About");
-		Assert.Contains(All(about).OfType<Button>(), b => b.Text == "&OK");
-		Press(about, "OK");
-		Application.DoEvents();
-		Assert.False(about.Visible);
+		return Application.OpenForms.Cast<Form>().Single(f => f.Visible && !before.Contains(f));
+	}
+
+	[Fact]
+	public void AboutBoxesShowTheirCaptionAndCloseOnOk()
+	{
+		foreach (Action open in new Action[] { new wabout(-1).execute, new com.elderen.gx.deployment.wabout(-1).execute })
+		{
+			Form about = Opened(open);
+			Assert.Equal("About", about.Text);
+			Press(about, "OK");
+			Application.DoEvents();
+			Assert.False(about.Visible);
+		}
+	}
+
+	[Fact]
+	public void WarSettingsHandBackWhatIsConfirmedOnly()
+	{
+		string[] path = { "old.war" };
+		string[] context = { "old" };
+		Drive(() => new com.elderen.gx.deployment.wadditio(-1).execute(path, context), form =>
+		{
+			TextBox[] boxes = All(form).OfType<TextBox>().ToArray();
+			boxes[0].Text = "/srv/app.war";
+			boxes[1].Text = "app";
+			Press(form, "Confirm");
+		});
+		Assert.Equal(new[] { "/srv/app.war", "app" }, new[] { path[0], context[0] });
+		Drive(() => new com.elderen.gx.deployment.wadditio(-1).execute(path, context), form =>
+		{
+			All(form).OfType<TextBox>().First().Text = "other.war";
+			Press(form, "Close");
+		});
+		Assert.Equal("/srv/app.war", path[0]);
 	}
 
 	[Fact]

@@ -105,10 +105,12 @@ namespace com.elderen.distributed
 
 		/// <summary>
 		/// Names the ORB class in use by comparing it with each known class string. Anything
-		/// unmatched gives "JDBC". It fails if orbClass is null.
+		/// unmatched, or none in use (a program on its own database), gives "JDBC".
 		/// </summary>
 		public static string getORBName()
 		{
+			if (ORBClientFactory.orbClass == null)
+				return "JDBC";
 			if (ORBClientFactory.orbClass.Equals(ORBClientFactory.rmiClass))
 				return "RMI";
 			else if (ORBClientFactory.orbClass.Equals(ORBClientFactory.dcomClass))
