@@ -184,4 +184,34 @@ public class DialogTests
 		Assert.NotSame(before, com.elderen.db.ResultCache.getInstance());
 		stats[0].Close();
 	}
+
+	[Fact]
+	public void FileChosenInTheCommonDialogLandsInTheWarPath()
+	{
+		string war = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dialogs-app.war");
+		System.IO.File.WriteAllText(war, "");
+		string[] path = { "" };
+		string[] context = { "" };
+		List<string> titles = new List<string>();
+		Drive(() => new com.elderen.gx.deployment.wadditio(-1).execute(path, context), form =>
+		{
+			titles.Add(form.Text);
+			if (titles.Count == 1)
+			{
+				All(form).OfType<TextBox>().ElementAt(1).Text = "app";
+				form.BeginInvoke((Action)(() =>
+				{
+					Press(form, "...");
+					Press(form, "Confirm");
+				}));
+			}
+			else
+			{
+				All(form).OfType<ComboBox>().ElementAt(1).Text = war;
+				Press(form, "Open");
+			}
+		});
+		Assert.Equal("Select war", titles.Last());
+		Assert.Equal(war, path[0]);
+	}
 }
