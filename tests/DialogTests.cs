@@ -39,20 +39,26 @@ public class DialogTests
 		typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 	}
 
-	[Fact]
-	public void CalendarHandsBackTheDayClickedTwice()
+	/// <summary>Clicks the painted label whose text is given on the window's panel.</summary>
+	private static void ClickLabel(Form form, string text)
 	{
-		java.util.Date[] date = { new java.util.Date(126, 2, 10) };
-		List<string> seen = new List<string>();
-		wcalendar calendar = new wcalendar(-1);
-		Drive(() => calendar.execute(date), form =>
+		com.elderen.uifactory.wfc.WFCPanel panel = All(form).OfType<com.elderen.uifactory.wfc.WFCPanel>().First();
+		java.util.Vector components = (java.util.Vector) typeof(com.elderen.uifactory.wfc.WFCPanel).GetField("lightweightComponents", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+		com.ms.wfc.ui.Rectangle bounds = Enumerable.Range(0, components.size()).Select(i => components.elementAt(i)).OfType<com.elderen.uifactory.wfc.WFCGXLabel>().First(l => l.getText() == text).getBounds();
+		Click(panel, bounds.x + 2, bounds.y + 2);
+	}
+
+	[Fact]
+	public void DateFieldTakesTheDayClickedTwiceInItsCalendar()
+	{
+		GUIObjectDate field = new GUIObjectDate(new GXEdit(8, "99/99/99", GXAsk.getdefaultEditFont(), 0, 0, 80, 20, new GXAsk("Date", false).getGXPanel(), false, 2, com.elderen.GXTypeConstants.DATE));
+		field.setValue(new java.util.Date(126, 2, 10));
+		Drive(field.askValue, form =>
 		{
-			com.ms.wfc.ui.Rectangle day = ((com.elderen.uifactory.wfc.WFCLightweightComponent) calendar.days.First(d => d.getText() == "21")).getBounds();
-			Control panel = All(form).OfType<com.elderen.uifactory.wfc.WFCPanel>().First();
-			Click(panel, day.x + 2, day.y + 2);
-			Click(panel, day.x + 2, day.y + 2);
+			ClickLabel(form, "21");
+			ClickLabel(form, "21");
 		});
-		Assert.Equal(new java.util.Date(126, 2, 21), date[0]);
+		Assert.Equal(new java.util.Date(126, 2, 21), field.getValue());
 	}
 
 	/// <summary>Presses the toolkit button whose caption is the text given.</summary>
