@@ -220,4 +220,18 @@ public class DialogTests
 		Assert.Equal("Select war", titles.Last());
 		Assert.Equal(war, path[0]);
 	}
+
+	[Fact]
+	public void FolderChosenInTheCommonDialogIsHandedBackAndNoneOnCancel()
+	{
+		string folder = System.IO.Path.GetTempPath().TrimEnd('/');
+		string[] output = { "" };
+		int chosen = 0;
+		Drive(() => chosen = GXCommonDialogs.gxseldir(output, folder, "Select path for log files"), form => Press(form, "OK"));
+		Assert.Equal(1, chosen);
+		Assert.Equal(folder, output[0]);
+		output[0] = "";
+		Drive(() => chosen = GXCommonDialogs.gxseldir(output, folder, "Select path for log files"), form => Press(form, "Cancel"));
+		Assert.Equal(new object[] { 0, "" }, new object[] { chosen, output[0] });
+	}
 }

@@ -147,6 +147,17 @@ namespace com.elderen.uifactory.wfc
 		public static int gxseldir(string [] output, string defaultPath, string caption)
 		{			
 			PolicyEngine.assertPermission(1);
+			if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+			{
+				// No Windows shell here (Mono): the folder is chosen in Windows Forms' folder dialog.
+				System.Windows.Forms.FolderBrowserDialog folders = new System.Windows.Forms.FolderBrowserDialog();
+				folders.Description = caption;
+				folders.SelectedPath = defaultPath;
+				if (folders.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+					return 0;
+				output[0] = folders.SelectedPath;
+				return 1;
+			}
 
 			// Preallocates MAX_PATH characters so SHGetPathFromIDList has room to write the path.
 			java.lang.StringBuffer szDir = new java.lang.StringBuffer(GXutil.replicate(" ", MAX_PATH));
