@@ -7,6 +7,10 @@ using com.elderen.ui;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
+/// <summary>
+/// The runtime's dialogs opened the way their callers open them and driven through their own
+/// windows from a timer (they wait for their close), their result read as the caller reads it.
+/// </summary>
 public class DialogTests
 {
 	/// <summary>Runs the action while a timer hands each window it opens, once, to the user's act.</summary>
