@@ -6,6 +6,18 @@ namespace com.elderen.db
 	public class ConnectionPool
 	{
 		private readonly java.util.Vector connections = new java.util.Vector();
+		private int lastId;
+
+		/// <summary>
+		/// A new connection of the pool, assigned to the client with that handle; ids are
+		/// numbered from 1.
+		/// </summary>
+		public virtual com.elderen.db.driver.GXConnection open(int handle)
+		{
+			com.elderen.db.driver.GXConnection connection = new com.elderen.db.driver.GXConnection(++lastId, handle);
+			connections.addElement(connection);
+			return connection;
+		}
 
 		public virtual java.util.Enumeration getConnections()
 		{

@@ -9,6 +9,15 @@ namespace com.elderen.db
 		private int userCount;
 		private bool rwAvailable = true;
 
+		/// <summary>
+		/// The connection is given to one more user, so it is no longer free.
+		/// </summary>
+		public virtual void assign()
+		{
+			userCount++;
+			rwAvailable = false;
+		}
+
 		public virtual int getUserCount()
 		{
 			return userCount;

@@ -1,9 +1,8 @@
 namespace com.elderen.db
 {
 	/// <summary>
-	/// The connection pools of one data store by name: one read/write pool and read-only pools.
-	/// This runtime opens no database connections on the server (it has no JDBC drivers), so
-	/// the pools stay empty.
+	/// The connection pools of one data store, one read/write and one read-only pool per
+	/// database user.
 	/// </summary>
 	public class DataSourceConnectionPool
 	{
@@ -18,6 +17,25 @@ namespace com.elderen.db
 		public virtual java.util.Enumeration getROPools()
 		{
 			return roPools.keys();
+		}
+
+		/// <summary>
+		/// Opens a connection in the database user's read-only or read/write pool (made on first
+		/// use) and assigns it to the client with that handle.
+		/// </summary>
+		public virtual com.elderen.db.driver.GXConnection openConnection(string user, bool readOnly, int handle)
+		{
+			java.util.Hashtable pools = readOnly ? roPools : rwPools;
+			lock (pools)
+			{
+				ConnectionPool pool = (ConnectionPool)pools.get(user);
+				if (pool == null)
+				{
+					pool = new ConnectionPool();
+					pools.put(user, pool);
+				}
+				return pool.open(handle);
+			}
 		}
 
 		public virtual ConnectionPool getRWConnectionPool(string name)

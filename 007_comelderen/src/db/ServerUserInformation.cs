@@ -13,6 +13,19 @@ namespace com.elderen.db
 		private long timestamp;
 		private sbyte protocol;
 
+		/// <summary>
+		/// A client that connects now; its last call is its connection.
+		/// </summary>
+		public ServerUserInformation(int handle, Namespace @namespace, string ip, sbyte protocol)
+		{
+			this.handle = handle;
+			this.@namespace = @namespace;
+			this.ip = ip;
+			this.protocol = protocol;
+			connectionTime = java.lang.System.currentTimeMillis();
+			timestamp = connectionTime;
+		}
+
 		public virtual int getHandle()
 		{
 			return handle;

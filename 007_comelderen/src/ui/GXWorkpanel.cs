@@ -1533,12 +1533,13 @@ namespace com.elderen.ui {
 		}
 
 		public virtual void  actionPerformed(com.elderen.uifactory.IActionEvent e) {
-			// Buttons report through buttonActionPerformed. They are skipped here so a click does
-			// not fire twice.
+			// Buttons report through buttonActionPerformed: a click as it comes here.
 			if (!(e.getSource() is com.elderen.uifactory.IButton) && !(e.getSource() is com.elderen.uifactory.IGXButton))
 			{
 				com.elderen.uifactory.UIFactory.invokeLater(new GXWorkpanel.runEvent(this, ACTION_EVENT, 0, e.getSource()));
 			}
+			else
+				buttonActionPerformed(e);
 		}
 
 		/// <summary>

@@ -12,6 +12,17 @@ namespace com.elderen.db.driver
 		private long assignTime;
 		private readonly com.elderen.db.ConnectionPoolState poolState = new com.elderen.db.ConnectionPoolState();
 
+		/// <summary>
+		/// A connection given now to the client with that handle.
+		/// </summary>
+		public GXConnection(int id, int handle)
+		{
+			this.id = id;
+			this.handle = handle;
+			assignTime = java.lang.System.currentTimeMillis();
+			poolState.assign();
+		}
+
 		public virtual int getId()
 		{
 			return id;
