@@ -46,6 +46,15 @@ namespace com.elderen.ui
 		{
 			try
 			{
+				// The load starts when the grid asks for its first row, so it does not set the
+				// screen's variables while the screen is still starting.
+				lock (sync)
+				{
+					while (requested == 0 && !stopped)
+						System.Threading.Monitor.Wait(sync);
+					if (stopped)
+						throw new GXLoadInterruptException();
+				}
 				runLoad();
 			}
 			catch (GXLoadInterruptException)
