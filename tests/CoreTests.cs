@@ -147,6 +147,7 @@ public class CoreTests : System.IDisposable
 	}
 }
 
+[Collection("screens")]
 public class AdminServiceTests
 {
 	private class Server : com.elderen.distributed.IApplicationServerContext
