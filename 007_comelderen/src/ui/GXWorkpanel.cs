@@ -1533,7 +1533,7 @@ namespace com.elderen.ui {
 		}
 
 		public virtual void  actionPerformed(com.elderen.uifactory.IActionEvent e) {
-			// Buttons report through buttonActionPerformed: a click as it comes here.
+			// Buttons report through buttonActionPerformed, as a key on a button does.
 			if (!(e.getSource() is com.elderen.uifactory.IButton) && !(e.getSource() is com.elderen.uifactory.IGXButton))
 			{
 				com.elderen.uifactory.UIFactory.invokeLater(new GXWorkpanel.runEvent(this, ACTION_EVENT, 0, e.getSource()));
