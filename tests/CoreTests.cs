@@ -147,7 +147,6 @@ public class CoreTests : System.IDisposable
 	}
 }
 
-[Collection("screens")]
 public class AdminServiceTests
 {
 	private class Server : com.elderen.distributed.IApplicationServerContext

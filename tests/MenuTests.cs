@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using EldeRen.Programs;
 using Xunit;
 
-[Collection("screens")]
 public class MenuTests
 {
 	/// <summary>Runs the action while a timer reads and closes every message box it opens; hands

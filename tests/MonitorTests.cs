@@ -9,7 +9,6 @@ using com.elderen.distributed;
 using com.elderen.gx.deployment;
 using Xunit;
 
-[Collection("screens")]
 public class MonitorTests
 {
 	private class Server : IApplicationServerContext
