@@ -175,9 +175,9 @@ public class ProposalScreenTests
 	}
 
 	[Fact]
-	public void LotBidShowsTheProductsOfTheLotChosen()
+	public void LotBidShowsTheProductsOfTheLotChosenAndTheirDetail()
 	{
-		Assert.Empty(Run(Bid(2), null,
+		Assert.Equal(new[] {"Item não possui detalhamento."}, Run(Bid(2), null,
 			screen =>
 			{
 				Assert.Empty(Rows(screen));
@@ -187,6 +187,8 @@ public class ProposalScreenTests
 				Assert.Equal(new[] {"TECLADO"}, Rows(screen).Select(r => r.getVGrid_produto_servico_descricao()));
 				Assert.Equal(1L, ((GUIObjectShort)Field(screen, "edtavTotalitens")).getValue());
 			},
+			// A click on the row's detail image opens the item detail box.
+			screen => ((GXSubfile)Field(screen, "subGridcontrol4")).getColumn(5).mouseClicked(null),
 			screen => Click(screen, "imgImagecontrol4")));
 	}
 }
