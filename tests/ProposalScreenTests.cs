@@ -74,7 +74,7 @@ public class ProposalScreenTests
 
 	/// <summary>Opens the screen on the bid and runs the steps one by one from a timer while it is
 	/// up; meanwhile the dialogs the steps open are answered: the save dialog with the file name,
-	/// a message box read and closed, any other window (the search results) noted and closed.</summary>
+	/// a message box read and closed, the search results noted (title and rows) and left by their Sair.</summary>
 	private static List<string> Run(IGxCollection bid, string saveAs, params Action<uwlancamento_proposta>[] steps)
 	{
 		List<string> seen = new List<string>();

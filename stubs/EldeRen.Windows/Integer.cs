@@ -3,7 +3,7 @@ namespace EldeRen.Windows
 {
 	public sealed class Integer
 	{
-		/// <summary>The colour value the layout gives a control that keeps its container's background.</summary>
+		/// <summary>The largest int (the layout passes it as a control's colour).</summary>
 		public const int MAX_VALUE = int.MaxValue;
 	}
 }
