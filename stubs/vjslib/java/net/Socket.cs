@@ -66,10 +66,11 @@ namespace java.net
 	{
 		private readonly TcpListener listener;
 
-		/// <summary>Listens on the port on every local address, as Java does (port 0 picks a free one).</summary>
+		/// <summary>Listens on the port (port 0 picks a free one). The stand-in serves this machine
+		/// only: it listens on the loopback address.</summary>
 		public ServerSocket(int port)
 		{
-			listener = new TcpListener(System.Net.IPAddress.Any, port);
+			listener = new TcpListener(System.Net.IPAddress.Loopback, port);
 			try
 			{
 				listener.Start();
