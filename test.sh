@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # Builds everything into bin/ and runs all tests under Mono. Programs with windows need a display:
-# run it as `xvfb-run -a ./test.sh` where there is none.
+# run it as `xvfb-run -a ./test.sh` where there is none. A run that hangs (a window that never
+# shows) is stopped after 30 minutes.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Backend.slnx -nologo -clp:NoSummary -v:q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 set +e
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" bin/Backend.Tests.dll -noshadow -xml bin/test-results.xml
+timeout 1800 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" bin/Backend.Tests.dll -noshadow -xml bin/test-results.xml
 status=$?
 set -e
 grep -o 'total="[0-9]*" passed="[0-9]*" failed="[0-9]*"' bin/test-results.xml | head -1 \

@@ -2,7 +2,6 @@ using System;
 using EldeRen;
 using System.Threading;
 using EldeRen.Application;
-using EldeRen.Runtime;
 using EldeRen.Data;
 using EldeRen.Data.ADO;
 using EldeRen.Data.NTier;
