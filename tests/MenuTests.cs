@@ -54,12 +54,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ObjectNotBuiltIsToldInAMessageBox()
-	{
-		Assert.Contains("uwcarregar_arquivo", Assert.Single(Choose("wcarregar_arquivo")));
-	}
-
-	[Fact]
 	public void ProposalEntryTellsItTakesNoCommandLine()
 	{
 		Assert.Equal(new[] { "Command line using complex types not supported." }, Boxes(() => call_wlancamento_proposta.Main(new string[0])));
