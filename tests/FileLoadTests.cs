@@ -7,9 +7,6 @@ using com.elderen.ui;
 using EldeRen.Programs;
 using Xunit;
 
-// Windows Forms under Mono hangs when two test classes run windows at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class FileLoadTests
 {
 	private static readonly string Folder = Path.Combine(Path.GetTempPath(), "FileLoadTests");
