@@ -191,4 +191,33 @@ public class ProposalScreenTests
 			screen => ((GXSubfile)Field(screen, "subGridcontrol4")).getColumn(5).mouseClicked(null),
 			screen => Click(screen, "imgImagecontrol4")));
 	}
+
+	[Fact]
+	public void HelpActionOpensTheScreensPageUnderTheHelpBaseUrl()
+	{
+		// The system's document opener (xdg-open) hands a web address to $BROWSER: here a script that notes it.
+		string noted = Path.Combine(Folder, "help-opened.txt");
+		string browser = Path.Combine(Folder, "help-browser.sh");
+		File.Delete(noted);
+		File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > '" + noted + "'\n");
+		System.Diagnostics.Process.Start("chmod", "+x '" + browser + "'").WaitForExit();
+		Environment.SetEnvironmentVariable("BROWSER", browser);
+		File.WriteAllText(ClientPreferences.FILE_NAME, "[Client]\nHELP_BASEURL=http://localhost/help/\n");
+		ClientPreferences.resetPreferences();
+		try
+		{
+			Run(Bid(1), null, screen => Assert.True(screen.menuEventDispatch("gx_help")), screen => Click(screen, "imgImagecontrol4"));
+			for (int i = 0; i < 50 && !File.Exists(noted); i++)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+			Assert.Equal("http://localhost/help/HLP_WLancamento_Proposta.htm", File.ReadAllText(noted).Trim());
+		}
+		finally
+		{
+			File.Delete(ClientPreferences.FILE_NAME);
+			ClientPreferences.resetPreferences();
+			Environment.SetEnvironmentVariable("BROWSER", null);
+		}
+	}
 }

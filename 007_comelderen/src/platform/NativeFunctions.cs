@@ -60,11 +60,15 @@ namespace com.elderen.platform
 		}
 
 		/// <summary>
-		/// Opens a document or URL with the program the system has for it.
+		/// Opens a document or URL with the program the system has for it: on Unix the desktop's
+		/// opener, xdg-open, as Mono's own shell execute starts none.
 		/// </summary>
 		public virtual void openDocument(string document, int showMode)
 		{
-			System.Diagnostics.Process.Start(document);
+			if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + document + "\"") { UseShellExecute = false });
+			else
+				System.Diagnostics.Process.Start(document);
 		}
 
 		/// <summary>
