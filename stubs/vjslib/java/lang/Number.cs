@@ -77,16 +77,6 @@ namespace java.lang
 			return value;
 		}
 
-		public override sbyte byteValue()
-		{
-			return (sbyte)value;
-		}
-
-		public override short shortValue()
-		{
-			return (short)value;
-		}
-
 		public override bool Equals(object o)
 		{
 			return o is Byte && ((Byte)o).value.Equals(value);
@@ -154,16 +144,6 @@ namespace java.lang
 		public override double doubleValue()
 		{
 			return value;
-		}
-
-		public override sbyte byteValue()
-		{
-			return (sbyte)value;
-		}
-
-		public override short shortValue()
-		{
-			return (short)value;
 		}
 
 		public override bool Equals(object o)
@@ -237,16 +217,6 @@ namespace java.lang
 			return value;
 		}
 
-		public override sbyte byteValue()
-		{
-			return (sbyte)value;
-		}
-
-		public override short shortValue()
-		{
-			return (short)value;
-		}
-
 		public override bool Equals(object o)
 		{
 			return o is Integer && ((Integer)o).value.Equals(value);
@@ -314,16 +284,6 @@ namespace java.lang
 		public override double doubleValue()
 		{
 			return value;
-		}
-
-		public override sbyte byteValue()
-		{
-			return (sbyte)value;
-		}
-
-		public override short shortValue()
-		{
-			return (short)value;
 		}
 
 		public override bool Equals(object o)
@@ -395,16 +355,6 @@ namespace java.lang
 			return value;
 		}
 
-		public override sbyte byteValue()
-		{
-			return (sbyte)intValue();
-		}
-
-		public override short shortValue()
-		{
-			return (short)intValue();
-		}
-
 		public override bool Equals(object o)
 		{
 			return o is Float && ((Float)o).value.Equals(value);
@@ -472,16 +422,6 @@ namespace java.lang
 		public override double doubleValue()
 		{
 			return value;
-		}
-
-		public override sbyte byteValue()
-		{
-			return (sbyte)intValue();
-		}
-
-		public override short shortValue()
-		{
-			return (short)intValue();
 		}
 
 		public override bool Equals(object o)
