@@ -218,6 +218,8 @@ public class ProposalScreenTests
 			File.Delete(ClientPreferences.FILE_NAME);
 			ClientPreferences.resetPreferences();
 			Environment.SetEnvironmentVariable("BROWSER", null);
+			File.Delete(noted);
+			File.Delete(browser);
 		}
 	}
 }
