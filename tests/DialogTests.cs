@@ -193,6 +193,41 @@ public class DialogTests
 		}
 		Assert.NotSame(before, com.elderen.db.ResultCache.getInstance());
 		stats[0].Close();
+		Form again = Opened(wcachestats.openWindow);
+		Assert.Equal("Cache Stats", again.Text);
+		again.Close();
+	}
+
+	private class ThreadRecorder : java.lang.Runnable
+	{
+		public int thread;
+
+		public void run()
+		{
+			thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+		}
+	}
+
+	[Fact]
+	public void WorkHandedOverFromALoaderThreadRunsOnTheWindowsThread()
+	{
+		wcachestats.openWindow();
+		Application.DoEvents();
+		Form stats = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Cache Stats" && f.Visible);
+		// A grid's cell editor has no handle of its own until it is shown, as a new grid has none
+		// while its window comes up and its first load ends on the loader thread.
+		Control editor = All(stats).OfType<com.elderen.uifactory.wfc.WFCTextField>().First(c => !c.IsHandleCreated);
+		ThreadRecorder endLoad = new ThreadRecorder();
+		System.Threading.Thread loader = new System.Threading.Thread(() => com.elderen.uifactory.UIFactory.invokeInEventThread(editor, endLoad));
+		loader.Start();
+		loader.Join();
+		for (int i = 0; i < 20 && endLoad.thread == 0; i++)
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(50);
+		}
+		stats.Close();
+		Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, endLoad.thread);
 	}
 
 	[Fact]

@@ -990,9 +990,14 @@ namespace com.ms.wfc.ui
 		}
 
 		// ---- threads
+		/// <summary>As on Windows, a control whose own handle is not made yet asks the nearest
+		/// parent that has one (Mono's InvokeRequired answers false for it).</summary>
 		public virtual bool getInvokeRequired()
 		{
-			return InvokeRequired;
+			SWF.Control owner = this;
+			while (owner != null && !owner.IsHandleCreated)
+				owner = owner.Parent;
+			return owner != null && owner.InvokeRequired;
 		}
 
 		public virtual object invoke(System.Delegate d, object[] args)

@@ -1,5 +1,5 @@
-// The other half of WFCFrame, which the first commit lacks: waiting on a modal window and the
-// window's icon.
+// The other half of WFCFrame, which the first commit lacks: waiting on a modal window, leaving the
+// open windows' table when disposed, and the window's icon.
 namespace com.elderen.uifactory.wfc
 {
 	public partial class WFCFrame
@@ -21,6 +21,13 @@ namespace com.elderen.uifactory.wfc
 				modalParent.setEnabled(true);
 				modalParent = null;
 			}
+		}
+
+		/// <summary>A closed window no longer counts as open under its title (isObjectOpened).</summary>
+		public override void dispose()
+		{
+			removeWindow(this);
+			base.dispose();
 		}
 
 		/// <summary>
