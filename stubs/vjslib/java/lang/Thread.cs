@@ -85,7 +85,26 @@ namespace java.lang
 			{
 				System.err.println("Exception in thread \"" + name + "\" " + ThrowableText(e));
 			}
+			// As in Java, an interrupt ends with the thread: one still pending is taken here, and none
+			// comes after, or Mono would raise it on the way out of the thread.
+			for (bool taken = false; !taken; )
+			{
+				try
+				{
+					lock (interruptLock)
+						ended = true;
+					global::System.Threading.Thread.Sleep(0);
+					taken = true;
+				}
+				catch (ThreadInterruptedException)
+				{
+				}
+			}
 		}
+
+		private readonly object interruptLock = new object();
+
+		private bool ended;
 
 		private static string ThrowableText(global::System.Exception e)
 		{
@@ -101,8 +120,9 @@ namespace java.lang
 		public virtual void interrupt()
 		{
 			global::System.Threading.Thread t = thread;
-			if (t != null)
-				t.Interrupt();
+			lock (interruptLock)
+				if (t != null && !ended)
+					t.Interrupt();
 		}
 
 		public virtual void join()
