@@ -77,4 +77,19 @@ public class ScreenTests
 		});
 		Assert.Equal("[Client]\nFIELD_EXIT=Tab\n", cfg);
 	}
+
+	[Fact]
+	public void TheBottomButtonsLieInsideTheWindow()
+	{
+		System.Drawing.Rectangle exit = System.Drawing.Rectangle.Empty;
+		System.Drawing.Size client = System.Drawing.Size.Empty;
+		Run(form =>
+		{
+			Button button = All(form).OfType<Button>().First(b => b.Text == "Exit");
+			exit = form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+			client = form.ClientSize;
+			Click(form, "Exit");
+		});
+		Assert.True(exit.Bottom <= client.Height, exit + " in " + client);
+	}
 }

@@ -17,6 +17,8 @@ namespace com.ms.wfc.ui
 			setNative(bar);
 			bar.Dock = SWF.DockStyle.Top;
 			Dock = SWF.DockStyle.Top;
+			// Mono fits a flat tool bar's height to its buttons only once it has a handle (Windows at once).
+			_ = bar.Handle;
 			Height = bar.Height;
 		}
 
