@@ -175,6 +175,51 @@ public class ProposalScreenTests
 	}
 
 	[Fact]
+	public void PrintListsTheProductsInTheOrderChosenOnTheScreen()
+	{
+		string printed = Path.Combine(Folder, "Proposta de Precos.txt");
+		string[] products = {"CANETA AZUL", "ARROZ TIPO 1", "BORRACHA"};
+		List<string[]> lists = new List<string[]>();
+		// The radio's buttons: 1 Sequência, 2 Código, 3 Alfabética; each is clicked, then Imprimir.
+		List<Action<uwlancamento_proposta>> steps = new List<Action<uwlancamento_proposta>>();
+		foreach (int button in new[] {3, 2, 1})
+		{
+			steps.Add(screen =>
+			{
+				((com.ms.wfc.ui.RadioButton)((com.elderen.uifactory.IGXRadioButton)((GUIObject)Field(screen, "radavOrder")).getGXComponent()).getItem(button)).performClick();
+				Click(screen, "imgImgimprimir");
+			});
+			steps.Add(screen => lists.Add(products.OrderBy(p => File.ReadAllText(printed).IndexOf(p)).ToArray()));
+		}
+		steps.Add(screen => Click(screen, "imgImagecontrol4"));
+		Run(Bid(1), null, steps.ToArray());
+		File.Delete(printed);
+		Assert.Equal(new[] {"ARROZ TIPO 1", "BORRACHA", "CANETA AZUL"}, lists[0]);
+		Assert.Equal(new[] {"CANETA AZUL", "BORRACHA", "ARROZ TIPO 1"}, lists[1]);
+		Assert.Equal(new[] {"CANETA AZUL", "ARROZ TIPO 1", "BORRACHA"}, lists[2]);
+	}
+
+	[Fact]
+	public void LowerCaseTypedIntoTheSearchShowsInUpperCaseAndFinds()
+	{
+		List<string> seen = Run(Bid(1), null,
+			screen =>
+			{
+				// The keys as Windows hands them to the edit box: a character message each.
+				SWF.Control box = ((com.ms.wfc.ui.Control)((GUIObject)Field(screen, "edtavPes_produto_servico_descricao")).getIComponent()).getNative();
+				foreach (char c in "ar")
+				{
+					SWF.Message m = SWF.Message.Create(box.Handle, 0x0102, new IntPtr(c), new IntPtr(1));
+					typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] {m});
+				}
+				Assert.Equal("AR", box.Text);
+				Press(((com.elderen.uifactory.IGXButton)Field(screen, "bttBuscar")).getUIPeer());
+			},
+			screen => Click(screen, "imgImagecontrol4"));
+		Assert.Equal(new[] {"BRIREVEL - Resultado da Busca", "ARROZ TIPO 1"}, seen);
+	}
+
+	[Fact]
 	public void LotBidShowsTheProductsOfTheLotChosenAndTheirDetail()
 	{
 		Assert.Equal(new[] {"Item não possui detalhamento."}, Run(Bid(2), null,

@@ -1028,8 +1028,11 @@ namespace com.ms.wfc.ui
 
 		internal IContainer site;
 
+		/// <summary>A control that stands for a native control is that control's window: the native one takes the message.</summary>
 		public virtual int sendMessage(int msg, int wParam, int lParam)
 		{
+			if (native != null)
+				return global::com.ms.wfc.win32.Windows.send(native, native.Handle.ToInt32(), msg, wParam, lParam);
 			return global::com.ms.wfc.win32.Windows.SendMessage(getHandle(), msg, wParam, lParam);
 		}
 	}

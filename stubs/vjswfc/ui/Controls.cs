@@ -87,6 +87,8 @@ namespace com.ms.wfc.ui
 		public RadioButton()
 		{
 			setNative(radio);
+			// A click checks the native button alone in this holder; the others of the group go off too.
+			radio.CheckedChanged += (s, e) => { if (radio.Checked) setChecked(true); };
 			Size = new SD.Size(104, 24);
 		}
 
@@ -689,7 +691,23 @@ namespace com.ms.wfc.ui
 		{
 			this.bar = bar;
 			setNative(bar);
-			bar.Scroll += (s, e) => fire("scroll", new ScrollEvent((int) e.Type, e.NewValue));
+			bar.Scroll += (s, e) => fire("scroll", new ScrollEvent((int) e.Type, e.Type == SWF.ScrollEventType.ThumbTrack || e.Type == SWF.ScrollEventType.ThumbPosition ? thumbValue() : e.NewValue));
+		}
+
+		/// <summary>
+		/// The position of the dragged thumb, rounded as Windows rounds it: Mono cuts it off, so a
+		/// thumb at the track's end can give one position short of the last.
+		/// </summary>
+		private int thumbValue()
+		{
+			SD.Rectangle thumb = (SD.Rectangle) field("thumb_pos"), area = (SD.Rectangle) field("thumb_area");
+			int offset = bar is SWF.VScrollBar ? thumb.Y - area.Y : thumb.X - area.X;
+			return bar.Minimum + (int) System.Math.Round(offset / (double) (float) field("pixel_per_pos"));
+		}
+
+		private object field(string name)
+		{
+			return typeof(SWF.ScrollBar).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bar);
 		}
 
 		public void addOnScroll(ScrollEventHandler h)

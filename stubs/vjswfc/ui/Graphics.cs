@@ -412,7 +412,8 @@ namespace com.ms.wfc.ui
 			if ((f & VERTICALCENTER) != 0) t |= SWF.TextFormatFlags.VerticalCenter;
 			if ((f & BOTTOM) != 0) t |= SWF.TextFormatFlags.Bottom;
 			if ((f & WORDBREAK) != 0) t |= SWF.TextFormatFlags.WordBreak;
-			if ((f & SINGLELINE) != 0) t |= SWF.TextFormatFlags.SingleLine;
+			// Windows breaks lines at words only when asked; Mono's renderer does unless the text is on one line.
+			if ((f & SINGLELINE) != 0 || (f & WORDBREAK) == 0) t |= SWF.TextFormatFlags.SingleLine;
 			if ((f & EXPANDTABS) != 0) t |= SWF.TextFormatFlags.ExpandTabs;
 			if ((f & NOCLIPPING) != 0) t |= SWF.TextFormatFlags.NoClipping;
 			if ((f & NOPREFIX) != 0) t |= SWF.TextFormatFlags.NoPrefix;

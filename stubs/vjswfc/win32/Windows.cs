@@ -171,7 +171,12 @@ namespace com.ms.wfc.win32
 
 		public static int SendMessage(int hWnd, int msg, int wParam, int lParam)
 		{
-			SWF.Control c = control(hWnd);
+			return send(control(hWnd), hWnd, msg, wParam, lParam);
+		}
+
+		/// <summary>Hands the message to that Windows Forms control's window procedure.</summary>
+		internal static int send(SWF.Control c, int hWnd, int msg, int wParam, int lParam)
+		{
 			if (c == null)
 				return 0;
 			SWF.Message m = SWF.Message.Create(new System.IntPtr(hWnd), msg, new System.IntPtr(wParam), new System.IntPtr(lParam));
