@@ -111,6 +111,18 @@ public class FileLoadTests
 		};
 	}
 
+	/// <summary>The pixels of the grid's row as the grid draws itself, one ARGB value after another.</summary>
+	private string DrawnRow(int row)
+	{
+		Control grid = (Control)Grid().m_Panel;
+		using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+		{
+			grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+			int top = Grid().getTopBorderSize() + row * Grid().getRowHeight();
+			return string.Join(",", Enumerable.Range(top + 1, Grid().getRowHeight() - 2).SelectMany(y => Enumerable.Range(0, grid.Width).Select(x => bitmap.GetPixel(x, y).ToArgb())));
+		}
+	}
+
 	[Fact]
 	public void LoadsTwoProposalFilesOpensARowsProposalAndDeletesARow()
 	{
@@ -123,6 +135,7 @@ public class FileLoadTests
 		string shownName = null;
 		List<int> loaded = null;
 		List<int> left = null;
+		bool goneRowDrawnEmpty = false;
 		Form proposal = null;
 		Drive(() => new wcarregar_arquivo(-1, context).execute(),
 			Load(first).Concat(Load(second)).Concat(new Func<bool>[]
@@ -145,6 +158,8 @@ public class FileLoadTests
 				() =>
 				{
 					left = Numbers();
+					// The fourth row is gone: it is drawn as the fifth, which never held one.
+					goneRowDrawnEmpty = DrawnRow(3) == DrawnRow(4);
 					Window("BRIREVEL - Carregar Arquivo").Close();
 					return true;
 				},
@@ -153,5 +168,6 @@ public class FileLoadTests
 		Assert.Contains("22", shownName.Split('|'));
 		Assert.Contains("PAPELARIA CENTRAL LTDA", shownName.Split('|'));
 		Assert.Equal(new[] { 16, 22, 23 }, left);
+		Assert.True(goneRowDrawnEmpty);
 	}
 }

@@ -116,7 +116,8 @@ namespace com.ms.wfc.ui
 			this.clipRect = clipRect;
 		}
 
-		internal PaintEvent(SWF.PaintEventArgs e, SWF.Control c) : this(new Graphics(e.Graphics, false, c), new Rectangle(e.ClipRectangle))
+		/// <summary>The clip as the toolkit gives a paint: left, top, right and bottom (in x, y, width, height).</summary>
+		internal PaintEvent(SWF.PaintEventArgs e, SWF.Control c) : this(new Graphics(e.Graphics, false, c), new Rectangle(e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Right, e.ClipRectangle.Bottom))
 		{
 			args = e;
 		}
