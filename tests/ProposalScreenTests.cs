@@ -220,6 +220,34 @@ public class ProposalScreenTests
 	}
 
 	[Fact]
+	public void BrandTypedInTheGridIsKeptWhenTabMovesOnToTheValue()
+	{
+		Run(Bid(1), null,
+			screen =>
+			{
+				// A click on the second row's Marca/Modelo cell, where the mouse is, opens its editor.
+				GXSubfile grid = (GXSubfile)Field(screen, "subGridcontrol4");
+				SWF.Control panel = (SWF.Control)grid.getUIPeer();
+				SWF.Cursor.Position = panel.PointToScreen(new System.Drawing.Point(grid.getWidthToCol(6) + 5, grid.getTopBorderSize() + grid.getRowHeight() + 5));
+				Press(panel);
+				// The keys as Windows hands them to the editor: a character message each, Tab a key down.
+				foreach (string keys in new[] {"teste", "\t", "2"})
+				{
+					SWF.Control box = ((com.ms.wfc.ui.Control)grid.currentEditIComponent()).getNative();
+					foreach (char c in keys)
+					{
+						SWF.Message m = SWF.Message.Create(box.Handle, c == '\t' ? 0x0100 : 0x0102, new IntPtr(c), new IntPtr(1));
+						typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] {m});
+					}
+				}
+				Click(screen, "imgImgatualizar");
+				subuwlancamento_proposta04 row = Rows(screen)[1];
+				Assert.Equal(new object[] {"TESTE", 2m, 10m}, new object[] {row.getVGrid_Marca(), row.getVGrid_Valor(), row.getVGrid_Total()});
+			},
+			screen => Click(screen, "imgImagecontrol4"));
+	}
+
+	[Fact]
 	public void LotBidShowsTheProductsOfTheLotChosenAndTheirDetail()
 	{
 		Assert.Equal(new[] {"Item não possui detalhamento."}, Run(Bid(2), null,

@@ -770,6 +770,10 @@ namespace com.ms.wfc.ui
 		protected override void SetVisibleCore(bool value)
 		{
 			ownVisible = value;
+			// Hiding the window that holds the focus (or holds the one that does) hands the focus to
+			// its parent there and then, as Windows does, so the control is told it lost the focus.
+			if (!value && ContainsFocus && Parent != null)
+				Parent.Focus();
 			base.SetVisibleCore(value);
 		}
 
