@@ -39,6 +39,7 @@ public class MonitorTests
 	private static List<string> Drive(Action run, Queue<Action> steps, List<string> titles)
 	{
 		List<string> texts = new List<string>();
+		HashSet<Form> closed = new HashSet<Form>();
 		using (Timer dialogs = new Timer())
 		using (Timer timer = new Timer())
 		{
@@ -53,7 +54,8 @@ public class MonitorTests
 						texts.Add(text);
 						form.DialogResult = text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
 					}
-					else if (titles.Contains(form.Text))
+					// A modal window stays open until its loop ends: it is closed and counted once.
+					else if (titles.Contains(form.Text) && closed.Add(form))
 					{
 						texts.Add(form.Text);
 						form.Close();

@@ -174,6 +174,16 @@ public class ProposalScreenTests
 		File.Delete(saved + ".xml");
 	}
 
+	/// <summary>Hands the keys to the edit box as Windows does: a character message each, Tab a key down.</summary>
+	private static void Type(SWF.Control box, string keys)
+	{
+		foreach (char c in keys)
+		{
+			SWF.Message m = SWF.Message.Create(box.Handle, c == '\t' ? 0x0100 : 0x0102, new IntPtr(c), new IntPtr(1));
+			typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] {m});
+		}
+	}
+
 	[Fact]
 	public void PrintListsTheProductsInTheOrderChosenOnTheScreen()
 	{
@@ -205,13 +215,8 @@ public class ProposalScreenTests
 		List<string> seen = Run(Bid(1), null,
 			screen =>
 			{
-				// The keys as Windows hands them to the edit box: a character message each.
 				SWF.Control box = ((com.ms.wfc.ui.Control)((GUIObject)Field(screen, "edtavPes_produto_servico_descricao")).getIComponent()).getNative();
-				foreach (char c in "ar")
-				{
-					SWF.Message m = SWF.Message.Create(box.Handle, 0x0102, new IntPtr(c), new IntPtr(1));
-					typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] {m});
-				}
+				Type(box, "ar");
 				Assert.Equal("AR", box.Text);
 				Press(((com.elderen.uifactory.IGXButton)Field(screen, "bttBuscar")).getUIPeer());
 			},
@@ -230,16 +235,8 @@ public class ProposalScreenTests
 				SWF.Control panel = (SWF.Control)grid.getUIPeer();
 				SWF.Cursor.Position = panel.PointToScreen(new System.Drawing.Point(grid.getWidthToCol(6) + 5, grid.getTopBorderSize() + grid.getRowHeight() + 5));
 				Press(panel);
-				// The keys as Windows hands them to the editor: a character message each, Tab a key down.
 				foreach (string keys in new[] {"teste", "\t", "2"})
-				{
-					SWF.Control box = ((com.ms.wfc.ui.Control)grid.currentEditIComponent()).getNative();
-					foreach (char c in keys)
-					{
-						SWF.Message m = SWF.Message.Create(box.Handle, c == '\t' ? 0x0100 : 0x0102, new IntPtr(c), new IntPtr(1));
-						typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] {m});
-					}
-				}
+					Type(((com.ms.wfc.ui.Control)grid.currentEditIComponent()).getNative(), keys);
 				Click(screen, "imgImgatualizar");
 				subuwlancamento_proposta04 row = Rows(screen)[1];
 				Assert.Equal(new object[] {"TESTE", 2m, 10m}, new object[] {row.getVGrid_Marca(), row.getVGrid_Valor(), row.getVGrid_Total()});
