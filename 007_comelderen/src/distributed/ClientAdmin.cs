@@ -73,6 +73,27 @@ namespace com.elderen.distributed
     }
 
     /// <summary>
+    /// Closes and forgets a connection that a failed request, or shutDown, left cached; each
+    /// request drops it first, as the server answers one request a connection.
+    /// </summary>
+    private void  dropSocket()
+    {
+      try
+      {
+        if (socket != null)
+        {
+          socket.close();
+        }
+      }
+      catch
+      {
+      }
+      socket = null;
+      inputStream = null;
+      outputStream = null;
+    }
+
+    /// <summary>
     /// Opens the connection lazily and caches it until closeSocket. TCP_NODELAY sends each small
     /// request write straight away instead of holding it back for coalescing.
     /// </summary>
@@ -116,6 +137,7 @@ namespace com.elderen.distributed
     {
       // Request code 1. Unlike the other requests, this neither reads a reply nor closes the
       // socket, so the connection stays cached for the next call.
+      dropSocket();
       getOutputStream().writeInt(1);
     }
 
@@ -169,6 +191,7 @@ namespace com.elderen.distributed
     public virtual Vector getNamespaceList()
     {
       // Request 3 sends no arguments and gets back a sentinel-terminated list of strings.
+      dropSocket();
       getOutputStream().writeInt(3);
       return readEnumerationStrings(getInputStream());
     }
@@ -178,6 +201,7 @@ namespace com.elderen.distributed
     public virtual void  resetNamespace(string @namespace)
     {
       // Request 105. It expects no reply, so the socket is closed right after the write.
+      dropSocket();
       getOutputStream().writeInt(105);
       getOutputStream().writeUTF(@namespace);
       closeSocket();
@@ -188,6 +212,7 @@ namespace com.elderen.distributed
     public virtual void  userDisconnect(int handle)
     {
       // Request 206 sends the handle and expects no reply.
+      dropSocket();
       getOutputStream().writeInt(206);
       getOutputStream().writeInt(handle);
       closeSocket();
@@ -197,6 +222,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual int getServerTotal()
     {
+      dropSocket();
       getOutputStream().writeInt(6);
       int result = getInputStream().readInt();
       closeSocket();
@@ -213,6 +239,7 @@ namespace com.elderen.distributed
     public virtual Vector getUserInfo(string @namespace)
     {
       AdminUserInfo info;
+      dropSocket();
       getOutputStream().writeInt(106);
       getOutputStream().writeUTF(@namespace);
       Vector result = new Vector();
@@ -242,6 +269,7 @@ namespace com.elderen.distributed
     {
       // Requests 202 to 205 each send one handle and read back a single value of a type that must
       // match the server's reply.
+      dropSocket();
       getOutputStream().writeInt(202);
       getOutputStream().writeInt(handle);
       string result = getInputStream().readUTF();
@@ -253,6 +281,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual java.util.Date getUserConnTime(int handle)
     {
+      dropSocket();
       getOutputStream().writeInt(203);
       getOutputStream().writeInt(handle);
       // The value is taken as epoch milliseconds and wrapped into a Date only after the socket is
@@ -266,6 +295,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual long getUserLastTime(int handle)
     {
+      dropSocket();
       getOutputStream().writeInt(204);
       getOutputStream().writeInt(handle);
       long result = getInputStream().readLong();
@@ -277,6 +307,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual string getUserProtocol(int handle)
     {
+      dropSocket();
       getOutputStream().writeInt(205);
       getOutputStream().writeInt(handle);
       int val = (int)getInputStream().readByte();
@@ -289,6 +320,7 @@ namespace com.elderen.distributed
     public virtual Vector getDataSourceList(string @namespace)
     {
       // Request 102 gives the data sources of a namespace as a string list.
+      dropSocket();
       getOutputStream().writeInt(102);
       getOutputStream().writeUTF(@namespace);
       return readEnumerationStrings(getInputStream());
@@ -300,6 +332,7 @@ namespace com.elderen.distributed
     {
       // Request 306 lists read-write pools as strings. Request 702 (getRWPoolListUser) lists a
       // user's connections as ints.
+      dropSocket();
       getOutputStream().writeInt(306);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -310,6 +343,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual Vector getRWPoolListUser(string @namespace, string dataSource, string user)
     {
+      dropSocket();
       getOutputStream().writeInt(702);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -322,6 +356,7 @@ namespace com.elderen.distributed
     public virtual Vector getROPoolList(string @namespace, string dataSource)
     {
       // Request 305 lists read-only pools as strings. Request 602 lists them per user as ints.
+      dropSocket();
       getOutputStream().writeInt(305);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -332,6 +367,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual Vector getROPoolListUser(string @namespace, string dataSource, string user)
     {
+      dropSocket();
       getOutputStream().writeInt(602);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -345,6 +381,7 @@ namespace com.elderen.distributed
     {
       // The read-only connection requests (501, 503, 502) and the read-write ones (401 to 405)
       // share one argument order: namespace, data source, user, then connection number.
+      dropSocket();
       getOutputStream().writeInt(501);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -359,6 +396,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual int getROConnectionUserCount(string @namespace, string dataSource, string user, int connection)
     {
+      dropSocket();
       getOutputStream().writeInt(503);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -374,6 +412,7 @@ namespace com.elderen.distributed
     public virtual void  getROConnectionClose(string @namespace, string dataSource, string user, int connection)
     {
       // Request 502 closes a read-only connection. It expects no reply.
+      dropSocket();
       getOutputStream().writeInt(502);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -386,6 +425,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual bool getRWConnectionIdle(string @namespace, string dataSource, string user, int connection)
     {
+      dropSocket();
       getOutputStream().writeInt(401);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -400,6 +440,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual bool getRWConnectionLocked(string @namespace, string dataSource, string user, int connection)
     {
+      dropSocket();
       getOutputStream().writeInt(404);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -414,6 +455,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual long getRWConnectionTime(string @namespace, string dataSource, string user, int connection)
     {
+      dropSocket();
       getOutputStream().writeInt(405);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -428,6 +470,7 @@ namespace com.elderen.distributed
     [JavaThrownExceptions("1;java/io/IOException;")]
     public virtual int getRWConnectionUserId(string @namespace, string dataSource, string user, int connection)
     {
+      dropSocket();
       getOutputStream().writeInt(402);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
@@ -443,6 +486,7 @@ namespace com.elderen.distributed
     public virtual void  getRWConnectionClose(string @namespace, string dataSource, string user, int connection)
     {
       // Request 403 closes a read-write connection. It expects no reply.
+      dropSocket();
       getOutputStream().writeInt(403);
       getOutputStream().writeUTF(@namespace);
       getOutputStream().writeUTF(dataSource);
