@@ -202,8 +202,8 @@ namespace com.elderen.gx.deployment
 
       /// <summary>
       /// Order matters here. S112 loads AV8ServerP and AV16LDAP_L from the file, and S122, S132 and
-      /// S142 read those to decide which fields to show. S152 runs last, so its defaults win over
-      /// the loaded values.
+      /// S142 read those to decide which fields to show. S152 runs last and fills in its defaults
+      /// only for keys the file does not hold.
       /// </summary>
       public void e12V0T2( )
       {
@@ -542,17 +542,30 @@ namespace com.elderen.gx.deployment
 
       public void S152( )
       {
-         // Runs after S112 in GXStart, so on start these four values replace whatever the file
-         // held for LDAP_AUTH, YEAR_LIMIT, MDI_FORMS and LDAP_USERID.
-         AV28LDAP_A = "simple";
-         edtavLdap_auth.setValue( AV28LDAP_A );
-         AV23YEAR_L = 40;
-         edtavYear_limit.setValue( (long)(AV23YEAR_L) );
+         // Runs after S112 in GXStart. Each of these four values is set only when the file holds
+         // no value for LDAP_AUTH, YEAR_LIMIT, MDI_FORMS or LDAP_USERID respectively.
+         IniFile ini = new IniFile( AV11IniFil);
+         if ( GXutil.strcmp(GXutil.rtrim( ini.getProperty( AV47Sectio, "LDAP_AUTH", "")), "") == 0 )
+         {
+            AV28LDAP_A = "simple";
+            edtavLdap_auth.setValue( AV28LDAP_A );
+         }
+         if ( GXutil.strcmp(GXutil.rtrim( ini.getProperty( AV47Sectio, "YEAR_LIMIT", "")), "") == 0 )
+         {
+            AV23YEAR_L = 40;
+            edtavYear_limit.setValue( (long)(AV23YEAR_L) );
+         }
          AV24DMENU_ = 1;
-         AV25MDI_FO = 1;
-         cmbavMdi_forms.setValue( (long)(AV25MDI_FO) );
-         AV31LDAP_U = 1;
-         cmbavLdap_userid.setValue( (long)(AV31LDAP_U) );
+         if ( GXutil.strcmp(GXutil.rtrim( ini.getProperty( AV47Sectio, "MDI_FORMS", "")), "") == 0 )
+         {
+            AV25MDI_FO = 1;
+            cmbavMdi_forms.setValue( (long)(AV25MDI_FO) );
+         }
+         if ( GXutil.strcmp(GXutil.rtrim( ini.getProperty( AV47Sectio, "LDAP_USERID", "")), "") == 0 )
+         {
+            AV31LDAP_U = 1;
+            cmbavLdap_userid.setValue( (long)(AV31LDAP_U) );
+         }
       }
 
       public void S162( )
