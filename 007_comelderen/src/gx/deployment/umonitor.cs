@@ -513,7 +513,7 @@ namespace com.elderen.gx.deployment
          {
             GXutil.confirm(me() , AV30Msgsht, true);
          }
-         if (AV24Anycon == 0 || GXutil.Confirmed)
+         if (GXutil.Confirmed)
          {
             try 
             {
