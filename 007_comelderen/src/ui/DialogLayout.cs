@@ -30,6 +30,8 @@ namespace com.elderen.ui {
 		public DialogLayout(java.awt.Container parent, int width, int height) : base()
 		{
 			m_map = new java.util.Hashtable();
+			rects = new java.util.Vector();
+			comps = new java.util.Vector();
 			// m_width and m_height are the design size that every stored fraction is measured
 			// against; setShape divides by them, so zero yields infinite or NaN fractions.
 			m_width = width;
@@ -107,7 +109,7 @@ namespace com.elderen.ui {
 				// before conversion. Example: width 400, left inset 4, r.x 0.25 gives 4 + 100 +
 				// 0.5, so 104.
 				if (r != null)
-					c.setBounds(Utilities.doubleToInt(ix + width * r.x + 0.5), Utilities.doubleToInt(iy + height * r.y + 0.5), Utilities.doubleToInt(ix + width * r.width + 0.5), Utilities.doubleToInt(iy + height * r.height + 0.5));
+					c.setBounds(Utilities.doubleToInt(ix + width * r.x + 0.5), Utilities.doubleToInt(iy + height * r.y + 0.5), Utilities.doubleToInt(width * r.width + 0.5), Utilities.doubleToInt(height * r.height + 0.5));
 			}
 		}
 		/// <summary>
@@ -154,7 +156,7 @@ namespace com.elderen.ui {
 			double height = parent.getSize().height - (insets.top + insets.bottom);
 			double ix = insets.left;
 			double iy = insets.top;
-			return new java.awt.Rectangle(Utilities.doubleToInt(ix + (width * r.x + 0.5)), Utilities.doubleToInt(iy + (height * r.y + 0.5)), Utilities.doubleToInt(ix + (width * r.width + 0.5)), Utilities.doubleToInt(iy + (height * r.height + 0.5)));
+			return new java.awt.Rectangle(Utilities.doubleToInt(ix + (width * r.x + 0.5)), Utilities.doubleToInt(iy + (height * r.y + 0.5)), Utilities.doubleToInt(width * r.width + 0.5), Utilities.doubleToInt(height * r.height + 0.5));
 		}
 		/// <summary>
 		/// Returns the rectangle in design-size pixels, unaffected by the current container size;
