@@ -264,8 +264,10 @@ namespace com.elderen.ui {
 		/// </summary>
 		public virtual void transferFocus()
 		{
-			if (lastHardFocused == (- 1))
-				lastHardFocused = currentFocus < 0?0:currentFocus;
+			if (controlList.Length == 0)
+				return;
+			if (lastHardFocused == (- 1) || lastHardFocused >= controlList.Length)
+				lastHardFocused = currentFocus < 0 || currentFocus >= controlList.Length?0:currentFocus;
 			if (controlList[lastHardFocused] is GXSubfileBase)
 				((GXSubfileBase)controlList[lastHardFocused]).moveTo(5, true, false);
 			else
