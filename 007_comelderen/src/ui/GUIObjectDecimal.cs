@@ -54,12 +54,12 @@ public class GUIObjectDecimal:com.elderen.ui.GUIObject
 	}
 
 	/// <summary>
-	/// This uses BigDecimal.equals, which also compares scale. A value of 0.00 does not equal new
-	/// BigDecimal(0d), so it is not reported as empty.
+	/// This uses BigDecimal.compareTo, which ignores scale. A value of 0.00 compares equal to new
+	/// BigDecimal(0d), so it is reported as empty.
 	/// </summary>
 	public virtual bool Empty()
 	{
-		return (control.getDecimalValue().Equals(new java.math.BigDecimal(0d)));
+		return (control.getDecimalValue().compareTo(new java.math.BigDecimal(0d)) == 0);
 	}
 	public override void Clear()
 	{
