@@ -120,7 +120,7 @@ namespace com.elderen.ui
 		}
 		public virtual float getFloatValue()
 		{
-			return ((java.lang.Float)currentKey()).floatValue();
+			return ((java.lang.Number)currentKey()).floatValue();
 		}
 		public virtual java.util.Date getDateValue()
 		{
