@@ -94,7 +94,7 @@ namespace com.elderen.ui{
 		/// </summary>
 		public void setPairComponent(GUIObject p)
 		{
-			if (p.getGXComponent() is GXComboBox)
+			if (p.getGXComponent() is GXComboBox && component.getGXComponent() is GXComboBox)
 			{
 				((GXComboBox)component.getGXComponent()).setBrother(p.getGXComponent());
 			((GXComboBox)component.getGXComponent()).getObservable().addObserver(grid);
@@ -483,8 +483,7 @@ namespace com.elderen.ui{
 
 		public void setEnabled(int enabled)
 		{
-			// This overload forwards to the grid but leaves the stored enabled flag unchanged,
-			// unlike the bool overload.
+			// The grid stores the enabled flag through setEnabledFlag.
 			grid.setEnabled(num, enabled == 0 ? false : true);
 		}
 
