@@ -234,9 +234,9 @@ namespace com.elderen.ui
 			{
 				System.Console.Error.WriteLine("Picture " + newPicture + " not supported for type " + gxType);
 				PrivateUtilities.printTrace();
-				// A picture the type cannot take ends the whole process here, after the message
-				// and trace, and the exit code is zero.
-				System.Environment.Exit(0); 
+				// A picture the type cannot take is reported to the caller here, after the message
+				// and trace.
+				throw new ArgumentException("Picture " + newPicture + " not supported for type " + gxType);
 			}
 			// The length is reset from the picture the edit picture reports, so after a new
 			// picture the field limit follows that picture and not the constructor argument.
