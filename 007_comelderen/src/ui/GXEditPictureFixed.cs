@@ -384,9 +384,8 @@ namespace com.elderen.ui
         public virtual string getValueString(BigDecimal value)
         {
             
-            // This compares references, so only the shared ZERO instance, not every zero-valued
-            // BigDecimal, shows the empty mask.
-            if (DecimalUtil.ZERO == value) {
+            // Any zero-valued BigDecimal shows the empty mask, not only the shared ZERO instance.
+            if (value != null && value.compareTo(DecimalUtil.ZERO) == 0) {
                 return gx.nullMask();
             }
             else
