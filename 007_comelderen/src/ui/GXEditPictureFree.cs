@@ -271,6 +271,8 @@ namespace com.elderen.ui
         public virtual void releasePicture()
 		{
 			editBox.removeGXKeyListener(this);
+			if (gxType != GXTypeConstants.LONGVARCHAR || !multiLine)
+				editBox.removeTextChangedListener(this);
 		}
 	}
 }
