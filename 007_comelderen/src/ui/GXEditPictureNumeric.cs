@@ -522,6 +522,7 @@ namespace com.elderen.ui
 		public virtual void releasePicture()
 		{
 			editBox.removeGXKeyListener(this);
+			editBox.removeTextChangedListener(this);
 		}
 
 		private string alignAndPad(string text)
