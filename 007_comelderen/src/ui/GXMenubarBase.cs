@@ -268,7 +268,7 @@ namespace com.elderen.ui
 				Enumeration enumerator = menuItemRegistry.elements();
 				while (enumerator.hasMoreElements())
 				{
-					((IMenu)enumerator.nextElement()).dispose();
+					((IMenuItem)enumerator.nextElement()).dispose();
 				}
 				menuItemRegistry.clear();
 				menuItemRegistry = null;
