@@ -37,6 +37,7 @@ namespace com.elderen.ui
 		public string fontName;
 		private IFont font;
 		private int panelCount;
+		private int nextPanelLeft;
 
 		private int width, height;
 		private int left, top;
@@ -130,9 +131,10 @@ namespace com.elderen.ui
 				throw new System.ArgumentException("Can't add more than 5 panels");
 
 			// { x, y, w, h }
-			int[] values = new int[] { 0, 0, com.ms.vjsharp.util.Utilities.doubleToInt(percent * width) - 2, height - 2 };
+			int[] values = new int[] { nextPanelLeft, 0, com.ms.vjsharp.util.Utilities.doubleToInt(percent * width) - 2, height - 2 };
+			nextPanelLeft += com.ms.vjsharp.util.Utilities.doubleToInt(percent * width);
 
-			// Every panel starts at x 0, so panels overlap rather than sit side by side.
+			// Each panel starts where the previous panel's share ends, so panels sit side by side.
 			panels[panelCount++] = UIFactory.getLabel(statusBar,
 													  "",
 													  3,
