@@ -149,7 +149,8 @@ public sealed partial class GXSubfile : GXSubfileBase, com.elderen.util.Comparer
 			aSubfile.releaseWkpLock();
 			m_Panel.setNormalCursor();
 			run.run();
-			loadMutex.releaseMutex();
+			if (!loadMutex.isAvailable())
+				loadMutex.releaseMutex();
 			setLoading(false);
 		}
 	}
@@ -325,6 +326,8 @@ public sealed partial class GXSubfile : GXSubfileBase, com.elderen.util.Comparer
 	}
 	private void releaseWkpLock()
 	{
+		if (!hasPermit)
+			return;
 		wkp.getSemaphore().release();
 		hasPermit = false;
 	}
@@ -378,7 +381,7 @@ public sealed partial class GXSubfile : GXSubfileBase, com.elderen.util.Comparer
 			timer.interrupt();
             // Waits until the timer thread has really exited, so no timerEvent can start a load
             // after stop returns.
-            while (timer.isAlive())
+            while (timer.isAlive() && java.lang.Thread.currentThread() != timer)
                 java.lang.Thread.yield();
         }
 	}
