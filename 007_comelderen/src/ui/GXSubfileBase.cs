@@ -1012,8 +1012,8 @@ namespace com.elderen.ui
 		{
 			int previousSelected = lastSelectedRow;
 			int toRow = currentDataPoint.row - currentScreenPoint.row + rowClicked;
-			if (toRow > getDataRows())
-				toRow = getDataRows();
+			if (toRow > getDataRows() - 1)
+				toRow = getDataRows() - 1;
 			if (toRow == currentDataPoint.row)
 				selectWholeRow(rowClicked);
 			else
@@ -2795,7 +2795,7 @@ namespace com.elderen.ui
 						// The drag stops at the first cancel.
 						if (e.getValue() >= owner.currentDataPoint.col)
 						{
-							for (int step = 0; step < e.getValue(); step++)
+							for (int step = owner.currentDataPoint.col; step < e.getValue(); step++)
 							{
 								owner.moveTo(5, false, true);
 								if (owner.moveCancelled())
