@@ -2167,9 +2167,18 @@ namespace com.elderen.ui {
 					{
 						// Flipping threadSuspended to false lets start() leave its wait loop for a
 						// modal form in the non-native modal, new-thread event mode.
-						workpanel.threadSuspended = !workpanel.threadSuspended;
-						if (!workpanel.threadSuspended)
-							com.ms.vjsharp.lang.ObjectImpl.notifyAll(this);
+						object lockObject = workpanel;
+						System.Threading.Monitor.Enter(lockObject);
+						try
+						{
+							workpanel.threadSuspended = !workpanel.threadSuspended;
+							if (!workpanel.threadSuspended)
+								com.ms.vjsharp.lang.ObjectImpl.notifyAll(workpanel);
+						}
+						finally
+						{
+							System.Threading.Monitor.Exit(lockObject);
+						}
 					}
 					if (workpanel.thread != null)
 						workpanel.thread = null;
