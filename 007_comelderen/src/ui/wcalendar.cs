@@ -752,13 +752,18 @@ namespace com.elderen.ui
 
 			public void mouseReleased( IMouseEvent evt )
 			{
+				// Blank padding cells carry no day and are ignored, so they keep the current
+				// selection and highlight.
+				if ( "".Equals(((ILabel)(evt.getSource())).getText()) )
+				{
+					return;
+				}
 				if ( parent.source != null )
 				{
 					parent.source.setIForeground(UIFactory.getColor(8)) ;
 					parent.source.setIBackground(UIFactory.getColor(5)) ;
 				}
-				// Highlights only through S122, so a click on a blank cell clears the previous
-				// highlight and leaves source pointing at the blank label.
+				// Highlights only through S122.
 				parent.source = (ILabel)(evt.getSource()) ;
 				parent.AV12Daysel = parent.source.getText() ;
 				// Blank padding cells carry no day and are ignored, so they neither select nor
