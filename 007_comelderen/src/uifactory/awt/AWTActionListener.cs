@@ -39,12 +39,12 @@ namespace com.elderen.uifactory.awt
 
 
 		/// <summary>
-		/// Removes from the Vector while enumerating it, so some listeners can be skipped. It does
+		/// Removes every listener from the Vector. It does
 		/// not detach from the component.
 		/// </summary>
 		public virtual void dispose()
 		{
-			java.util.Enumeration e = list.elements();
+			java.util.Enumeration e = ((java.util.Vector)list.MemberwiseClone()).elements();
 			while (e.hasMoreElements())
 				removeListener((ActionListener)e.nextElement());
 		}
