@@ -23,12 +23,12 @@ namespace com.elderen.uifactory.awt
         }
 
         /// <summary>
-        /// Removing items while enumerating the same Vector can skip elements, so some listeners
-        /// may stay after this call. The AWT registration on c is left in place.
+        /// Removes every listener, enumerating a copy of the Vector so none is skipped.
+        /// The AWT registration on c is left in place.
         /// </summary>
         public virtual void dispose()
         {
-            Enumeration e = list.elements();
+            Enumeration e = ((Vector)list.MemberwiseClone()).elements();
             while (e.hasMoreElements())
                 removeListener((IFocusListener)e.nextElement());
         }
