@@ -218,7 +218,7 @@ public class AWTFont: IFont
 		if (translateName(fontWin))
 		{
 			for (int i = 0; i < fontStringMapping.Length; i++)
-				if (fontWin.StartsWith(fontStringMapping[i][0], StringComparison.Ordinal))
+				if (fontWin.StartsWith(fontStringMapping[i][1], StringComparison.Ordinal))
 					return fontStringMapping[i][0];
 			return PrivateUtilities.trimSpaces(fontWin);
 		}
@@ -556,11 +556,9 @@ public class AWTFrame: java.awt.Frame, IFrame, java.awt.@event.WindowListener
 		}
 		else
 		{
-			// The location is set from top, left in that order, so top becomes x and left becomes
-			// y; the x and y fields follow the same order.
-			this.setLocation(top, left);
-			x = top;
-			y = left;
+			this.setLocation(left, top);
+			x = left;
+			y = top;
 		}
 		// pack runs last and sizes the frame from its layout, so it may replace the size set
 		// above.
@@ -635,7 +633,7 @@ public class AWTFrame: java.awt.Frame, IFrame, java.awt.@event.WindowListener
 	{
 		java.util.Enumeration e = windowList.elements();
 		while (e.hasMoreElements())
-			((IWindowListener) e.nextElement()).windowClosed(new AWTWindowEvent(fe));
+			((IWindowListener) e.nextElement()).windowOpened(new AWTWindowEvent(fe));
 	}
 
 	public virtual void windowClosing(java.awt.@event.WindowEvent fe)
@@ -751,11 +749,11 @@ public class AWTGXKeyListener: java.awt.@event.KeyListener
 	}
 
 	/// <summary>
-	/// Removes elements from the vector while it is being enumerated.
+	/// Removes every element from the vector, enumerating a copy of it.
 	/// </summary>
 	public virtual void dispose()
 	{
-		java.util.Enumeration e = list.elements();
+		java.util.Enumeration e = ((java.util.Vector) list.MemberwiseClone()).elements();
 		while (e.hasMoreElements())
 			removeListener((IGXKeyListener) e.nextElement());
 	}
