@@ -22,11 +22,9 @@ namespace com.elderen.uifactory.awt
 		/// Destroy the AWT resources used by this KeyListener.
 		/// </summary>
 		public virtual  void dispose() {
-			// Removes entries while enumerating the same Vector, so the enumeration may skip
-			// elements and leave listeners behind.
-			Enumeration l = list.elements();
-			while (l.hasMoreElements())
-				removeListener((IKeyListener) l.nextElement());
+			// Removes entries from the end of the Vector, so no element is skipped.
+			for (int i = list.size() - 1; i >= 0; i--)
+				removeListener((IKeyListener) list.elementAt(i));
 		}
 	
 		/// <summary>
