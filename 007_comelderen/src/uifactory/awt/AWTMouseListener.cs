@@ -23,12 +23,12 @@ namespace com.elderen.uifactory.awt
 		}
 
 		/// <summary>
-		/// Removes each element from the same vector that the enumeration walks, so not every
-		/// listener is removed in one pass.
+		/// Removes each element while walking a copy of the vector, so every listener is
+		/// removed in one pass.
 		/// </summary>
 		public virtual void dispose()
 		{
-			java.util.Enumeration e = list.elements();
+			java.util.Enumeration e = ((java.util.Vector)list.MemberwiseClone()).elements();
 			while (e.hasMoreElements())
 			{
 				removeListener((IMouseListener)e.nextElement());
