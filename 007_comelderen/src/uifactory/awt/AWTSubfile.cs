@@ -28,7 +28,7 @@ namespace com.elderen.uifactory.awt
 		private int widthColumns;
 		public int topMargin = 1;
 
-		private static java.awt.Color grayColor;
+		private static java.awt.Color grayColor = java.awt.Color.lightGray;
 
 
 		private AWTActionListener ActionListener;
