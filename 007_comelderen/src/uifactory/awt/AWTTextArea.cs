@@ -74,7 +74,7 @@ namespace com.elderen.uifactory.awt
 		public override void setText(String s) {
 			// The flag must be set before base.setText, because that call raises the text event
 			// that clears it.
-			inSetText = true;
+			inSetText = !String.Equals(s == null ? "" : s, getText());
 			base.setText(s);
 		}
 
@@ -200,8 +200,8 @@ namespace com.elderen.uifactory.awt
 
 
 		public virtual void textValueChanged(TextEvent @event) {
-			// The first text event after setText is swallowed. If setText does not change the text
-			// and no event fires, the flag stays set and the next user edit is swallowed instead.
+			// The first text event after setText is swallowed. setText sets the flag only when the
+			// text changes, so that an event fires to clear it.
 			if (inSetText) inSetText = false;
 			else {
 				object Source = @event.getSource();
