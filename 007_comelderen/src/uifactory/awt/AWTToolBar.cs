@@ -27,15 +27,15 @@ namespace com.elderen.uifactory.awt
 			int w;
 			int width = 0;
 			java.awt.Component[] tmpc = getComponents();
-			// Width is the sum of every child's preferred width and height is the tallest child,
-			// plus 3 pixels. With no children the result is 0 by 3.
+			// Width is the sum of every child's preferred width plus the 2-pixel flow gaps around
+			// them, and height is the tallest child, plus 3 pixels. With no children the result is 2 by 3.
 			for (i = tmpc.Length - 1; i >= 0; i--)
 			{
 				w = tmpc[i].getPreferredSize().height;
-				width += tmpc[i].getPreferredSize().width;
+				width += tmpc[i].getPreferredSize().width + 2;
 				height = (height <= w)?w:height;
 			}
-			return new java.awt.Dimension(width, height + 3);
+			return new java.awt.Dimension(width + 2, height + 3);
 		}
 		/// <summary>
 		/// The minimum equals the preferred size, so a layout cannot shrink the bar and wrap its
