@@ -390,7 +390,8 @@ namespace com.elderen.uifactory.awt
 		}
 		public virtual bool isParentVisible(IComponent c)
 		{
-			return getFrame((java.awt.Component) c.getUIPeer()).isVisible();
+			java.awt.Frame frame = getFrame((java.awt.Component) c.getUIPeer());
+			return frame != null && frame.isVisible();
 		}
 		/// <summary>
 		/// Walks up the parent chain until a Frame is found. It returns null if the chain ends
