@@ -201,8 +201,10 @@ namespace com.elderen.uifactory.awt
 				// addActionListener, so the listener goes to the new picture button.
 				panel.remove(btext);
 				btext = null;
-				// comp still refers to the removed text button, so enabled, visible and layout
-				// calls after the swap keep acting on it.
+				// comp now refers to the picture button, so enabled, visible and layout calls after
+				// the swap act on it.
+				comp = bimage;
+				addKeyListener();
 				addActionListener(actionListener);
 				panel.refresh();
 			}
