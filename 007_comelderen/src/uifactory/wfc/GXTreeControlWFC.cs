@@ -198,10 +198,11 @@ namespace com.elderen.uifactory.wfc
 		{
 			com.ms.wfc.ui.TreeNode treeNodeItem = new com.ms.wfc.ui.TreeNode(description);
 			
-			// The same index is used in items and in the tree's top level, which also holds the
-			// root at index 0, so the two may not match.
+			// The same index is used in items and among the root's children, so the node goes
+			// under the root at the matching position.
 			items.insertElementAt(treeNodeItem, idx);
-			this.insertNode(idx, treeNodeItem);
+			root.insertNode(idx, treeNodeItem);
+			root.expand();
 		}
 
 		public virtual bool isEventSource(Object source)
