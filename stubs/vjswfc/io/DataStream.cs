@@ -28,6 +28,7 @@ namespace com.ms.wfc.io
 	public interface IByteStream
 	{
 		long getLength();
+		long getPosition();
 		int read(sbyte[] data, int offset, int count);
 		void write(sbyte[] data, int offset, int count);
 		void close();

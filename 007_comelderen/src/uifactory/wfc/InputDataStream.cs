@@ -21,7 +21,7 @@ namespace com.elderen.uifactory.wfc
 		{                                                                
 			try
 			{
-				return dataStream.readByte();                                
+				return dataStream.readByte() & 0xFF;                                
 			}
 			catch (com.ms.wfc.io.EOFException e)
 			{
@@ -71,12 +71,12 @@ namespace com.elderen.uifactory.wfc
 			try
 			{
 				// Skips by reading n bytes, so the count must fit in an int; at end of data the
-				// result is -1 instead of 0.
+				// result is 0.
 				return dataStream.readBytes((int)n).Length;                  
 			}
 			catch (com.ms.wfc.io.EOFException e)
 			{
-				return -1;
+				return 0;
 			}
 			catch (com.ms.wfc.io.IOException e)
 			{
@@ -88,8 +88,8 @@ namespace com.elderen.uifactory.wfc
 		{                                                                
 			try
 			{
-				// Reports the total stream length, not the bytes left after the current position.
-				return (int)dataStream.getLength();                          
+				// Reports the bytes left after the current position.
+				return (int)(dataStream.getLength() - dataStream.getPosition());
 			}
 			catch (com.ms.wfc.io.IOException e)
 			{
