@@ -89,9 +89,8 @@ namespace com.elderen.uifactory.wfc
 
 		public override int read()      
 		{                                                                
-			// Returns the sbyte value widened to int, so bytes 0x80 to 0xFF come out negative
-			// rather than 128 to 255.
-			return (position != length) ? buffer[position++] : -1;                                             
+			// Returns the byte value as 0 to 255, or -1 at the end of the stream.
+			return (position != length) ? (buffer[position++] & 0xFF) : -1;                                             
 		}
 
 		public override string readStringNullAnsi()
