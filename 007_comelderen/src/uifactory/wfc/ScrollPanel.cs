@@ -457,6 +457,7 @@ namespace com.elderen.uifactory.wfc {
 			if (this.getCreated()) {
 				if ((object) buffer != null) {
 					buffer.dispose();
+					buffer = null;
 				}
 				scrollPanel.createBuffer();
 				this.invalidate();
