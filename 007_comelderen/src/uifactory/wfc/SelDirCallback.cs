@@ -13,7 +13,7 @@ namespace com.elderen.uifactory.wfc
 		public readonly int BFFM_VALIDATEFAILEDA = 3;
 		public readonly int BFFM_VALIDATEFAILEDW = 4;
 
-		public static int BFFM_SETSELECTION = 1130;
+		public static int BFFM_SETSELECTION = 1126;
 
 		public string dir;
 
