@@ -7,6 +7,7 @@ namespace com.elderen.uifactory.wfc {
 		public java.util.Vector list;
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public com.ms.wfc.ui.ScrollBar form;
+		private bool scrollAttached;
 
 		public WFCAdjustmentListener(com.ms.wfc.ui.ScrollBar form) {
 			list = new java.util.Vector();
@@ -21,9 +22,10 @@ namespace com.elderen.uifactory.wfc {
 
 		public virtual void addListener(IAdjustmentListener l) {
 			list.addElement(l);
-			// The native handler is attached only on the first add, so each scroll is dispatched
-			// once. After the list empties and refills, a second handler is attached.
-			if (list.size() == 1) {
+			// The native handler is attached only once, so each scroll is dispatched
+			// once, even after the list empties and refills.
+			if (!scrollAttached) {
+				scrollAttached = true;
 				form.addOnScroll(new com.ms.wfc.ui.ScrollEventHandler(this.adjustmentValueChanged));
 			}
 		}
