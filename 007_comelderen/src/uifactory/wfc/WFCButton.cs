@@ -16,6 +16,7 @@ namespace com.elderen.uifactory.wfc
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public java.util.Vector actionList;
 		private WFCMouseListener mouseListener;
+		private bool clickAttached;
 		public WFCButton(string t)
 		{
 			// Buttons start out of the tab order, which matches the default of isFocusTraversable.
@@ -224,7 +225,8 @@ namespace com.elderen.uifactory.wfc
 			actionList.addElement(l);
 			// The click handler is attached once, when the first listener is added. See the same
 			// rule in WFCAdjustmentListener.
-			if (actionList.size() == 1) {
+			if (!clickAttached) {
+				clickAttached = true;
 				addOnClick(new com.ms.wfc.core.EventHandler(this.actionPerformed));
 			}
 		}
