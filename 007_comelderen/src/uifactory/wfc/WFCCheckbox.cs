@@ -43,9 +43,9 @@ namespace com.elderen.uifactory.wfc
 				else
 					panel.removeFillParentListener(this);
 			}
-			// Runs even when panel is null, but fillParentChanged dereferences panel, so a
-			// checkbox built without a panel fails here.
-			fillParentChanged(this);
+			// Skipped when panel is null, since fillParentChanged dereferences panel.
+			if (panel != null)
+				fillParentChanged(this);
 		}
 
 		public virtual void fillParentChanged(com.elderen.uifactory.IComponent source)
