@@ -55,7 +55,8 @@ namespace com.elderen.uifactory.wfc
 				else
 					panel.removeFillParentListener(this);
 			}
-			fillParentChanged(this);
+			if (panel != null)
+				fillParentChanged(this);
 		}
 
 		public virtual void fillParentChanged(com.elderen.uifactory.IComponent source)
@@ -121,10 +122,10 @@ namespace com.elderen.uifactory.wfc
 		
 		private bool isSelected(int state)
 		{
-			// Only exact state combinations count as selected; any extra state flag makes the item
-			// draw unselected.
-			return (state == (DrawItemState.SELECTED | DrawItemState.FOCUS) ||
-				state == (DrawItemState.SELECTED | DrawItemState.FOCUS | DrawItemState.COMBOBOXEDIT));
+			// An item counts as selected when both the selected and focus flags are set; other
+			// state flags do not change that.
+			return ((state & (DrawItemState.SELECTED | DrawItemState.FOCUS)) ==
+				(DrawItemState.SELECTED | DrawItemState.FOCUS));
 		}
 		
 		private void comboBox1_drawItem(System.Object source, com.ms.wfc.ui.DrawItemEvent e)
