@@ -141,7 +141,12 @@ namespace com.elderen.uifactory.wfc
 
 		public static int SHGetPathFromIDList (int pidList,java.lang.StringBuffer lpBuffer)
 		{
-			return SHGetPathFromIDList (pidList,com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalToSystemStringBuilder(lpBuffer));
+			System.Text.StringBuilder path = com.ms.vjsharp.@struct.JavaStructMarshalHelper.marshalToSystemStringBuilder(lpBuffer);
+			int result = SHGetPathFromIDList (pidList,path);
+			string text = path.ToString();
+			lpBuffer.setLength(0);
+			lpBuffer.append(text);
+			return result;
 		}
 
 		public static int gxseldir(string [] output, string defaultPath, string caption)
