@@ -12,6 +12,7 @@ namespace com.elderen.uifactory.wfc
 	{
 		public java.util.Vector list;
 		public com.ms.wfc.ui.Control form;
+		private bool hooked;
 
 
 		public WFCFocusListener( CheckBox form)
@@ -32,10 +33,10 @@ namespace com.elderen.uifactory.wfc
 		{
 			list.addElement(l);
 			// Handlers are hooked only when the first listener arrives. They stay hooked after the
-			// list empties, and a later first listener hooks them again, so events would then be
-			// sent twice.
-			if (list.size() == 1)
+			// list empties and are not hooked again by a later first listener.
+			if (!hooked)
 			{
+				hooked = true;
 				form.addOnEnter(new com.ms.wfc.core.EventHandler(this, "focusGained"));
 				form.addOnLeave(new com.ms.wfc.core.EventHandler(this, "focusLost"));
 			}
