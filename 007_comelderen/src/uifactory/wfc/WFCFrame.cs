@@ -403,6 +403,7 @@ namespace com.elderen.uifactory.wfc
 						// bar does not cover content.
 						this.setWidth(this.getWidth() + com.ms.wfc.app.SystemInformation.getHorizScrollBarHeight());
 						setting = false;
+						isVScrollVisible = false;
 					}
 					this.getControl(i).setTop(height + 1);
 					break;
@@ -487,8 +488,8 @@ namespace com.elderen.uifactory.wfc
 					top = 0;
 				if (left < 0)
 					left = 0;
-				// The Point is built as (top, left), so top becomes the x coordinate.
-				this.setLocation(new Point(top, left));
+				// The Point is built as (left, top), so left becomes the x coordinate.
+				this.setLocation(new Point(left, top));
 				this.setClientSize(new Point(width, height + ((menuBar != null)?menuBar.getClientHeight():0)));
 				setStartPosition(FormStartPosition.MANUAL);
 			}
