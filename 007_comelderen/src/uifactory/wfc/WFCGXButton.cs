@@ -49,6 +49,7 @@ namespace com.elderen.uifactory.wfc
             // Geometry is kept here so setBitmap can later rebuild an image button in the same
             // place.
             comp = bimage = new WFCGXButtonImage(panel, "", x, y, w, h);
+            this.font = font;
             this.panel = panel;
             this.x = x;
             this.y = y;
@@ -66,8 +67,7 @@ namespace com.elderen.uifactory.wfc
             this.y = y;
             this.w = w;
             this.h = h;
-            // Font is only stored on the text path; the font getters read it, so on an image
-            // button built here they dereference null.
+            // The font getters read this field.
             this.font = font;
          }
          // The measuring graphics is only needed for the fit test above and is released before
@@ -80,6 +80,7 @@ namespace com.elderen.uifactory.wfc
       {
          this.imgtxt = imgtxt;
          comp = bimage = new WFCGXButtonImage(panel, imgtxt, x, y, w, h);
+         this.font = bimage.getIFont();
          this.panel = panel;
          this.x = x;
          this.y = y;
@@ -267,6 +268,7 @@ namespace com.elderen.uifactory.wfc
                 comp = bimage = new WFCGXButtonImage(panel, img, x, y, w, h);
                 panel.remove(btext);
                 btext = null;
+                addKeyListener();
                 // Re-registers the remembered listener on the new control, which also re-adds this
                 // object as the focus-taking listener.
                 addActionListener(actionListener);
