@@ -41,6 +41,7 @@ namespace com.elderen.uifactory.wfc
 
       [com.ms.vjsharp.cor.JavaFlags(0)]
       public Vector actionList = new Vector();
+      private bool clickHooked;
         
         public virtual void setFiresEvents(bool firesEvents)
         {
@@ -337,8 +338,11 @@ namespace com.elderen.uifactory.wfc
         public virtual void addActionListener(IActionListener l)
         {
             actionList.addElement(l);
-            if (actionList.size() == 1)
+            if (actionList.size() == 1 && !clickHooked)
+            {
                 addOnClick(new com.ms.wfc.core.EventHandler(this, "actionPerformed"));
+                clickHooked = true;
+            }
         }
 
         /// <summary>
