@@ -21,6 +21,8 @@ namespace com.elderen.uifactory.wfc
       /// </summary>
       private sbyte stretch = (sbyte) 1;
       private String imageFile;
+      // -1 until setTransparent is called; then 0 or 1, applied to each loaded bitmap.
+      private int transparent = -1;
 
       [com.ms.vjsharp.cor.JavaFlags(0)]
       public int x;
@@ -82,6 +84,8 @@ namespace com.elderen.uifactory.wfc
             img = WFCUIFactory.getImage(imageFile, w, h);
          else
             img = WFCUIFactory.getImage(imageFile, -1, -1);
+         if (img != null && transparent != -1)
+            img.setTransparent(transparent != 0);
       }
 
       public virtual String getBitmap()
@@ -138,8 +142,15 @@ namespace com.elderen.uifactory.wfc
       public virtual void drawValue(IGraphics graphics, int x, int y, int w, int h)
       {
          Graphics graphics1 = (Graphics) graphics.getUIPeer();
-         // Relies on img from the last load, which paint has already disposed.
-         graphics1.drawImage(img, new Rectangle(x, y, w - 1, h), true);
+         // Loads a fresh bitmap, since paint disposes the one it loads.
+         if (imageFile == null)
+            return;
+         loadBitmap(imageFile);
+         if (img != null)
+         {
+            graphics1.drawImage(img, new Rectangle(x, y, w - 1, h), true);
+            img.dispose();
+         }
       }
 
       public virtual int getTopMargin()
@@ -167,28 +178,17 @@ namespace com.elderen.uifactory.wfc
       }
 
       /// <summary>
-      /// Has effect only on the currently loaded bitmap, which the next paint replaces.
+      /// Recorded and applied to every bitmap loaded from now on.
       /// </summary>
       public virtual void setTransparent(int value)
       {
-         if (img != null)
-         {
-            Bitmap bitmap = img;
-            int i;
-            if (value == 0)
-               i = 0;
-            else
-               i = 1;
-            bitmap.setTransparent(i != 0);
-         }
+         transparent = value == 0 ? 0 : 1;
+         invalidate();
       }
 
       public virtual int getTransparent()
       {
-         if (img != null)
-            return !img.getTransparent() ? 0 : 1;
-         else
-            return 0;
+         return transparent == 1 ? 1 : 0;
       }
    }
 }
