@@ -23,6 +23,7 @@ namespace com.elderen.uifactory.wfc
       public int KEY_ADD = UIFactory.getKeyCodes().getAdd();
       [com.ms.vjsharp.cor.JavaFlags(0)]
       public int lastKeyPressed;
+      private bool hooked;
 
       public WFCGXKeyListener(Control form)
       {
@@ -37,9 +38,10 @@ namespace com.elderen.uifactory.wfc
       public virtual void addListener(IGXKeyListener l)
       {
          list.addElement(l);
-         // Handlers are hooked only on the first listener so each key reaches every listener once.
-         if (list.size() == 1)
+         // Handlers are hooked only once so each key reaches every listener once.
+         if (!hooked)
          {
+            hooked = true;
             form.addOnKeyDown(new KeyEventHandler(this, "keyPressed"));
             form.addOnKeyUp(new KeyEventHandler(this, "keyReleased"));
             form.addOnKeyPress(new KeyPressEventHandler(this, "keyTyped"));
