@@ -88,9 +88,9 @@ namespace com.elderen.uifactory.wfc
 				else
 					ipanel.removeFillParentListener(this);
 
-			// This runs even when ipanel is null. In that case fillParentChanged fails, because it
-			// calls ipanel without a check.
-			this.fillParentChanged(this);
+			// Skipped when ipanel is null, since fillParentChanged calls ipanel.
+			if (ipanel != null)
+				this.fillParentChanged(this);
 		}
 
 
@@ -358,8 +358,8 @@ namespace com.elderen.uifactory.wfc
 
 		public virtual string getText()
 		{
-            // If no button is checked, the loop ends on the last pair, so the last button's text
-            // is returned. With no items this throws.
+            // If no button is checked, the first button's text is returned, matching the value
+            // getters. With no items an empty string is returned.
             object[] objs = null;
             for (int i = 0; i < vec.Count; i++)
 			{			
@@ -369,6 +369,10 @@ namespace com.elderen.uifactory.wfc
 					break;
                 }
 			}
+			if (objs == null)
+				return "";
+			if (!((WFCRadioButton)objs[0]).Checked)
+				objs = (object[])vec[0];
 			return ((WFCRadioButton)objs[0]).Text;
 		}
 
