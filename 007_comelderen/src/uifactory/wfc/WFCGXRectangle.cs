@@ -251,8 +251,9 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setGXVisible(int visible)
 		{
 			setVisible(visible != 0 ? true:false);
-			// label is set only by setLabel, so this throws if setLabel has never run.
-			label.setGXVisible(visible);
+			// label is set only by setLabel, so it is skipped if setLabel has never run.
+			if (label != null)
+				label.setGXVisible(visible);
 		}
 
 		public virtual sbyte getGXVisible()
@@ -273,6 +274,8 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setCaption(String value)
 		{
 			this.caption = value;
+			if (label == null)
+				return;
 			// An empty caption hides the label. A non-empty caption shows it only while the
 			// rectangle itself is visible.
 			if (this.caption.Equals(""))
