@@ -16,6 +16,7 @@ namespace com.elderen.uifactory.wfc
 		private WFCList listBox;
 		private WFCChoice comboBox;
 		private TabControl tabControl;
+		private bool handlerAttached;
 
 		/// <summary>
 		/// Only one of the four control fields is set per instance, and addListener picks its event
@@ -53,13 +54,14 @@ namespace com.elderen.uifactory.wfc
 		/// <summary>
 		/// The toolkit handler is attached only when the first listener is added, so each control
 		/// gets a single handler. Removing every listener leaves that handler attached, and a later
-		/// first add attaches a second one.
+		/// add reuses it.
 		/// </summary>
 		public virtual void addListener(IItemListener l) 
 		{
 			list.addElement(l);
-			if (list.size() == 1) 
+			if (!handlerAttached) 
 			{
+				handlerAttached = true;
 				if (form != null)  
 				{
 					form.addOnCheckStateChanged(new com.ms.wfc.core.EventHandler(this, "itemStateChanged"));
