@@ -19,17 +19,21 @@ namespace com.elderen.uifactory.wfc
 
 		public virtual bool isControlDown() 
 		{
+			if (keyEvent == null)
+				return false;
 			return keyEvent.getControl();
 		}
 
 		public virtual bool isShiftDown() 
 		{
+			if (keyEvent == null)
+				return false;
 			return keyEvent.getShift();
 		}
 
 		/// <summary>
 		/// Exactly one of keyEvent or keyPressEvent is set per instance. isControlDown and
-		/// isShiftDown read keyEvent, so on a key press event they fail on null.
+		/// isShiftDown read keyEvent, so on a key press event they return false.
 		/// </summary>
 		public WFCKeyEvent(Object source, KeyEvent e) 
 		{
