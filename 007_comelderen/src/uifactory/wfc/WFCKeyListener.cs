@@ -12,6 +12,7 @@ namespace com.elderen.uifactory.wfc
 	{
 		/*package*/ public java.util.Vector list;
 		/*package*/ public Control control;
+		private bool handlersAttached = false;
 
 		public WFCKeyListener(Control control) : base()		
 		{
@@ -31,8 +32,9 @@ namespace com.elderen.uifactory.wfc
 		public virtual void addListener(IKeyListener l) 
 		{			
 			list.addElement(l);			
-			if (list.size() == 1) 
+			if (!handlersAttached) 
 			{
+				handlersAttached = true;
 				control.addOnKeyDown(new KeyEventHandler(this, "keyPressed"));
 				control.addOnKeyUp(new KeyEventHandler(this, "keyReleased"));
 				control.addOnKeyPress(new KeyPressEventHandler(this, "keyTyped"));
