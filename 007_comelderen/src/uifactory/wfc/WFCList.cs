@@ -45,8 +45,7 @@ public class WFCList  : com.ms.wfc.ui.ListBox, IList, IFillParent
 			this.panel = (WFCPanel)panel.getIPanel();
 	}
 	/// <summary>
-	/// With no panel the listener is not registered, but fillParentChanged still runs and
-	/// dereferences panel.
+	/// With no panel the listener is not registered and fillParentChanged is not run.
 	/// </summary>
 	public virtual void  setFillParent(bool fillParent)
 	{
@@ -57,7 +56,8 @@ public class WFCList  : com.ms.wfc.ui.ListBox, IList, IFillParent
 			else 
 				panel.removeFillParentListener(this);
 		}
-		fillParentChanged(this);
+		if (panel != null)
+			fillParentChanged(this);
 	}
 	/// <summary>
 	/// Takes the color of whatever sits under this control's location: a rectangle's fill color,
