@@ -74,12 +74,12 @@ public partial class WFCMDIFrame  : com.ms.wfc.ui.Form, IMDIFrame
 		return instance;
 	}
 	/// <summary>
-	/// Calls toolBar.getUIPeer before any null check, so a null toolBar throws here. Redraw is
+	/// A null toolBar removes the current toolbar. Redraw is
 	/// locked while the old toolbar is swapped for the new one, and unlocked by passing 0.
 	/// </summary>
 	public virtual void  setToolBar(IToolBar toolBar)
 	{
-		if (wfcToolbar == toolBar.getUIPeer())
+		if (wfcToolbar == (toolBar == null ? null : toolBar.getUIPeer()))
 			return ;
 		PolicyEngine.assertPermission(1);
 		User32.LockWindowUpdate(this.getHandle());
@@ -90,6 +90,8 @@ public partial class WFCMDIFrame  : com.ms.wfc.ui.Form, IMDIFrame
 			wfcToolbar = (com.ms.wfc.ui.ToolBar) toolBar.getUIPeer();
 			add(wfcToolbar);
 		}
+		else
+			wfcToolbar = null;
 		User32.LockWindowUpdate(0);
 	}
 	[com.ms.vjsharp.cor.JavaFlags(0)]
