@@ -105,11 +105,12 @@ public class WFCMenu  : IMenu
 		}
 	}
 	/// <summary>
-	/// Throws if no action listener was set before the click.
+	/// Does nothing if no action listener was set before the click.
 	/// </summary>
 	private void  menu_click(object source, com.ms.wfc.core.Event e)
 	{
-		actionListener.actionPerformed(new WFCActionEvent(this, 0, name));
+		if (actionListener != null)
+			actionListener.actionPerformed(new WFCActionEvent(this, 0, name));
 	}
 	public virtual void  setVisible(bool visible)
 	{
