@@ -139,8 +139,17 @@ namespace com.elderen.uifactory.wfc
 
 		public virtual void  remove(IComponent c)
 		{
-			// Only control peers are removed; lightweight parts stay in the vector and the region.
-			base.remove((Control) c.getUIPeer());
+			// Lightweight parts, which setParent and their constructors both add, leave the vector;
+			// the region may stay wider, as it is only a first test.
+			if (c is WFCLightweightComponent)
+			{
+				while (lightweightComponents.removeElement(c))
+				{
+				}
+				invalidate();
+			}
+			else
+				base.remove((Control) c.getUIPeer());
 		}
 
 		public virtual void  setLayout(ILayoutManager l)
@@ -380,15 +389,13 @@ namespace com.elderen.uifactory.wfc
 		
 		public virtual void  setLightweightBounds(WFCLightweightComponent c, Rectangle oldBoundsm, Rectangle bounds)
 		{
-			// The region is rebuilt from scratch, and only parts with a non-empty tooltip are
-			// included, so parts without one no longer count for hover tests.
+			// The region is rebuilt from scratch from the bounds of every part.
 			unionLightweightRegion = new Region();
 			java.util.Enumeration en = lightweightComponents.elements();
 			while (en.hasMoreElements())
 			{
 				WFCLightweightComponent lcomps = (WFCLightweightComponent) en.nextElement();
-				if (!StringImpl.equals(lcomps.getTooltip(), ""))
-					unionLightweightRegion = unionLightweightRegion.orWith(Region.createRectangular(lcomps.getBounds()));
+				unionLightweightRegion = unionLightweightRegion.orWith(Region.createRectangular(lcomps.getBounds()));
 			}
 			// Replays the last mouse position so the tooltip follows a part that moved under a
 			// still pointer.
