@@ -20,6 +20,7 @@ namespace com.elderen.uifactory.wfc
 		private WFCFocusListener FocusListener=null;
 		private WFCKeyListener KeyListener=null;
 		public java.util.Vector actionList;
+		private bool clickAttached=false;
 		private WFCMouseListener mouseListener=null;
 		
 		public WFCRadioButton(System.String label)
@@ -204,9 +205,12 @@ namespace com.elderen.uifactory.wfc
 		{
 			actionList.addElement(l);
 			// The click handler is attached only when the first listener arrives; removing all
-			// listeners leaves it attached, and a later first add attaches it again.
-			if (actionList.size() == 1)
+			// listeners leaves it attached, and it is never attached a second time.
+			if (!clickAttached)
+			{
+				clickAttached = true;
 				this.addOnClick(new com.ms.wfc.core.EventHandler(this, "actionPerformed"));
+			}
 		}
 
 		private void  actionPerformed(Object source, Event e)
