@@ -116,8 +116,7 @@ namespace com.ms.wfc.ui
 			this.clipRect = clipRect;
 		}
 
-		/// <summary>The clip as the toolkit gives a paint: left, top, right and bottom (in x, y, width, height).</summary>
-		internal PaintEvent(SWF.PaintEventArgs e, SWF.Control c) : this(new Graphics(e.Graphics, false, c), new Rectangle(e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Right, e.ClipRectangle.Bottom))
+		internal PaintEvent(SWF.PaintEventArgs e, SWF.Control c) : this(new Graphics(e.Graphics, false, c), new Rectangle(e.ClipRectangle))
 		{
 			args = e;
 		}

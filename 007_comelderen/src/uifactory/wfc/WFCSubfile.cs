@@ -108,15 +108,14 @@ namespace com.elderen.uifactory.wfc
 		}
 
 		/// <summary>
-		/// Repaints the part rect of the grid at once; the clip goes to paint as left, top, right and
-		/// bottom, as a paint event gives it.
+		/// Repaints the part rect of the grid at once.
 		/// </summary>
 		public void paintClipped(java.awt.Rectangle rect)
 		{
 			try
 			{
 				Graphics graphics = createGraphics();
-				paint(graphics, new Rectangle(rect.x, rect.y, rect.x + rect.width, rect.y + rect.height));
+				paint(graphics, new Rectangle(rect.x, rect.y, rect.width, rect.height));
 				graphics.dispose();
 			}
 			catch(WFCException exception)
@@ -143,7 +142,7 @@ namespace com.elderen.uifactory.wfc
 			if (clipRect == null)
 				rect = new java.awt.Rectangle(0, 0, getBounds().width, getBounds().height);
 			else
-				rect = new java.awt.Rectangle(clipRect.x, clipRect.y, clipRect.width - clipRect.x, clipRect.height - clipRect.y);
+				rect = new java.awt.Rectangle(clipRect.x, clipRect.y, clipRect.width, clipRect.height);
 
 			Graphics buffGraphics = buffer.getGraphics();
 			buffGraphics.setBackColor(g.getBackColor());
