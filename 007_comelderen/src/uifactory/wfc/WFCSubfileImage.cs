@@ -171,6 +171,8 @@ namespace com.elderen.uifactory.wfc
 		/// </summary>
 		public virtual void drawValue(IGraphics graphics, int x, int y, int w, int h)
 		{
+			if (img == null)
+				return;
 			Graphics g = (Graphics) graphics.getUIPeer();
 			g.drawImage(img, new Rectangle(x, y, w, h), true);
 		}
