@@ -617,6 +617,11 @@ namespace com.ms.wfc.ui
 			tabs.SelectedTab = page.page;
 		}
 
+		public virtual TabPage getSelectedTab()
+		{
+			return tabs.SelectedTab == null ? null : TabPage.of(tabs.SelectedTab);
+		}
+
 		public override void add(Control c)
 		{
 			if (c is TabPage)

@@ -41,9 +41,13 @@ namespace com.elderen.uifactory.wfc
 
 		public virtual int getActivePage()
 		{
-			// Converts the 0-based selected index to the 1-based page numbers that setActivePage
-			// uses.
-			return getSelectedIndex() + 1;
+			// Finds the selected page in tabs and returns it as the 1-based page number that
+			// setActivePage uses.
+			TabPage selected = getSelectedTab();
+			for (int i = 0; i < tabs.size(); i++)
+				if (((ITabPage) tabs.elementAt(i)).getUIPeer() == selected)
+					return i + 1;
+			return 0;
 		}
 
 		public virtual void add(ITabPage page)
