@@ -28,6 +28,7 @@ namespace com.elderen.uifactory.wfc
 		private WFCGXKeyListener GXKeyListener = null;
 		private WFCMouseListener mouseListener = null;
 		public java.util.Vector actionList = new java.util.Vector();
+		private bool clickHandlerAdded = false;
 		private java.util.Vector onTextChangedListeners = new java.util.Vector();
 
 		public bool inSetText = false;
@@ -66,9 +67,9 @@ namespace com.elderen.uifactory.wfc
 					panel.addFillParentListener(this);
 				else
 					panel.removeFillParentListener(this);
-			// Runs even when panel is null, but fillParentChanged then reads panel, so fill-parent
-			// is only usable on a field built with a panel.
-			fillParentChanged(this);
+			// Skipped when panel is null, since fillParentChanged reads panel.
+			if (panel != null)
+				fillParentChanged(this);
 		}
 
 		/// <summary>
@@ -402,11 +403,14 @@ namespace com.elderen.uifactory.wfc
 		public virtual void addActionListener(IActionListener l)
 		{
 			actionList.addElement(l);
-			// The click handler is attached only when the first listener is added, so one click
+			// The click handler is attached only once, so one click
 			// never raises the listeners twice; removing every listener leaves the handler
 			// attached.
-			if(actionList.size() == 1)
+			if(!clickHandlerAdded)
+			{
+				clickHandlerAdded = true;
 				this.addOnClick(new com.ms.wfc.core.EventHandler(this, "actionPerformed"));
+			}
 		}
 
 		void actionPerformed(System.Object source, com.ms.wfc.core.Event e)
