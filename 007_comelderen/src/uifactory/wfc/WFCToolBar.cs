@@ -64,8 +64,9 @@ namespace com.elderen.uifactory.wfc
 		}
 		private void button_click(Object source, ToolBarButtonClickEvent e)
 		{
-			// Throws if a button is clicked before any action listener is set.
-			actionListener.actionPerformed(new WFCActionEvent(e.button, 0, ""));
+			// Does nothing if a button is clicked before any action listener is set.
+			if(actionListener != null)
+				actionListener.actionPerformed(new WFCActionEvent(e.button, 0, ""));
 		}
 
 		public override void dispose()
