@@ -73,7 +73,6 @@ namespace com.elderen.util
 				// 34217728.
 				RandMax= Utilities.doubleToInt(RandMax%100000000);
 				file= new java.io.File(tweakedName);
-				file.delete();
 			}
 			addFile(tweakedName);
 			return tweakedName;
