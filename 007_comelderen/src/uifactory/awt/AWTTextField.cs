@@ -177,9 +177,10 @@ namespace com.elderen.uifactory.awt
 
 		public override void setText(String text)
 		{
+			String old = getText();
 			inSetText = true;
-			// Alignment 0 is left, 1 is right, 2 is centre. Any other value stores no text, yet
-			// inSetText stays set.
+			// Alignment 0 is left, 1 is right, 2 is centre. Any other value stores no text, and the
+			// flag is cleared below when the text stays the same.
 			switch (alignment)
 			{
 				case 0:
@@ -192,6 +193,8 @@ namespace com.elderen.uifactory.awt
 					base.setText(alignCenter(text));
 					break;
 			}
+			if (String.Equals(getText(), old))
+				inSetText = false;
 		}
 
 		private String alignRight(String text)
