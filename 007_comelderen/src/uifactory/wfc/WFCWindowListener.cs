@@ -15,6 +15,7 @@ namespace com.elderen.uifactory.wfc
 		public java.util.Vector list;
 		[JavaFlags(0)]
 		public com.ms.wfc.ui.Form form;
+		private bool hooked;
 		public WFCWindowListener(com.ms.wfc.ui.Form form)
 		{
 			list = new Vector();
@@ -27,11 +28,12 @@ namespace com.elderen.uifactory.wfc
 		virtual public void  addListener(com.elderen.uifactory.IWindowListener l)
 		{
 			list.addElement(l);
-			// The WFC handler is attached only when the first listener is added. Removing every
-			// listener and adding one again attaches it a second time, and each listener is then
-			// called twice.
-			if (list.size() == 1)
+			// The WFC handler is attached only once, so each listener is called once.
+			if (!hooked)
+			{
+				hooked = true;
 				form.addOnClosing(new com.ms.wfc.core.CancelEventHandler(this, "windowClosing"));
+			}
 		}
 		private void  windowClosing(System.Object source, com.ms.wfc.core.CancelEvent e)
 		{
