@@ -34,6 +34,7 @@ public class WFCMouseListener
 	[com.ms.vjsharp.cor.JavaFlags(0)]
 
 	public object mouseDownSource;
+	private bool hooked;
 	public WFCMouseListener(com.ms.wfc.ui.Control control) 
 	{
 		list = new java.util.Vector();
@@ -46,14 +47,15 @@ public class WFCMouseListener
 		list.removeElement(l);
 	}
 	/// <summary>
-	/// Handlers are wired only on the first listener; removing all listeners leaves them attached.
+	/// Handlers are wired only once; removing all listeners leaves them attached.
 	/// Edit controls report clicks on mouse up rather than on click.
 	/// </summary>
 	public virtual void  addListener(IMouseListener l)
 	{
 		list.addElement(l);
-		if (list.size() == 1)
+		if (!hooked)
 		{
+			hooked = true;
 			control.addOnDoubleClick(new com.ms.wfc.core.EventHandler(this, "mouseClicked2"));
 			if (control is com.ms.wfc.ui.Edit)
                 control.addOnMouseUp(new com.ms.wfc.ui.MouseEventHandler(this, "mouseClickedEdit"));
