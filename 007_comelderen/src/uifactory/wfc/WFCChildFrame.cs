@@ -96,8 +96,7 @@ namespace com.elderen.uifactory.wfc
 					top = 0;
 				if (left < 0)
 					left = 0;
-				// Point takes (x, y), so top is used as x and left as y here.
-				setLocation(new com.ms.wfc.ui.Point(top, left));
+				setLocation(new com.ms.wfc.ui.Point(left, top));
 			}
 			setClientSize(new com.ms.wfc.ui.Point(width, height));
 			// Stores the outer size after the client size is set, so width and height include
