@@ -100,7 +100,7 @@ public class ClientConfigTests
 		string dir = Path.Combine(Path.GetTempPath(), "clicfg" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		string cfg = Path.Combine(dir, "my.cfg");
-		File.WriteAllText(cfg, "[Client]\nLocation=appserver\nDATE_FMT=DMY\nNameSpace1=Sales\n\n[Sales]\nDataSource1=Default\n");
+		File.WriteAllText(cfg, "[Client]\nLocation=appserver\nDATE_FMT=DMY\nYEAR_LIMIT=30\nMDI_FORMS=0\nNameSpace1=Sales\n\n[Sales]\nDataSource1=Default\n");
 		string db = Path.Combine(dir, "data.db");
 		using (Mono.Data.Sqlite.SqliteConnection connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + db))
 		{
@@ -116,6 +116,8 @@ public class ClientConfigTests
 				uclicfg u = (uclicfg)p;
 				Assert.Equal("appserver", u.AV5Locatio);
 				Assert.Equal("DMY", u.AV18DATE_F);
+				// The start's defaults fill only what the file does not hold.
+				Assert.Equal(new[] {30, 0}, new int[] {u.AV23YEAR_L, u.AV25MDI_FO});
 				u.AV26HELPUR = "http://help";
 				u.VariablesToControls();
 				u.GXEnter();

@@ -191,6 +191,8 @@ public class AdminServiceTests
 			}
 		}
 		Assert.Equal(0, total);
+		// No user has handle 12345: the service ends that request unanswered, and the next request still works.
+		Assert.ThrowsAny<java.io.IOException>(() => client.getUserIP(12345));
 		// An unknown pool answers with an empty list rather than ending the service.
 		Assert.Equal(0, client.getRWPoolListUser("App", "Default", "nobody").size());
 		client.shutDown();

@@ -63,6 +63,14 @@ public class DialogTests
 			ClickLabel(form, "21");
 		});
 		Assert.Equal(new java.util.Date(126, 2, 21), field.getValue());
+		// A blank cell of the month's grid clicked before Enter keeps the day chosen.
+		Drive(field.askValue, form =>
+		{
+			ClickLabel(form, "22");
+			ClickLabel(form, "");
+			((wcalendar)GXWorkpanel.lastCaller()).GXEnter();
+		});
+		Assert.Equal(new java.util.Date(126, 2, 22), field.getValue());
 	}
 
 	/// <summary>Presses the toolkit button whose caption is the text given.</summary>

@@ -108,8 +108,14 @@ public class HelpersTests
 		Assert.Equal(Path.GetFullPath(Path.GetTempPath()), Path.GetDirectoryName(name) + Path.DirectorySeparatorChar);
 		Assert.EndsWith(".tmp", name);
 		File.WriteAllText(name, "x");
-		string kept = files.getTemporaryFile(Temp("kept"), "txt");
+		string stem = Temp("kept");
+		string kept = files.getTemporaryFile(stem, "txt");
 		File.WriteAllText(kept, "x");
+		// A name already taken is not reused, and a file that takes the next candidate is left alone.
+		File.WriteAllText(stem + "0.txt", "x");
+		Assert.NotEqual(kept, files.getTemporaryFile(stem, "txt"));
+		Assert.True(File.Exists(stem + "0.txt"));
+		File.Delete(stem + "0.txt");
 		Assert.True(files.removeFileFromList(kept));
 		files.cleanup();
 		Assert.False(File.Exists(name));

@@ -35,8 +35,9 @@ public class MonitorTests
 	}
 
 	/// <summary>Runs the steps one a tick of a timer while the screen runs; a message box is
-	/// answered (Yes to a question) and its text kept; a window with one of the titles is closed.</summary>
-	private static List<string> Drive(Action run, Queue<Action> steps, List<string> titles)
+	/// answered (Yes to a question, No the first time the question refused is asked) and its text
+	/// kept; a window with one of the titles is closed.</summary>
+	private static List<string> Drive(Action run, Queue<Action> steps, List<string> titles, string refused)
 	{
 		List<string> texts = new List<string>();
 		HashSet<Form> closed = new HashSet<Form>();
@@ -51,8 +52,8 @@ public class MonitorTests
 					if (form.GetType().Name == "MessageBoxForm")
 					{
 						string text = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+						form.DialogResult = text == refused && !texts.Contains(text) ? DialogResult.No : text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
 						texts.Add(text);
-						form.DialogResult = text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK;
 					}
 					// A modal window stays open until its loop ends: it is closed and counted once.
 					else if (titles.Contains(form.Text) && closed.Add(form))
@@ -107,11 +108,15 @@ public class MonitorTests
 			steps.Enqueue(() => screen.E15V0S2());
 			steps.Enqueue(() => seen.Add(screen.AV31Total + "/" + screen.AV33Totser));
 			steps.Enqueue(() => screen.E17V0S2());
+			steps.Enqueue(() => seen.Add(server.stopped ? "stopped" : "running"));
+			steps.Enqueue(() => screen.E17V0S2());
 			steps.Enqueue(() => { Application.OpenForms.Cast<Form>().Single(f => f.Text == screen.getFrmTitle()).Close(); Application.ExitThread(); });
-			List<string> texts = Drive(screen.execute, steps, new List<string> { "Read-Only Pool Information", "Read/Write Pool Information" });
+			string shutDown = "Do you really want to shut down the Application Server?";
+			List<string> texts = Drive(screen.execute, steps, new List<string> { "Read-Only Pool Information", "Read/Write Pool Information" }, shutDown);
 
-			Assert.Equal(new[] { "App 1/1 " + user.getHandle() + " 127.0.0.1 RMI", "0/0" }, seen);
-			Assert.Equal(new[] { "Read-Only Pool Information", "Read/Write Pool Information", "Are you sure?", "Do you really want to shut down the Application Server?" }, texts);
+			// The first shut down is answered No and leaves the server running.
+			Assert.Equal(new[] { "App 1/1 " + user.getHandle() + " 127.0.0.1 RMI", "0/0", "running" }, seen);
+			Assert.Equal(new[] { "Read-Only Pool Information", "Read/Write Pool Information", "Are you sure?", shutDown, shutDown }, texts);
 			Assert.True(thread.Join(5000));
 			Assert.True(server.stopped);
 		}

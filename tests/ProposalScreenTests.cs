@@ -245,6 +245,37 @@ public class ProposalScreenTests
 	}
 
 	[Fact]
+	public void ShiftClickOnABlankRowBelowTheDataSelectsUpToTheLastRow()
+	{
+		Run(Bid(1), null,
+			screen =>
+			{
+				GXSubfile grid = (GXSubfile)Field(screen, "subGridcontrol4");
+				Assert.True(grid.getDataRows() < grid.getScreenRows());
+				grid.selectWholeRow(0);
+				grid.setFocus(1, 6);
+				grid.selectRange(grid.getDataRows() + 1);
+				Assert.All(Enumerable.Range(0, grid.getDataRows()), i => Assert.True(grid.getElementAt(i).isSelected()));
+			},
+			screen => Click(screen, "imgImagecontrol4"));
+	}
+
+	[Fact]
+	public void AWindowWiderThanTheScreenKeepsItsWidthWhenResized()
+	{
+		Run(Bid(1), null,
+			screen =>
+			{
+				SWF.Form window = SWF.Application.OpenForms.Cast<SWF.Form>().First();
+				int width = window.Width;
+				window.Height -= 20;
+				window.Height -= 20;
+				Assert.Equal(width, window.Width);
+			},
+			screen => Click(screen, "imgImagecontrol4"));
+	}
+
+	[Fact]
 	public void LotBidShowsTheProductsOfTheLotChosenAndTheirDetail()
 	{
 		Assert.Equal(new[] {"Item não possui detalhamento."}, Run(Bid(2), null,
