@@ -1,4 +1,4 @@
-// GXTreeControlUIWFC, which the first commit names and lacks: the combo box the WFC factory gives
+// GXTreeControlUIWFC: the combo box the WFC factory gives
 // for a tree control.
 namespace com.elderen.uifactory.wfc
 {

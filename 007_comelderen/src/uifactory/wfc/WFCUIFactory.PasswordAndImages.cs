@@ -1,4 +1,4 @@
-// The other half of WFCUIFactory, which the first commit lacks: the password prompt and images
+// Part of WFCUIFactory: the password prompt and images
 // read from files.
 namespace com.elderen.uifactory.wfc
 {

@@ -1,4 +1,4 @@
-// The other half of Calculator, which the first commit lacks: the dialog's construction and the
+// Part of Calculator: the dialog's construction and the
 // operator keys (x and / bind before + and -).
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// The other half of GXLabel, which the first commit lacks: its painting.
+// Part of GXLabel: its painting.
 namespace com.elderen.uifactory.awt
 {
 	public partial class GXLabel

@@ -1,4 +1,4 @@
-// The other half of GXSubfileBase, which the first commit lacks: the Valid events of the cells the
+// Part of GXSubfileBase: the Valid events of the cells the
 // cursor leaves behind, and the cell under the cursor.
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// The other half of GXComboBox, which the first commit lacks: the key of the item shown.
+// Part of GXComboBox: the key of the item shown.
 namespace com.elderen.ui
 {
 	public partial class GXComboBox

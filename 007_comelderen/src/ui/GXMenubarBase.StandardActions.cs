@@ -1,4 +1,4 @@
-// The other half of GXMenuBar, which the first commit lacks: the standard menu and toolbar actions
+// Part of GXMenuBar: the standard menu and toolbar actions
 // that neither the panel nor the bar's subclass took.
 namespace com.elderen.ui
 {

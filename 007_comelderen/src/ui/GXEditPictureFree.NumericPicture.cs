@@ -1,4 +1,4 @@
-// Part of GXEditPictureFree the first commit lacks: a number's text in the picture's form, and the
+// Part of GXEditPictureFree: a number's text in the picture's form, and the
 // format the field takes on leaving it.
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// Part of GXTreeControl the first commit lacks: the order of the items it sorts.
+// Part of GXTreeControl: the order of the items it sorts.
 namespace com.elderen.ui
 {
 	public partial class GXTreeControl

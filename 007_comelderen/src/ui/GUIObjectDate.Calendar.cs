@@ -1,4 +1,4 @@
-// The other half of GUIObjectDate, which the first commit lacks: picking the date in the calendar.
+// Part of GUIObjectDate: picking the date in the calendar.
 namespace com.elderen.ui
 {
 	public partial class GUIObjectDate

@@ -1,4 +1,4 @@
-// The other half of WFCMDIFrame, which the first commit lacks: finding an open child window.
+// Part of WFCMDIFrame: finding an open child window.
 namespace com.elderen.uifactory.wfc
 {
 	public partial class WFCMDIFrame

@@ -1,4 +1,4 @@
-// Part of GXEditPictureGeneric the first commit lacks: the characters of free and numeric
+// Part of GXEditPictureGeneric: the characters of free and numeric
 // pictures, the decimal value of the text, and the length and first-key checks its editors share.
 namespace com.elderen.ui
 {

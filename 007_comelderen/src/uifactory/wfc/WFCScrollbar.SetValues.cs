@@ -1,4 +1,4 @@
-// The other half of WFCScrollbar, which the first commit lacks: setting its range and value at
+// Part of WFCScrollbar: setting its range and value at
 // once.
 namespace com.elderen.uifactory.wfc
 {

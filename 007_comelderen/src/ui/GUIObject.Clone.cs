@@ -1,4 +1,4 @@
-// Part of GUIObject the first commit lacks: the .NET clone its ICloneable asks for.
+// Part of GUIObject: the .NET clone its ICloneable asks for.
 namespace com.elderen.ui
 {
 	public abstract partial class GUIObject

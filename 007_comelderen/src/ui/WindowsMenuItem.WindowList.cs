@@ -1,4 +1,4 @@
-// The other half of WindowsMenuItem, which the first commit lacks: an entry of the window list
+// Part of WindowsMenuItem: an entry of the window list
 // chosen.
 namespace com.elderen.ui
 {

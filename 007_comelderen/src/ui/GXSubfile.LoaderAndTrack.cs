@@ -1,4 +1,4 @@
-// The other half of GXSubfile, which the first commit lacks: stopping the loader's thread, the
+// Part of GXSubfile: stopping the loader's thread, the
 // snapshot of the row the cursor moves to, and the end of a scroll-bar drag that had to load rows.
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// Part of GXSubfileTRN the first commit lacks: the vertical scroll bar of a transaction's grid,
+// Part of GXSubfileTRN: the vertical scroll bar of a transaction's grid,
 // whose rows are all loaded.
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// The other half of WFCGXLabel, which the first commit lacks: its alignment and border codes and
+// Part of WFCGXLabel: its alignment and border codes and
 // its painting on the panel.
 namespace com.elderen.uifactory.wfc
 {

@@ -1,4 +1,4 @@
-// Part of GXEditPictureNumeric the first commit lacks: setNewText, which puts a number's text
+// Part of GXEditPictureNumeric: setNewText, which puts a number's text
 // into the field in the picture's form, and the text of a number given as text.
 namespace com.elderen.ui
 {

@@ -1,4 +1,4 @@
-// The other half of WFCFrame, which the first commit lacks: waiting on a modal window, leaving the
+// Part of WFCFrame: waiting on a modal window, leaving the
 // open windows' table when disposed, and the window's icon.
 namespace com.elderen.uifactory.wfc
 {

@@ -1,4 +1,4 @@
-// The other half of WFCGXRectangle, which the first commit lacks: its painting on the panel.
+// Part of WFCGXRectangle: its painting on the panel.
 namespace com.elderen.uifactory.wfc
 {
 	using SD = System.Drawing;

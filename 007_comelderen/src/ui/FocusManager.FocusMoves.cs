@@ -1,4 +1,4 @@
-// The other half of FocusManager, which the first commit lacks: the keys that move focus between
+// Part of FocusManager: the keys that move focus between
 // the fields (from the client's FIELD_EXIT setting) and the moves themselves.
 namespace com.elderen.ui
 {

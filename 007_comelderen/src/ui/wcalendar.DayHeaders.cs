@@ -1,4 +1,4 @@
-// Part of wcalendar the first commit lacks: its subroutine S112.
+// Part of wcalendar: its subroutine S112.
 namespace com.elderen.ui
 {
 	using com.elderen.uifactory;
