@@ -1,267 +1,464 @@
+using System;
+using System.Threading;
+using EldeRen.Application;
 using EldeRen.Data;
 using EldeRen.Data.NTier;
-using EldeRen.Data.NTier.ADO;
-using System;
-using System.Data;
+using EldeRen.Procedure;
+using EldeRen.Resources;
+using EldeRen.Utils;
+using EldeRen.Windows;
+using ModelContext = com.elderen.ModelContext;
 
 namespace EldeRen.Programs {
-	/// <summary>
-	/// Data-store helper for the stock-movement conversion. Cursor 0 reads every row of the old
-	/// mkar table and cursor 1 inserts one row into GXA0482. The index of each cursor in getCursors
-	/// must match the case numbers in getResults and setParameters.
-	/// </summary>
-	public class mkarconversion__default : DataStoreHelperBase, IDataStoreHelper
-	{
-		public ICursor[] getCursors( )
-		{
-			cursorDefinitions();
-			return new Cursor [] {
-				new ForEachCursor(def[0])
-				,new UpdateCursor(def[1])
-			};
-		}
+   /// <summary>
+   /// Copies every row of mkar into GXA0482, one insert per row, in the pattern of fnatconversion.
+   /// </summary>
+   public class mkarconversion : GXWinProcedure
+   {
+      public mkarconversion( int remoteHandle ,
+                        ModelContext context ) : base( remoteHandle ,
+                                           context )
+      {
+         IsMain = true;
+         this.context = new GxContext( );
+         DataStoreUtil.LoadDataStores( this.context);
+         dsDefault = this.context.GetDataStore("Default");
+      }
 
-		private static CursorDef[] def ;
-		private void cursorDefinitions( )
-		{
-			// The definitions are built once and stored in a static field, so every instance of
-			// this helper shares the same CursorDef array.
-			if ( def == null )
-			{
-				 Object[] prmmkarconver2;
-				 // The SELECT has no WHERE clause, so this cursor takes no parameters.
-				 prmmkarconver2 = new Object[] {
-				};
-				Object[] prmmkarconver3;
-				 // This list must match, in order and in count (55), the @ placeholders in the
-				 // INSERT statement below. The declared sizes and scales set how values are sent
-				 // to the new table.
-				 prmmkarconver3 = new Object[] {
-				new object[] {"@AV2mprocod",SqlDbType.Char,15,0} ,
-				new object[] {"@AV3mkarest",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV4mkarsis",SqlDbType.Char,5,0} ,
-				new object[] {"@AV5mkardoc",SqlDbType.Decimal,12,0} ,
-				new object[] {"@AV6mkarser",SqlDbType.Char,3,0} ,
-				new object[] {"@AV7mkarclifor",SqlDbType.Int,6,0} ,
-				new object[] {"@AV8mkarDep",SqlDbType.Int,6,0} ,
-				new object[] {"@AV9mkarqtde",SqlDbType.Decimal,16,3} ,
-				new object[] {"@AV10mkarQtBx",SqlDbType.Decimal,16,3} ,
-				new object[] {"@AV11mkarQtpcn",SqlDbType.Decimal,16,3} ,
-				new object[] {"@AV12mkarDepdes",SqlDbType.Int,6,0} ,
-				new object[] {"@AV13mkarestdes",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV14dcccod",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV15dccdepto",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV16mkardtlan",SqlDbType.DateTime,8,0} ,
-				new object[] {"@AV17mkardtval",SqlDbType.DateTime,8,0} ,
-				new object[] {"@AV18mkarLote",SqlDbType.Int,8,0} ,
-				new object[] {"@AV19mkarES",SqlDbType.Char,1,0} ,
-				new object[] {"@AV20mkartipolan",SqlDbType.Char,1,0} ,
-				new object[] {"@AV21mkarcmc",SqlDbType.Decimal,16,4} ,
-				new object[] {"@AV22mkarcms",SqlDbType.Decimal,16,4} ,
-				new object[] {"@AV23mkarprvcc",SqlDbType.Decimal,16,4} ,
-				new object[] {"@AV24mkarprvccD",SqlDbType.Decimal,15,4} ,
-				new object[] {"@AV25mkarprcus",SqlDbType.Decimal,16,4} ,
-				new object[] {"@AV26mkarmatfun",SqlDbType.Int,6,0} ,
-				new object[] {"@AV27mkarprcusD",SqlDbType.Decimal,15,4} ,
-				new object[] {"@AV28mkarlan05",SqlDbType.SmallInt,1,0} ,
-				new object[] {"@AV29mkarICM",SqlDbType.Decimal,5,2} ,
-				new object[] {"@AV30mkarIPI",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV31mkarhis1",SqlDbType.VarChar,120,0} ,
-				new object[] {"@AV32mkarhis2",SqlDbType.VarChar,60,0} ,
-				new object[] {"@AV33mkarTan",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV34mkarpar01",SqlDbType.Decimal,14,2} ,
-				new object[] {"@AV35mkarpar02",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV36mkarpar03",SqlDbType.Decimal,16,3} ,
-				new object[] {"@AV37mkarpar04",SqlDbType.Decimal,14,2} ,
-				new object[] {"@AV38mkarpar05",SqlDbType.Int,8,0} ,
-				new object[] {"@AV39mkarNrNF",SqlDbType.Int,8,0} ,
-				new object[] {"@AV40mkarversao",SqlDbType.Char,5,0} ,
-				new object[] {"@AV41mkarTransf01",SqlDbType.Int,6,0} ,
-				new object[] {"@AV42mkarTransfUsr",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV43mkarRPL",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV44mkarusr",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV45mkardtalt",SqlDbType.DateTime,10,8} ,
-				new object[] {"@AV46mkarRPL2",SqlDbType.Int,8,0} ,
-				new object[] {"@AV47mkarPar90",SqlDbType.SmallInt,2,0} ,
-				new object[] {"@AV48mkarPar91",SqlDbType.SmallInt,4,0} ,
-				new object[] {"@AV49mkarPar92",SqlDbType.Int,8,0} ,
-				new object[] {"@AV50mkarPar93",SqlDbType.Decimal,16,3} ,
-				new object[] {"@AV51mkarPar94",SqlDbType.Decimal,14,0} ,
-				new object[] {"@AV52mkarPar95",SqlDbType.Decimal,14,2} ,
-				new object[] {"@AV53mkarPar96",SqlDbType.Decimal,14,2} ,
-				new object[] {"@AV54mkarPar97",SqlDbType.Decimal,15,4} ,
-				new object[] {"@AV55mkarPar98",SqlDbType.DateTime,8,0} ,
-				new object[] {"@AV56mkarPar99",SqlDbType.VarChar,40,0}
-				};
-				// The SELECT lists its columns in roughly the reverse of the INSERT order.
-				// getResults depends on this exact positional order, so adding or moving a column
-				// means changing both the SQL and the buffer indexes. The ORDER BY on the key
-				// columns copies rows in key order.
-				def= new CursorDef[] {
-					new CursorDef("MKARCONVER2", "SELECT [mkarRPL2], [mkardtalt], [mkarusr], [mkarRPL], [mkarTransfUsr], [mkarTransf01], [mkarversao], [mkarNrNF], [mkarpar05], [mkarpar04], [mkarpar03], [mkarpar02], [mkarpar01], [mkarTan], [mkarhis2], [mkarhis1], [mkarIPI], [mkarICM], [mkarlan05], [mkarprcusD], [mkarmatfun], [mkarprcus], [mkarprvccD], [mkarprvcc], [mkarcms], [mkarcmc], [mkartipolan], [mkarES], [mkarLote], [mkardtval], [mkardtlan], [dccdepto], [dcccod], [mkarestdes], [mkarDepdes], [mkarQtpcn], [mkarQtBx], [mkarqtde], [mkarDep], [mkarclifor], [mkarser], [mkardoc], [mkarsis], [mkarest], [mprocod] FROM [mkar] ORDER BY [mprocod], [mkarest], [mkarsis], [mkardoc], [mkarser], [mkarclifor], [mkarDep] ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmmkarconver2, 100,0,true,false )
-					,new CursorDef("MKARCONVER3", "INSERT INTO [GXA0482]([mprocod], [mkarest], [mkarsis], [mkardoc], [mkarser], [mkarclifor], [mkarDep], [mkarqtde], [mkarQtBx], [mkarQtpcn], [mkarDepdes], [mkarestdes], [dcccod], [dccdepto], [mkardtlan], [mkardtval], [mkarLote], [mkarES], [mkartipolan], [mkarcmc], [mkarcms], [mkarprvcc], [mkarprvccD], [mkarprcus], [mkarmatfun], [mkarprcusD], [mkarlan05], [mkarICM], [mkarIPI], [mkarhis1], [mkarhis2], [mkarTan], [mkarpar01], [mkarpar02], [mkarpar03], [mkarpar04], [mkarpar05], [mkarNrNF], [mkarversao], [mkarTransf01], [mkarTransfUsr], [mkarRPL], [mkarusr], [mkardtalt], [mkarRPL2], [mkarPar90], [mkarPar91], [mkarPar92], [mkarPar93], [mkarPar94], [mkarPar95], [mkarPar96], [mkarPar97], [mkarPar98], [mkarPar99]) VALUES(@AV2mprocod, @AV3mkarest, @AV4mkarsis, @AV5mkardoc, @AV6mkarser, @AV7mkarclifor, @AV8mkarDep, @AV9mkarqtde, @AV10mkarQtBx, @AV11mkarQtpcn, @AV12mkarDepdes, @AV13mkarestdes, @AV14dcccod, @AV15dccdepto, @AV16mkardtlan, @AV17mkardtval, @AV18mkarLote, @AV19mkarES, @AV20mkartipolan, @AV21mkarcmc, @AV22mkarcms, @AV23mkarprvcc, @AV24mkarprvccD, @AV25mkarprcus, @AV26mkarmatfun, @AV27mkarprcusD, @AV28mkarlan05, @AV29mkarICM, @AV30mkarIPI, @AV31mkarhis1, @AV32mkarhis2, @AV33mkarTan, @AV34mkarpar01, @AV35mkarpar02, @AV36mkarpar03, @AV37mkarpar04, @AV38mkarpar05, @AV39mkarNrNF, @AV40mkarversao, @AV41mkarTransf01, @AV42mkarTransfUsr, @AV43mkarRPL, @AV44mkarusr, @AV45mkardtalt, @AV46mkarRPL2, @AV47mkarPar90, @AV48mkarPar91, @AV49mkarPar92, @AV50mkarPar93, @AV51mkarPar94, @AV52mkarPar95, @AV53mkarPar96, @AV54mkarPar97, @AV55mkarPar98, @AV56mkarPar99)", GxErrorMask.GX_NOMASK,prmmkarconver3)
-				};
-			}
-		}
+      public mkarconversion(  )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+      }
 
-		/// <summary>
-		/// Copies one fetched mkar row into the caller's buffers. The only nullable column is
-		/// mkarRPL2, and it takes two slots: its value goes in buf[0] and its null flag in buf[1].
-		/// Because of that extra slot, every later column n lands in buf[n]. For example, column 45
-		/// (mprocod) goes to buf[45], not buf[44].
-		/// </summary>
-		public void getResults( int cursor ,
-                                IFieldGetter rslt ,
-                                Object[] buf )
-		{
-			switch ( cursor )
-			{
-				case 0 :
-					((int[]) buf[0])[0] = rslt.getInt(1) ;
-					((bool[]) buf[1])[0] = rslt.wasNull(1);
-					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(2) ;
-					((short[]) buf[3])[0] = rslt.getShort(3) ;
-					((short[]) buf[4])[0] = rslt.getShort(4) ;
-					((short[]) buf[5])[0] = rslt.getShort(5) ;
-					((int[]) buf[6])[0] = rslt.getInt(6) ;
-					((string[]) buf[7])[0] = rslt.getString(7, 5) ;
-					((int[]) buf[8])[0] = rslt.getInt(8) ;
-					((int[]) buf[9])[0] = rslt.getInt(9) ;
-					((decimal[]) buf[10])[0] = rslt.getDecimal(10) ;
-					((decimal[]) buf[11])[0] = rslt.getDecimal(11) ;
-					((short[]) buf[12])[0] = rslt.getShort(12) ;
-					((decimal[]) buf[13])[0] = rslt.getDecimal(13) ;
-					((short[]) buf[14])[0] = rslt.getShort(14) ;
-					((string[]) buf[15])[0] = rslt.getVarchar(15) ;
-					((string[]) buf[16])[0] = rslt.getVarchar(16) ;
-					((short[]) buf[17])[0] = rslt.getShort(17) ;
-					((decimal[]) buf[18])[0] = rslt.getDecimal(18) ;
-					((short[]) buf[19])[0] = rslt.getShort(19) ;
-					((decimal[]) buf[20])[0] = rslt.getDecimal(20) ;
-					((int[]) buf[21])[0] = rslt.getInt(21) ;
-					((decimal[]) buf[22])[0] = rslt.getDecimal(22) ;
-					((decimal[]) buf[23])[0] = rslt.getDecimal(23) ;
-					((decimal[]) buf[24])[0] = rslt.getDecimal(24) ;
-					((decimal[]) buf[25])[0] = rslt.getDecimal(25) ;
-					((decimal[]) buf[26])[0] = rslt.getDecimal(26) ;
-					((string[]) buf[27])[0] = rslt.getString(27, 1) ;
-					((string[]) buf[28])[0] = rslt.getString(28, 1) ;
-					((int[]) buf[29])[0] = rslt.getInt(29) ;
-					((DateTime[]) buf[30])[0] = rslt.getGXDate(30) ;
-					((DateTime[]) buf[31])[0] = rslt.getGXDate(31) ;
-					((short[]) buf[32])[0] = rslt.getShort(32) ;
-					((short[]) buf[33])[0] = rslt.getShort(33) ;
-					((short[]) buf[34])[0] = rslt.getShort(34) ;
-					((int[]) buf[35])[0] = rslt.getInt(35) ;
-					((decimal[]) buf[36])[0] = rslt.getDecimal(36) ;
-					((decimal[]) buf[37])[0] = rslt.getDecimal(37) ;
-					((decimal[]) buf[38])[0] = rslt.getDecimal(38) ;
-					((int[]) buf[39])[0] = rslt.getInt(39) ;
-					((int[]) buf[40])[0] = rslt.getInt(40) ;
-					((string[]) buf[41])[0] = rslt.getString(41, 2) ;
-					((int[]) buf[42])[0] = rslt.getInt(42) ;
-					((string[]) buf[43])[0] = rslt.getString(43, 3) ;
-					((short[]) buf[44])[0] = rslt.getShort(44) ;
-					((string[]) buf[45])[0] = rslt.getString(45, 15) ;
-					return;
-			}
-		}
+      public mkarconversion( IGxContext context ) : base( -1 ,
+                                           null )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
 
-		/// <summary>
-		/// Binds the INSERT parameters for cursor 1. Up to parameter 44, parameter n reads
-		/// parms[n-1]. parms[44] is the null flag for mkarRPL2 and parms[45] holds its value. From
-		/// parameter 45 on, parameter n reads parms[n], so parms needs 56 entries.
-		/// </summary>
-		public void setParameters( int cursor ,
-                                   IFieldSetter stmt ,
-                                   Object[] parms )
-		{
-			switch ( cursor )
-			{
-				case 1 :
-					stmt.SetParameter(1, (string)parms[0]);
-					stmt.SetParameter(2, (short)parms[1]);
-					stmt.SetParameter(3, (string)parms[2]);
-					// mkardoc is declared Decimal(12,0) but is bound from a long. The caller must
-					// box a long in parms[3], or the unboxing cast throws.
-					stmt.SetParameter(4, (long)parms[3]);
-					stmt.SetParameter(5, (string)parms[4]);
-					stmt.SetParameter(6, (int)parms[5]);
-					stmt.SetParameter(7, (int)parms[6]);
-					stmt.SetParameter(8, (decimal)parms[7]);
-					stmt.SetParameter(9, (decimal)parms[8]);
-					stmt.SetParameter(10, (decimal)parms[9]);
-					stmt.SetParameter(11, (int)parms[10]);
-					stmt.SetParameter(12, (short)parms[11]);
-					stmt.SetParameter(13, (short)parms[12]);
-					stmt.SetParameter(14, (short)parms[13]);
-					stmt.SetParameter(15, (DateTime)parms[14]);
-					stmt.SetParameter(16, (DateTime)parms[15]);
-					stmt.SetParameter(17, (int)parms[16]);
-					stmt.SetParameter(18, (string)parms[17]);
-					stmt.SetParameter(19, (string)parms[18]);
-					stmt.SetParameter(20, (decimal)parms[19]);
-					stmt.SetParameter(21, (decimal)parms[20]);
-					stmt.SetParameter(22, (decimal)parms[21]);
-					stmt.SetParameter(23, (decimal)parms[22]);
-					stmt.SetParameter(24, (decimal)parms[23]);
-					stmt.SetParameter(25, (int)parms[24]);
-					stmt.SetParameter(26, (decimal)parms[25]);
-					stmt.SetParameter(27, (short)parms[26]);
-					stmt.SetParameter(28, (decimal)parms[27]);
-					stmt.SetParameter(29, (short)parms[28]);
-					stmt.SetParameter(30, (string)parms[29]);
-					stmt.SetParameter(31, (string)parms[30]);
-					stmt.SetParameter(32, (short)parms[31]);
-					stmt.SetParameter(33, (decimal)parms[32]);
-					stmt.SetParameter(34, (short)parms[33]);
-					stmt.SetParameter(35, (decimal)parms[34]);
-					stmt.SetParameter(36, (decimal)parms[35]);
-					stmt.SetParameter(37, (int)parms[36]);
-					stmt.SetParameter(38, (int)parms[37]);
-					stmt.SetParameter(39, (string)parms[38]);
-					stmt.SetParameter(40, (int)parms[39]);
-					stmt.SetParameter(41, (short)parms[40]);
-					stmt.SetParameter(42, (short)parms[41]);
-					stmt.SetParameter(43, (short)parms[42]);
-					// mkardtalt is the only parameter declared with a time part (DateTime 10,8),
-					// so it goes through SetParameterDatetime to keep the time. The other dates
-					// are bound as plain dates.
-					stmt.SetParameterDatetime(44, (DateTime)parms[43]);
-					// When the flag is set, the value in parms[45] is ignored and NULL is written,
-					// so the null read from the old table is kept.
-					if ( (bool)parms[44] )
-					{
-						stmt.setNull( 45 , SqlDbType.Int );
-					}
-					else
-					{
-						stmt.SetParameter(45, (int)parms[45]);
-					}
-					// Parameters 46 to 55 (mkarPar90 to mkarPar99) have no matching column in the
-					// SELECT. Their values have to be supplied by the caller.
-					stmt.SetParameter(46, (short)parms[46]);
-					stmt.SetParameter(47, (short)parms[47]);
-					stmt.SetParameter(48, (int)parms[48]);
-					stmt.SetParameter(49, (decimal)parms[49]);
-					// mkarPar94 is declared Decimal(14,0) but is bound from a long. The caller
-					// must put a long in parms[50], or this cast throws.
-					stmt.SetParameter(50, (long)parms[50]);
-					stmt.SetParameter(51, (decimal)parms[51]);
-					stmt.SetParameter(52, (decimal)parms[52]);
-					stmt.SetParameter(53, (decimal)parms[53]);
-					stmt.SetParameter(54, (DateTime)parms[54]);
-					stmt.SetParameter(55, (string)parms[55]);
-					return;
-			}
-		}
-	}
+      public void release( )
+      {
+      }
 
-	public class mproconversion_wrapper: EldeRen.Windows.GXJWin
-	{
-		/// <summary>
-		/// Only forwards the handle and context to GXJWin; this class adds nothing of its own.
-		/// </summary>
-		public mproconversion_wrapper( int hnd , com.elderen.ModelContext jContext )	: base( hnd, jContext ) {}
-	}
+      public void execute( )
+      {
+         initialize();
+         executePrivate();
+      }
+
+      public void executeSubmit( )
+      {
+         mkarconversion objmkarconversion;
+         objmkarconversion = new mkarconversion();
+         objmkarconversion.context.SetSubmitInitialConfig(context);
+         objmkarconversion.initialize();
+         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback( executePrivateCatch )),objmkarconversion);
+      }
+
+      void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((mkarconversion)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog( "LANLEDOR  6.03_P6", e);
+            throw e ;
+         }
+      }
+
+      void executePrivate( )
+      {
+         pr_default.execute(0);
+         while ( (pr_default.getStatus(0) != 101) )
+         {
+            AmkarRPL2 = MKARCONVER2_AmkarRPL2[0];
+            nmkarRPL2 = MKARCONVER2_nmkarRPL2[0];
+            Amkardtalt = MKARCONVER2_Amkardtalt[0];
+            Amkarusr = MKARCONVER2_Amkarusr[0];
+            AmkarRPL = MKARCONVER2_AmkarRPL[0];
+            AmkarTransfUsr = MKARCONVER2_AmkarTransfUsr[0];
+            AmkarTransf01 = MKARCONVER2_AmkarTransf01[0];
+            Amkarversao = MKARCONVER2_Amkarversao[0];
+            AmkarNrNF = MKARCONVER2_AmkarNrNF[0];
+            Amkarpar05 = MKARCONVER2_Amkarpar05[0];
+            Amkarpar04 = MKARCONVER2_Amkarpar04[0];
+            Amkarpar03 = MKARCONVER2_Amkarpar03[0];
+            Amkarpar02 = MKARCONVER2_Amkarpar02[0];
+            Amkarpar01 = MKARCONVER2_Amkarpar01[0];
+            AmkarTan = MKARCONVER2_AmkarTan[0];
+            Amkarhis2 = MKARCONVER2_Amkarhis2[0];
+            Amkarhis1 = MKARCONVER2_Amkarhis1[0];
+            AmkarIPI = MKARCONVER2_AmkarIPI[0];
+            AmkarICM = MKARCONVER2_AmkarICM[0];
+            Amkarlan05 = MKARCONVER2_Amkarlan05[0];
+            AmkarprcusD = MKARCONVER2_AmkarprcusD[0];
+            Amkarmatfun = MKARCONVER2_Amkarmatfun[0];
+            Amkarprcus = MKARCONVER2_Amkarprcus[0];
+            AmkarprvccD = MKARCONVER2_AmkarprvccD[0];
+            Amkarprvcc = MKARCONVER2_Amkarprvcc[0];
+            Amkarcms = MKARCONVER2_Amkarcms[0];
+            Amkarcmc = MKARCONVER2_Amkarcmc[0];
+            Amkartipolan = MKARCONVER2_Amkartipolan[0];
+            AmkarES = MKARCONVER2_AmkarES[0];
+            AmkarLote = MKARCONVER2_AmkarLote[0];
+            Amkardtval = MKARCONVER2_Amkardtval[0];
+            Amkardtlan = MKARCONVER2_Amkardtlan[0];
+            Adccdepto = MKARCONVER2_Adccdepto[0];
+            Adcccod = MKARCONVER2_Adcccod[0];
+            Amkarestdes = MKARCONVER2_Amkarestdes[0];
+            AmkarDepdes = MKARCONVER2_AmkarDepdes[0];
+            AmkarQtpcn = MKARCONVER2_AmkarQtpcn[0];
+            AmkarQtBx = MKARCONVER2_AmkarQtBx[0];
+            Amkarqtde = MKARCONVER2_Amkarqtde[0];
+            AmkarDep = MKARCONVER2_AmkarDep[0];
+            Amkarclifor = MKARCONVER2_Amkarclifor[0];
+            Amkarser = MKARCONVER2_Amkarser[0];
+            Amkardoc = MKARCONVER2_Amkardoc[0];
+            Amkarsis = MKARCONVER2_Amkarsis[0];
+            Amkarest = MKARCONVER2_Amkarest[0];
+            Amprocod = MKARCONVER2_Amprocod[0];
+            AV2mprocod = Amprocod;
+            AV3mkarest = Amkarest;
+            AV4mkarsis = Amkarsis;
+            AV5mkardoc = Amkardoc;
+            AV6mkarser = Amkarser;
+            AV7mkarclifor = Amkarclifor;
+            AV8mkarDep = AmkarDep;
+            AV9mkarqtde = Amkarqtde;
+            AV10mkarQtBx = AmkarQtBx;
+            AV11mkarQtpcn = AmkarQtpcn;
+            AV12mkarDepdes = AmkarDepdes;
+            AV13mkarestdes = Amkarestdes;
+            AV14dcccod = Adcccod;
+            AV15dccdepto = Adccdepto;
+            AV16mkardtlan = Amkardtlan;
+            AV17mkardtval = Amkardtval;
+            AV18mkarLote = AmkarLote;
+            AV19mkarES = AmkarES;
+            AV20mkartipolan = Amkartipolan;
+            AV21mkarcmc = Amkarcmc;
+            AV22mkarcms = Amkarcms;
+            AV23mkarprvcc = Amkarprvcc;
+            AV24mkarprvccD = AmkarprvccD;
+            AV25mkarprcus = Amkarprcus;
+            AV26mkarmatfun = Amkarmatfun;
+            AV27mkarprcusD = AmkarprcusD;
+            AV28mkarlan05 = Amkarlan05;
+            AV29mkarICM = AmkarICM;
+            AV30mkarIPI = AmkarIPI;
+            AV31mkarhis1 = Amkarhis1;
+            AV32mkarhis2 = Amkarhis2;
+            AV33mkarTan = AmkarTan;
+            AV34mkarpar01 = Amkarpar01;
+            AV35mkarpar02 = Amkarpar02;
+            AV36mkarpar03 = Amkarpar03;
+            AV37mkarpar04 = Amkarpar04;
+            AV38mkarpar05 = Amkarpar05;
+            AV39mkarNrNF = AmkarNrNF;
+            AV40mkarversao = Amkarversao;
+            AV41mkarTransf01 = AmkarTransf01;
+            AV42mkarTransfUsr = AmkarTransfUsr;
+            AV43mkarRPL = AmkarRPL;
+            AV44mkarusr = Amkarusr;
+            AV45mkardtalt = Amkardtalt;
+            AV46mkarRPL2 = AmkarRPL2;
+            nV46mkarRPL2 = nmkarRPL2;
+            AV47mkarPar90 = 0;
+            AV48mkarPar91 = 0;
+            AV49mkarPar92 = 0;
+            AV50mkarPar93 = 0;
+            AV51mkarPar94 = 0;
+            AV52mkarPar95 = 0;
+            AV53mkarPar96 = 0;
+            AV54mkarPar97 = 0;
+            AV55mkarPar98 = DateTime.MinValue;
+            AV56mkarPar99 = "";
+            pr_default.execute(1, new Object[] {AV2mprocod, AV3mkarest, AV4mkarsis, AV5mkardoc, AV6mkarser, AV7mkarclifor, AV8mkarDep, AV9mkarqtde, AV10mkarQtBx, AV11mkarQtpcn, AV12mkarDepdes, AV13mkarestdes, AV14dcccod, AV15dccdepto, AV16mkardtlan, AV17mkardtval, AV18mkarLote, AV19mkarES, AV20mkartipolan, AV21mkarcmc, AV22mkarcms, AV23mkarprvcc, AV24mkarprvccD, AV25mkarprcus, AV26mkarmatfun, AV27mkarprcusD, AV28mkarlan05, AV29mkarICM, AV30mkarIPI, AV31mkarhis1, AV32mkarhis2, AV33mkarTan, AV34mkarpar01, AV35mkarpar02, AV36mkarpar03, AV37mkarpar04, AV38mkarpar05, AV39mkarNrNF, AV40mkarversao, AV41mkarTransf01, AV42mkarTransfUsr, AV43mkarRPL, AV44mkarusr, AV45mkardtalt, nV46mkarRPL2, AV46mkarRPL2, AV47mkarPar90, AV48mkarPar91, AV49mkarPar92, AV50mkarPar93, AV51mkarPar94, AV52mkarPar95, AV53mkarPar96, AV54mkarPar97, AV55mkarPar98, AV56mkarPar99});
+            pr_default.close(1);
+            dsDefault.SmartCacheProvider.SetUpdated("GXA0482") ;
+            if ( (pr_default.getStatus(1) == 1) )
+            {
+               context.Gx_err = 1;
+               Gx_emsg = (string)(GXResourceManager.GetMessage("GXM_noupdate"));
+            }
+            else
+            {
+               context.Gx_err = 0;
+               Gx_emsg = "";
+            }
+            pr_default.readNext(0);
+         }
+         pr_default.close(0);
+         cleanup();
+      }
+
+      public override int getOutputType( )
+      {
+         return GxReportUtils.OUTPUT_RVIEWER_DLL;
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         MKARCONVER2_AmkarRPL2 = new int[1] ;
+         MKARCONVER2_nmkarRPL2 = new bool[1] ;
+         MKARCONVER2_Amkardtalt = new DateTime[] {DateTime.MinValue} ;
+         MKARCONVER2_Amkarusr = new short[1] ;
+         MKARCONVER2_AmkarRPL = new short[1] ;
+         MKARCONVER2_AmkarTransfUsr = new short[1] ;
+         MKARCONVER2_AmkarTransf01 = new int[1] ;
+         MKARCONVER2_Amkarversao = new string[] {""} ;
+         MKARCONVER2_AmkarNrNF = new int[1] ;
+         MKARCONVER2_Amkarpar05 = new int[1] ;
+         MKARCONVER2_Amkarpar04 = new decimal[1] ;
+         MKARCONVER2_Amkarpar03 = new decimal[1] ;
+         MKARCONVER2_Amkarpar02 = new short[1] ;
+         MKARCONVER2_Amkarpar01 = new decimal[1] ;
+         MKARCONVER2_AmkarTan = new short[1] ;
+         MKARCONVER2_Amkarhis2 = new string[] {""} ;
+         MKARCONVER2_Amkarhis1 = new string[] {""} ;
+         MKARCONVER2_AmkarIPI = new short[1] ;
+         MKARCONVER2_AmkarICM = new decimal[1] ;
+         MKARCONVER2_Amkarlan05 = new short[1] ;
+         MKARCONVER2_AmkarprcusD = new decimal[1] ;
+         MKARCONVER2_Amkarmatfun = new int[1] ;
+         MKARCONVER2_Amkarprcus = new decimal[1] ;
+         MKARCONVER2_AmkarprvccD = new decimal[1] ;
+         MKARCONVER2_Amkarprvcc = new decimal[1] ;
+         MKARCONVER2_Amkarcms = new decimal[1] ;
+         MKARCONVER2_Amkarcmc = new decimal[1] ;
+         MKARCONVER2_Amkartipolan = new string[] {""} ;
+         MKARCONVER2_AmkarES = new string[] {""} ;
+         MKARCONVER2_AmkarLote = new int[1] ;
+         MKARCONVER2_Amkardtval = new DateTime[] {DateTime.MinValue} ;
+         MKARCONVER2_Amkardtlan = new DateTime[] {DateTime.MinValue} ;
+         MKARCONVER2_Adccdepto = new short[1] ;
+         MKARCONVER2_Adcccod = new short[1] ;
+         MKARCONVER2_Amkarestdes = new short[1] ;
+         MKARCONVER2_AmkarDepdes = new int[1] ;
+         MKARCONVER2_AmkarQtpcn = new decimal[1] ;
+         MKARCONVER2_AmkarQtBx = new decimal[1] ;
+         MKARCONVER2_Amkarqtde = new decimal[1] ;
+         MKARCONVER2_AmkarDep = new int[1] ;
+         MKARCONVER2_Amkarclifor = new int[1] ;
+         MKARCONVER2_Amkarser = new string[] {""} ;
+         MKARCONVER2_Amkardoc = new int[1] ;
+         MKARCONVER2_Amkarsis = new string[] {""} ;
+         MKARCONVER2_Amkarest = new short[1] ;
+         MKARCONVER2_Amprocod = new string[] {""} ;
+         Amkardtalt = DateTime.MinValue;
+         Amkarversao = "";
+         Amkarhis2 = "";
+         Amkarhis1 = "";
+         Amkartipolan = "";
+         AmkarES = "";
+         Amkardtval = DateTime.MinValue;
+         Amkardtlan = DateTime.MinValue;
+         Amkarser = "";
+         Amkarsis = "";
+         Amprocod = "";
+         AV2mprocod = "";
+         AV4mkarsis = "";
+         AV6mkarser = "";
+         AV16mkardtlan = DateTime.MinValue;
+         AV17mkardtval = DateTime.MinValue;
+         AV19mkarES = "";
+         AV20mkartipolan = "";
+         AV31mkarhis1 = "";
+         AV32mkarhis2 = "";
+         AV40mkarversao = "";
+         AV45mkardtalt = DateTime.MinValue;
+         AV55mkarPar98 = DateTime.MinValue;
+         AV56mkarPar99 = "";
+         Gx_emsg = "";
+         pr_default = new DataStoreProvider(context, new mkarconversion__default(),
+            new Object[][] {
+                new Object[] {
+               MKARCONVER2_AmkarRPL2, MKARCONVER2_nmkarRPL2, MKARCONVER2_Amkardtalt, MKARCONVER2_Amkarusr, MKARCONVER2_AmkarRPL, MKARCONVER2_AmkarTransfUsr, MKARCONVER2_AmkarTransf01, MKARCONVER2_Amkarversao,
+               MKARCONVER2_AmkarNrNF, MKARCONVER2_Amkarpar05, MKARCONVER2_Amkarpar04, MKARCONVER2_Amkarpar03, MKARCONVER2_Amkarpar02, MKARCONVER2_Amkarpar01, MKARCONVER2_AmkarTan, MKARCONVER2_Amkarhis2,
+               MKARCONVER2_Amkarhis1, MKARCONVER2_AmkarIPI, MKARCONVER2_AmkarICM, MKARCONVER2_Amkarlan05, MKARCONVER2_AmkarprcusD, MKARCONVER2_Amkarmatfun, MKARCONVER2_Amkarprcus, MKARCONVER2_AmkarprvccD,
+               MKARCONVER2_Amkarprvcc, MKARCONVER2_Amkarcms, MKARCONVER2_Amkarcmc, MKARCONVER2_Amkartipolan, MKARCONVER2_AmkarES, MKARCONVER2_AmkarLote, MKARCONVER2_Amkardtval, MKARCONVER2_Amkardtlan,
+               MKARCONVER2_Adccdepto, MKARCONVER2_Adcccod, MKARCONVER2_Amkarestdes, MKARCONVER2_AmkarDepdes, MKARCONVER2_AmkarQtpcn, MKARCONVER2_AmkarQtBx, MKARCONVER2_Amkarqtde, MKARCONVER2_AmkarDep,
+               MKARCONVER2_Amkarclifor, MKARCONVER2_Amkarser, MKARCONVER2_Amkardoc, MKARCONVER2_Amkarsis, MKARCONVER2_Amkarest, MKARCONVER2_Amprocod
+               }
+               , new Object[] {
+               }
+            }
+         );
+         context.Gx_err = 0;
+      }
+
+      private string Gx_emsg ;
+      private int AmkarRPL2 ;
+      private bool nmkarRPL2 ;
+      private DateTime Amkardtalt ;
+      private short Amkarusr ;
+      private short AmkarRPL ;
+      private short AmkarTransfUsr ;
+      private int AmkarTransf01 ;
+      private string Amkarversao ;
+      private int AmkarNrNF ;
+      private int Amkarpar05 ;
+      private decimal Amkarpar04 ;
+      private decimal Amkarpar03 ;
+      private short Amkarpar02 ;
+      private decimal Amkarpar01 ;
+      private short AmkarTan ;
+      private string Amkarhis2 ;
+      private string Amkarhis1 ;
+      private short AmkarIPI ;
+      private decimal AmkarICM ;
+      private short Amkarlan05 ;
+      private decimal AmkarprcusD ;
+      private int Amkarmatfun ;
+      private decimal Amkarprcus ;
+      private decimal AmkarprvccD ;
+      private decimal Amkarprvcc ;
+      private decimal Amkarcms ;
+      private decimal Amkarcmc ;
+      private string Amkartipolan ;
+      private string AmkarES ;
+      private int AmkarLote ;
+      private DateTime Amkardtval ;
+      private DateTime Amkardtlan ;
+      private short Adccdepto ;
+      private short Adcccod ;
+      private short Amkarestdes ;
+      private int AmkarDepdes ;
+      private decimal AmkarQtpcn ;
+      private decimal AmkarQtBx ;
+      private decimal Amkarqtde ;
+      private int AmkarDep ;
+      private int Amkarclifor ;
+      private string Amkarser ;
+      private int Amkardoc ;
+      private string Amkarsis ;
+      private short Amkarest ;
+      private string Amprocod ;
+      private string AV2mprocod ;
+      private short AV3mkarest ;
+      private string AV4mkarsis ;
+      private long AV5mkardoc ;
+      private string AV6mkarser ;
+      private int AV7mkarclifor ;
+      private int AV8mkarDep ;
+      private decimal AV9mkarqtde ;
+      private decimal AV10mkarQtBx ;
+      private decimal AV11mkarQtpcn ;
+      private int AV12mkarDepdes ;
+      private short AV13mkarestdes ;
+      private short AV14dcccod ;
+      private short AV15dccdepto ;
+      private DateTime AV16mkardtlan ;
+      private DateTime AV17mkardtval ;
+      private int AV18mkarLote ;
+      private string AV19mkarES ;
+      private string AV20mkartipolan ;
+      private decimal AV21mkarcmc ;
+      private decimal AV22mkarcms ;
+      private decimal AV23mkarprvcc ;
+      private decimal AV24mkarprvccD ;
+      private decimal AV25mkarprcus ;
+      private int AV26mkarmatfun ;
+      private decimal AV27mkarprcusD ;
+      private short AV28mkarlan05 ;
+      private decimal AV29mkarICM ;
+      private short AV30mkarIPI ;
+      private string AV31mkarhis1 ;
+      private string AV32mkarhis2 ;
+      private short AV33mkarTan ;
+      private decimal AV34mkarpar01 ;
+      private short AV35mkarpar02 ;
+      private decimal AV36mkarpar03 ;
+      private decimal AV37mkarpar04 ;
+      private int AV38mkarpar05 ;
+      private int AV39mkarNrNF ;
+      private string AV40mkarversao ;
+      private int AV41mkarTransf01 ;
+      private short AV42mkarTransfUsr ;
+      private short AV43mkarRPL ;
+      private short AV44mkarusr ;
+      private DateTime AV45mkardtalt ;
+      private int AV46mkarRPL2 ;
+      private bool nV46mkarRPL2 ;
+      private short AV47mkarPar90 ;
+      private short AV48mkarPar91 ;
+      private int AV49mkarPar92 ;
+      private decimal AV50mkarPar93 ;
+      private long AV51mkarPar94 ;
+      private decimal AV52mkarPar95 ;
+      private decimal AV53mkarPar96 ;
+      private decimal AV54mkarPar97 ;
+      private DateTime AV55mkarPar98 ;
+      private string AV56mkarPar99 ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+      private int[] MKARCONVER2_AmkarRPL2 ;
+      private bool[] MKARCONVER2_nmkarRPL2 ;
+      private DateTime[] MKARCONVER2_Amkardtalt ;
+      private short[] MKARCONVER2_Amkarusr ;
+      private short[] MKARCONVER2_AmkarRPL ;
+      private short[] MKARCONVER2_AmkarTransfUsr ;
+      private int[] MKARCONVER2_AmkarTransf01 ;
+      private string[] MKARCONVER2_Amkarversao ;
+      private int[] MKARCONVER2_AmkarNrNF ;
+      private int[] MKARCONVER2_Amkarpar05 ;
+      private decimal[] MKARCONVER2_Amkarpar04 ;
+      private decimal[] MKARCONVER2_Amkarpar03 ;
+      private short[] MKARCONVER2_Amkarpar02 ;
+      private decimal[] MKARCONVER2_Amkarpar01 ;
+      private short[] MKARCONVER2_AmkarTan ;
+      private string[] MKARCONVER2_Amkarhis2 ;
+      private string[] MKARCONVER2_Amkarhis1 ;
+      private short[] MKARCONVER2_AmkarIPI ;
+      private decimal[] MKARCONVER2_AmkarICM ;
+      private short[] MKARCONVER2_Amkarlan05 ;
+      private decimal[] MKARCONVER2_AmkarprcusD ;
+      private int[] MKARCONVER2_Amkarmatfun ;
+      private decimal[] MKARCONVER2_Amkarprcus ;
+      private decimal[] MKARCONVER2_AmkarprvccD ;
+      private decimal[] MKARCONVER2_Amkarprvcc ;
+      private decimal[] MKARCONVER2_Amkarcms ;
+      private decimal[] MKARCONVER2_Amkarcmc ;
+      private string[] MKARCONVER2_Amkartipolan ;
+      private string[] MKARCONVER2_AmkarES ;
+      private int[] MKARCONVER2_AmkarLote ;
+      private DateTime[] MKARCONVER2_Amkardtval ;
+      private DateTime[] MKARCONVER2_Amkardtlan ;
+      private short[] MKARCONVER2_Adccdepto ;
+      private short[] MKARCONVER2_Adcccod ;
+      private short[] MKARCONVER2_Amkarestdes ;
+      private int[] MKARCONVER2_AmkarDepdes ;
+      private decimal[] MKARCONVER2_AmkarQtpcn ;
+      private decimal[] MKARCONVER2_AmkarQtBx ;
+      private decimal[] MKARCONVER2_Amkarqtde ;
+      private int[] MKARCONVER2_AmkarDep ;
+      private int[] MKARCONVER2_Amkarclifor ;
+      private string[] MKARCONVER2_Amkarser ;
+      private int[] MKARCONVER2_Amkardoc ;
+      private string[] MKARCONVER2_Amkarsis ;
+      private short[] MKARCONVER2_Amkarest ;
+      private string[] MKARCONVER2_Amprocod ;
+   }
+
 }
