@@ -8,7 +8,7 @@ using EldeRen.Programs;
 using Mono.Data.Sqlite;
 using Xunit;
 
-/// <summary>The reorganization (009) on a database made from its shipped "before" schema, in a
+/// <summary>The reorganization (reorg) on a database made from its shipped "before" schema, in a
 /// private folder that the settings file points at.</summary>
 public class DataTests : IDisposable
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The client configuration tool (007 gx/deployment) started as its main starts it, on a .cfg
+/// The client configuration tool (com.elderen gx/deployment) started as its main starts it, on a .cfg
 /// file, and driven through its own window: a field typed into, its buttons clicked. A click
 /// goes from the toolkit's button through the form's event machinery to the form's own event.
 /// </summary>
