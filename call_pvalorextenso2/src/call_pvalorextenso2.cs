@@ -20,10 +20,9 @@ public class call_pvalorextenso2
     secondParameter = "" ;
     else
     secondParameter = args[1] ;
-    System.Object[] parameterValues = new System.Object[2] ;
-    parameterValues[0] = firstParameter;
-    parameterValues[1] = secondParameter;
-    parameters = parameterValues;
+    parameters = new System.Object[2] ;
+    parameters[0] = firstParameter;
+    parameters[1] = secondParameter;
     assemblyName = "geralprocedure";
     // The assembly and type names are resolved by reflection at run time, so renaming the
     // procedure or its assembly fails here with no compile error.
@@ -32,20 +31,18 @@ public class call_pvalorextenso2
     // wrapper or the program is created, since both receive this context.
     com.elderen.Application.init(programClass);
     context = new com.elderen.ModelContext(programClass);
-    System.String wrapperAssembly = assemblyName;
     System.String wrapperType = "EldeRen.Programs.apvalorextenso2_wrapper";
     System.Object[] wrapperArguments = new System.Object[2];
     // Both the wrapper and the program are constructed with (-1, context).
-    wrapperArguments[0] = (System.Int32)(-1);
+    wrapperArguments[0] = -1;
     wrapperArguments[1] = context;
-    wrapperInstance = EldeRen.Metadata.ClassLoader.GetInstance(wrapperAssembly, wrapperType, wrapperArguments);
+    wrapperInstance = EldeRen.Metadata.ClassLoader.GetInstance(assemblyName, wrapperType, wrapperArguments);
     // The wrapper is registered as the main program before execute runs.
     com.elderen.Application.realMainProgram = wrapperInstance;
-    System.String programAssembly = assemblyName;
     System.String programType = "EldeRen.Programs.apvalorextenso2";
     System.Object[] programArguments = new System.Object[2] ;
-    programArguments[0] = (System.Int32)(-1);
+    programArguments[0] = -1;
     programArguments[1] = context;
-    EldeRen.Metadata.ClassLoader.Execute(programAssembly, programType, programArguments, "execute", parameters );
+    EldeRen.Metadata.ClassLoader.Execute(assemblyName, programType, programArguments, "execute", parameters );
   }
 }

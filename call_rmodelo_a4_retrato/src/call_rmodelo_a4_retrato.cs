@@ -20,19 +20,17 @@ public class call_rmodelo_a4_retrato
     {
       AV9pOrigen = "";
     }
-    Object[] argsProcedure = {AV9pOrigen};
-    Object[] argsClass = argsProcedure;
-    String cls;
-    cls = "objects";
+    Object[] parameters = {AV9pOrigen};
+    String assemblyName = "objects";
     // The report class is resolved from the "objects" assembly so the application and model
     // context are initialised against it before execution.
-    java.lang.Class cls1 = java.lang.Class.FromType(System.Reflection.Assembly.Load(cls).GetType("EldeRen.Programs.armodelo_a4_retrato"));
-    com.elderen.Application.init(cls1);
-    com.elderen.ModelContext context = new com.elderen.ModelContext(cls1);
-    Object objCls = EldeRen.Metadata.ClassLoader.GetInstance(cls,"EldeRen.Programs.armodelo_a4_retrato_wrapper",new Object[] {-1,context});
+    java.lang.Class reportClass = java.lang.Class.FromType(System.Reflection.Assembly.Load(assemblyName).GetType("EldeRen.Programs.armodelo_a4_retrato"));
+    com.elderen.Application.init(reportClass);
+    com.elderen.ModelContext context = new com.elderen.ModelContext(reportClass);
+    Object wrapper = EldeRen.Metadata.ClassLoader.GetInstance(assemblyName,"EldeRen.Programs.armodelo_a4_retrato_wrapper",new Object[] {-1,context});
     // The wrapper instance is registered as the main program before the report's execute method
     // runs.
-    com.elderen.Application.realMainProgram = objCls;
-    EldeRen.Metadata.ClassLoader.Execute(cls, "EldeRen.Programs.armodelo_a4_retrato", new Object[] {-1,context}, "execute", argsClass);
+    com.elderen.Application.realMainProgram = wrapper;
+    EldeRen.Metadata.ClassLoader.Execute(assemblyName, "EldeRen.Programs.armodelo_a4_retrato", new Object[] {-1,context}, "execute", parameters);
   }
 }
