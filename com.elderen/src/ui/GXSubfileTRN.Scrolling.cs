@@ -17,23 +17,23 @@ namespace com.elderen.ui
 			}
 			switch (e.getAdjustmentType())
 			{
-				case 4:
+				case com.elderen.uifactory.IAdjustmentEvent.BLOCK_INCREMENT:
 					moveTo(2, false, false);
 					break;
-				case 3:
+				case com.elderen.uifactory.IAdjustmentEvent.BLOCK_DECREMENT:
 					moveTo(4, false, false);
 					break;
-				case 601:
-				case 2:
+				case com.elderen.uifactory.IAdjustmentEvent.ADJUSTMENT_VALUE_CHANGED:
+				case com.elderen.uifactory.IAdjustmentEvent.UNIT_DECREMENT:
 					hideEdit();
 					moveTo(3, false, false);
 					break;
-				case 1:
+				case com.elderen.uifactory.IAdjustmentEvent.UNIT_INCREMENT:
 					hideEdit();
 					moveTo(1, false, false);
 					break;
-				case 5:
-				case 200:
+				case com.elderen.uifactory.IAdjustmentEvent.TRACK:
+				case com.elderen.uifactory.IAdjustmentEvent.TRACK_DROP:
 					int firstLine = vbarVert.getValue();
 					if (firstLine + getScreenRows() >= getDataRows())
 						firstLine = getDataRows() - getScreenRows();

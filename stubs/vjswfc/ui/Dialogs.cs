@@ -117,81 +117,81 @@ namespace com.ms.wfc.ui
 
 	public class OpenFileDialog : FileDialog
 	{
-		private readonly SWF.OpenFileDialog d = new SWF.OpenFileDialog();
+		private readonly SWF.OpenFileDialog wrapped = new SWF.OpenFileDialog();
 
 		internal override SWF.FileDialog file()
 		{
-			return d;
+			return wrapped;
 		}
 
 		public virtual void setMultiselect(bool value)
 		{
-			d.Multiselect = value;
+			wrapped.Multiselect = value;
 		}
 	}
 
 	public class SaveFileDialog : FileDialog
 	{
-		private readonly SWF.SaveFileDialog d = new SWF.SaveFileDialog();
+		private readonly SWF.SaveFileDialog wrapped = new SWF.SaveFileDialog();
 
 		internal override SWF.FileDialog file()
 		{
-			return d;
+			return wrapped;
 		}
 	}
 
 	public class ColorDialog : CommonDialog
 	{
-		private readonly SWF.ColorDialog d = new SWF.ColorDialog();
+		private readonly SWF.ColorDialog wrapped = new SWF.ColorDialog();
 
 		internal override SWF.CommonDialog dialog()
 		{
-			return d;
+			return wrapped;
 		}
 
 		public virtual Color getColor()
 		{
-			return new Color(d.Color);
+			return new Color(wrapped.Color);
 		}
 
 		public virtual void setColor(Color c)
 		{
-			d.Color = c;
+			wrapped.Color = c;
 		}
 
 		public virtual void setAllowFullOpen(bool value)
 		{
-			d.AllowFullOpen = value;
+			wrapped.AllowFullOpen = value;
 		}
 	}
 
 	public class FontDialog : CommonDialog
 	{
-		private readonly SWF.FontDialog d = new SWF.FontDialog();
+		private readonly SWF.FontDialog wrapped = new SWF.FontDialog();
 
 		internal override SWF.CommonDialog dialog()
 		{
-			return d;
+			return wrapped;
 		}
 
 		public virtual Font getFont()
 		{
-			return Font.fromFont(d.Font);
+			return Font.fromFont(wrapped.Font);
 		}
 
 		public virtual void setFont(Font f)
 		{
-			d.Font = f;
+			wrapped.Font = f;
 		}
 
 		public virtual Color getColor()
 		{
-			return new Color(d.Color);
+			return new Color(wrapped.Color);
 		}
 
 		public virtual void setColor(Color c)
 		{
-			d.Color = c;
+			wrapped.Color = c;
 		}
 	}
 

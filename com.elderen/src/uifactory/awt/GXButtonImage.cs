@@ -14,9 +14,9 @@ namespace com.elderen.uifactory.awt
 		/// <summary>Milliseconds the pointer rests on the button before its tooltip shows.</summary>
 		public static long tooltipInterval = 1000;
 		private ThreeDRectangle border;
-		private bool fb;
+		private bool disabled;
 		private bool armed;
-		private bool fc;
+		private bool fireEvents;
 		private java.awt.Dimension prefSize;
 		private int margin;
 		private int thickness;
@@ -49,13 +49,13 @@ namespace com.elderen.uifactory.awt
 		public GXButtonImage() : base()
 		{
 			border = new ThreeDRectangle(this);
-			fb=false;
+			disabled=false;
 			armed=false;
 			prefSize = new java.awt.Dimension(0,0);
 			margin=0;
 			caption="";
 			actionList = new java.util.Vector();
-			fc=true;
+			fireEvents=true;
 			
 			// The listener must be set before the control starts receiving mouse events, because
 			// press, drag and release handling all go through it.
@@ -75,13 +75,13 @@ namespace com.elderen.uifactory.awt
 				base()
 		{
 			border = new ThreeDRectangle(this);
-			fb=false;
+			disabled=false;
 			armed=false;
 			prefSize = new java.awt.Dimension(0,0);;
 			margin=0;
 			caption="";
 			actionList = new java.util.Vector();
-			fc=true;
+			fireEvents=true;
 			
 			// Applies the shared default first. The setThickness(1) below then overrides it, so
 			// the button ends up one pixel thick.
@@ -289,7 +289,7 @@ namespace com.elderen.uifactory.awt
 		
 		public virtual bool isDisabled()
 		{
-			return fb;
+			return disabled;
 		}
 		
 		/// <summary>
@@ -299,7 +299,7 @@ namespace com.elderen.uifactory.awt
 		{
 			if (enable)
 			{
-				this.fb = false;
+				this.disabled = false;
 				if (isShowing())
 				{
 					repaint();
@@ -307,7 +307,7 @@ namespace com.elderen.uifactory.awt
 			}
 			else
 			{
-				fb = true;
+				disabled = true;
 				if (disabledImage == null) this.createDisabledImage();
 				if (isShowing())
 				{
@@ -528,12 +528,12 @@ namespace com.elderen.uifactory.awt
 		
 		public virtual void  setFiresEvents(bool firesEvents)
 		{
-			fc = firesEvents;
+			fireEvents = firesEvents;
 		}
 		
 		public virtual bool firesEvents()
 		{
-			return fc;
+			return fireEvents;
 		}
 		
 		public virtual void  setLabel(String lbl)

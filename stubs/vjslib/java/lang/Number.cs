@@ -446,11 +446,10 @@ namespace java.lang
 				return "NaN";
 			if (double.IsInfinity(d))
 				return d > 0 ? "Infinity" : "-Infinity";
-			double a = global::System.Math.Abs(d);
-			if (a != 0 && (a < 1e-3 || a >= 1e7))
+			double magnitude = global::System.Math.Abs(d);
+			if (magnitude != 0 && (magnitude < 1e-3 || magnitude >= 1e7))
 			{
-				string e = d.ToString("0.0################E0", CultureInfo.InvariantCulture);
-				return e;
+				return d.ToString("0.0################E0", CultureInfo.InvariantCulture);
 			}
 			string s = d.ToString("R", CultureInfo.InvariantCulture);
 			return s.IndexOf('.') < 0 ? s + ".0" : s;
