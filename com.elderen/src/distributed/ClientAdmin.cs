@@ -136,7 +136,7 @@ namespace com.elderen.distributed
     public virtual void  shutDown()
     {
       // Request code 1. Unlike the other requests, this neither reads a reply nor closes the
-      // socket, so the connection stays cached for the next call.
+      // socket, so the connection stays cached until the next call drops it.
       dropSocket();
       getOutputStream().writeInt(1);
     }
