@@ -299,10 +299,8 @@ namespace com.elderen.uifactory.wfc
 		public virtual void setCaretPosition(int pos)
 		{
 			com.elderen.dotnet.PolicyEngine.assertPermission(1);
-			// End is set before start so the caret collapses to pos from either side of the
-			// current selection.
-			this.setSelectionEnd(pos);
 			this.setSelectionStart(pos);
+			this.setSelectionEnd(pos);
 		}
 
 		public virtual void setColumns(int cols)
