@@ -1760,11 +1760,7 @@ namespace com.elderen.ui
 			for (int i = 0; i < columns.Length; i++)
 				if (columns[i].isVisible())
 				{
-					right += columns[i].getInternalWidth();
-					// The 1px grid line is added only after even screen columns. Example: internal
-					// widths 50 and 50 with border 20 → right edges at 71 and 121.
-					if (screenCol % 2 == 0)
-						right++;
+					right += columns[i].getInternalWidth() + 1;
 					if (right >= screenX)
 					{
 						break;
@@ -2087,8 +2083,8 @@ namespace com.elderen.ui
 
 		bool hasHorizontalScroll()
 		{
-			// Needs a bar whenever fewer columns fit from the first column than exist in the data.
-			return getScreenColumns(currentDataPoint.firstColumn) != getDataColumns();
+			// Needs a bar whenever fewer columns fit from the first column than are visible.
+			return getScreenColumns(currentDataPoint.firstColumn) != getGXVisibleDataColumns();
 		}
 
 		[JavaFlags(4)]
