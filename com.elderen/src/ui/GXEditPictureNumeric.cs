@@ -480,9 +480,8 @@ namespace com.elderen.ui
 
 		public virtual string getValueString(BigDecimal value)
 		{
-			// Truncates to the format's fraction digits rather than rounding: 1.239 with two
-			// digits becomes 1.23.
-			return GXFormatNumber.FormatNumber(DecimalUtil.unscientificString(value.setScale(getDecimalCount(numberFormat), BigDecimal.ROUND_DOWN)),picture,decimalSeparator,groupingSeparator);
+			// Rounds half up to the format's fraction digits: 1.235 with two digits becomes 1.24.
+			return GXFormatNumber.FormatNumber(DecimalUtil.unscientificString(value.setScale(getDecimalCount(numberFormat), BigDecimal.ROUND_HALF_UP)),picture,decimalSeparator,groupingSeparator);
 		}
 
 		public virtual string getValueString(long value)
