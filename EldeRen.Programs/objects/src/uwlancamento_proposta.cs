@@ -1186,7 +1186,7 @@ namespace EldeRen.Programs
          {
             AV30sdt_pregao_proposta_aux = AV29sdt_pregao_proposta;
          }
-         if ( AV30sdt_pregao_proposta_aux.Count < 0 )
+         if ( AV30sdt_pregao_proposta_aux.Count == 0 )
          {
             GXutil.msg( me(), "É preciso gravar as informações.");
          }
