@@ -85,7 +85,7 @@ public partial class WFCGXLabel : WFCLightweightComponent, ILabel
     this.wordwrap = wordwrap;
     this.border = border;
     this.fill = fill;
-    this.multipleLines = this.text.IndexOf((char) 10) != 0;
+    this.multipleLines = this.text.IndexOf((char) 10) >= 0;
     autoresize = false;
     if (panel != null)
       panel.add(this);
@@ -112,7 +112,7 @@ public partial class WFCGXLabel : WFCLightweightComponent, ILabel
     this.fill = back != System.Int32.MaxValue;
     this.w = w;
     this.h = h;
-    this.multipleLines = this.text.IndexOf((char) 10) != 0;
+    this.multipleLines = this.text.IndexOf((char) 10) >= 0;
     autoresize = false;
     // Position and size are applied through the panel, not set directly.
     if (panel != null)
