@@ -182,7 +182,7 @@ namespace com.elderen.uifactory.wfc
 				gxShowDialog(null);
 		}
 		
-		private Form modalParent;
+		protected Form modalParent;
 		
 		public virtual void  gxShowDialog(Form parent)
 		{
@@ -448,10 +448,10 @@ namespace com.elderen.uifactory.wfc
 					this.setWidth(max.x - left - 5);
 				if (top + height > max.y)
 				{
-					// If the frame is too tall it moves to the top, and the height is worked out
-					// from the old top value read above.
+					// If the frame is too tall it moves to the top, and takes the working area's
+					// height less the caption.
 					this.setTop(0);
-					this.setHeight(max.y - top - com.ms.wfc.app.SystemInformation.getCaptionHeight());
+					this.setHeight(max.y - com.ms.wfc.app.SystemInformation.getCaptionHeight());
 				}
 				isVScrollVisible = true;
 				resize();
