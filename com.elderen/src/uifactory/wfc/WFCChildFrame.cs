@@ -11,7 +11,6 @@ namespace com.elderen.uifactory.wfc
 	/// </summary>
 	public class WFCChildFrame : WFCFrame
 	{
-		private com.ms.wfc.ui.Form modalParent;
 		public IToolBar toolBar;
 		private static readonly com.ms.wfc.ui.Rectangle screenSize;
 		
@@ -42,8 +41,8 @@ namespace com.elderen.uifactory.wfc
 		{
 			if (parent != null && isModal)
 			{
-				// The parent stays disabled until something re-enables it; modalParent keeps the
-				// reference for that.
+				// The parent stays disabled until showModal gives it back its input through
+				// modalParent.
 				parent.setEnabled(false);
 				this.modalParent = parent;
 			}
@@ -119,9 +118,13 @@ namespace com.elderen.uifactory.wfc
 		
 		public override void doMDILayout(int layout)
 		{
-			// Codes other than 2, 3 and 4 do nothing.
+			// Codes other than 1, 2, 3 and 4 do nothing.
 			switch (layout)
 			{
+				
+				case 1: 
+					WFCMDIFrame.getInstance().layoutMDI(com.ms.wfc.ui.MDILayout.ARRANGE_ICONS);
+					break;
 				
 				case 2: 
 					WFCMDIFrame.getInstance().layoutMDI(com.ms.wfc.ui.MDILayout.CASCADE);
