@@ -294,14 +294,14 @@ namespace com.elderen.gx.deployment
 
       public void e18V0T2( )
       {
-         // AV46Aux keeps the file name in use before the dialog and is passed to gxselfile along
-         // with AV11IniFil. Afterwards S112 reloads the form from whatever name came back in
+         // AV46Aux takes the folder of the file in use, where gxselfile opens, with AV11IniFil as
+         // its answer. Afterwards S112 reloads the form from whatever name came back in
          // AV11IniFil, replacing every field value and the whole namespace list.
          eventLevelContext();
          AV46Aux = AV11IniFil ;
          GXv_char2[0] = AV11IniFil ;
          new getpath(remoteHandle, context).execute( GXv_char2) ;
-         AV11IniFil = GXv_char2[0] ;
+         AV46Aux = GXv_char2[0] ;
          GXv_char2[0] = AV11IniFil ;
          GXCommonDialogs.gxselfile( GXv_char2, AV46Aux, "Configuration Files (*.cfg)|*.cfg", "Select Configuration File", "Select", 0) ;
          AV11IniFil = GXv_char2[0] ;
