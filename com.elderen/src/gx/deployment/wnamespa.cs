@@ -485,16 +485,13 @@ namespace com.elderen.gx.deployment
 			else
 			{
 				cmbavLoglevel.setEnabled( 1);
-				bttSelpath.setGXVisible( 1);
+				bttSelpath.setGXVisible( AV10JDBCLo);
 			}
 			lblLoglevel.setGXVisible( AV10JDBCLo);
 			cmbavLoglevel.setVisible( AV10JDBCLo);
 			lblLogdetail.setGXVisible( AV10JDBCLo);
 			cmbavLogdetail.setVisible( AV10JDBCLo);
 			chkavLogbuffer.setVisible( AV10JDBCLo);
-			// This comes after the branch above, so the path button follows only the JDBC log
-			// flag, whatever the branch set.
-			bttSelpath.setGXVisible( AV10JDBCLo);
 		}
 
 		/// <summary>
