@@ -682,10 +682,10 @@ namespace EldeRen.Programs
 				else
 				{
 					new pvalorextenso2(context, remoteHandle, jContext ).execute( ref  AV13Ssvl5, ref  AV9Part2) ;
-					// This compares the whole amount, cents included. "REAL" is used only for
-					// exactly 1.00 and "REAIS" for anything above 1. Amounts under 1 get neither
-					// word, so the cents stand alone.
-					if ( NumberUtil.Val( AV15Strvl, ".") == Convert.ToDecimal( 1 ) )
+					// "REAL" is used when the integer part (the first 12 places) is 1, "REAIS"
+					// for anything above 1. Amounts under 1 get neither word, so the cents stand
+					// alone.
+					if ( NumberUtil.Val( StringUtil.Substring( AV15Strvl, 1, 12), ".") == Convert.ToDecimal( 1 ) )
 					{
 						AV9Part2 = StringUtil.Concat( AV9Part2, "REAL", " ");
 					}
