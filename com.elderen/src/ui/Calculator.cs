@@ -373,7 +373,7 @@ namespace com.elderen.ui {
         /// </summary>
         public virtual void displayValue() {
             this.display.setText(value + (StringImpl.indexOf(value, 46) == -1 ? "." : ""));
-            this.memStat.setText((!memory.Equals(ZERO) ? "M" : "") + (!mulSecondLevel ? "" : "."));
+            this.memStat.setText((memory.compareTo(ZERO) != 0 ? "M" : "") + (!mulSecondLevel ? "" : "."));
         }
 
         /// <summary>
