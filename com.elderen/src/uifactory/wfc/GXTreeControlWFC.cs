@@ -260,11 +260,15 @@ namespace com.elderen.uifactory.wfc
 		}
 
 		/// <summary>
-		/// Never creates the listener, unlike the focus and key getters, so the item listener calls
-		/// need ItemListener already set.
+		/// The listener watches the combo box that onSelect flips on each selected child node.
 		/// </summary>
 		private WFCItemListener getItemListener()
 		{
+			if (ItemListener == null)
+			{
+				ItemListener = new WFCItemListener(parent);
+			}
+
 			return ItemListener;
 
 		}
