@@ -68,8 +68,8 @@ namespace com.elderen.uifactory.wfc
 			for (int i = 0; i < items1.Length; i++)
 			{
 				Object obj = items.get(items1[i]);
-				// Only entries whose mapped value is a String are matched; otherwise -1.
-				if ((obj != null) && (obj is String) && (StringImpl.equals((String) obj, action)))
+				// Matches the name of the item that the native entry maps to.
+				if ((obj != null) && (StringImpl.equals(action, ((IMenuItem) obj).getName())))
 					return i;
 			}
 			return - 1;
