@@ -588,8 +588,7 @@ namespace com.elderen.uifactory.wfc
 				return com.elderen.uifactory.wfc.WFCFrame.isObjectOpened(objectName);
 		}
 		/// <summary>
-		/// Without an MDI frame, focus is attempted on a standalone frame but false is always
-		/// returned.
+		/// Without an MDI frame, focus is set on a standalone frame of that name.
 		/// </summary>
 		virtual public bool objectSetFocus(System.String objectName)
 		{
@@ -598,8 +597,7 @@ namespace com.elderen.uifactory.wfc
 				return mdi.objectSetFocus(objectName);
 			else
 			{
-				com.elderen.uifactory.wfc.WFCFrame.objectSetFocus(objectName);
-				return false;
+				return com.elderen.uifactory.wfc.WFCFrame.objectSetFocus(objectName);
 			}
 		}
 		/// <summary>
