@@ -238,13 +238,10 @@ namespace com.elderen.uifactory.wfc
                 btext.setCaption(newcaption);
         }
 
-        /// <summary>
-        /// An image button reports an empty caption even if one was set on it.
-        /// </summary>
         public virtual String getCaption()
         {
             if (btext == null)
-                return "";
+                return bimage.getCaption();
             else
                 return btext.getLabel();
         }
