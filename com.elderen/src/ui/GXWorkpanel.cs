@@ -1198,9 +1198,8 @@ namespace com.elderen.ui {
 		}
 
 		public virtual sbyte getTabstop(IFocusableControl nextFocus) {
-			// The value is inverted: 1 means the control is not a tab stop and 0 means it is.
-			// setTabstop takes 0 for false and any other value for true.
-			return !focusManager.getTabstop(nextFocus) ? (sbyte) 1 : (sbyte) 0;
+			// 1 means the control is a tab stop and 0 means it is not, as setTabstop takes them.
+			return focusManager.getTabstop(nextFocus) ? (sbyte) 1 : (sbyte) 0;
 		}
 
 		public virtual void  setFocus(IFocusableControl nextFocus) {
