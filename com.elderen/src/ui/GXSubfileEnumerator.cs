@@ -7,29 +7,24 @@ public class GXSubfileEnumerator : Enumeration{
 public FastVector vector;
 public int count;
 
-/// <summary>
-/// Starts at -1 so the first hasMoreElements call advances to index 0.
-/// </summary>
 public GXSubfileEnumerator(FastVector vector){
 	this.vector = vector;
-	count = -1;
+	count = 0;
 }
 
 /// <summary>
-/// Each call advances past unselected rows, so calling it twice without nextElement skips a
-/// selected row.
+/// Advances past unselected rows only, so calling it twice without nextElement stays on the
+/// same selected row.
 /// </summary>
 public virtual bool hasMoreElements(){
-	do{
+	while (count < vector.size() && !((GXSubfileElement)vector.elementAt(count)).isSelected())
 		count++;
-	}
-	while (count < vector.size() && !((GXSubfileElement)vector.elementAt(count)).isSelected());
 	return (count < vector.size());
 }
 
 public virtual System.Object nextElement(){
-	if (count < vector.size())
-		return vector.elementAt(count);
+	if (hasMoreElements())
+		return vector.elementAt(count++);
 	else
 		throw new NoSuchElementException("GXSubfileSelectedEnumerator");
 }
