@@ -29,9 +29,8 @@ namespace com.elderen.ui
 			//file menu
 			IMenu fileMenu = UIFactory.getMenu(msg.getMessage("GX_MnuFile"), "gx_file", "", 0, true);
 			this.add(fileMenu);
-			// Exit comes before Close in this File menu, the reverse of the default bar.
-			this.addMenuItem(fileMenu, msg.getMessage("GX_MnuExit"), "gx_exit", "", 0, false, true, false);
 			this.addMenuItem(fileMenu, msg.getMessage("GXM_mnuclose"), "gx_close", "", 0, false, true, false);
+			this.addMenuItem(fileMenu, msg.getMessage("GX_MnuExit"), "gx_exit", "", 0, false, true, false);
 
 			//edit menu.
 			IMenu editMenu = UIFactory.getMenu(msg.getMessage("GX_MnuEdit"), "gx_edit", "", 0, true);
@@ -43,11 +42,11 @@ namespace com.elderen.ui
 			this.addMenuItem(editMenu, "", "", "", 0, false, true, true);
 			this.addMenuItem(editMenu, msg.getMessage("GXM_mnuselectall"), "gx_selectall", "", 0, false, true, false);
 
-			// Record navigation; gx_prev is listed before gx_first.
+			// Record navigation.
 			IMenu viewMenu = UIFactory.getMenu(msg.getMessage("GX_MnuView"), "gx_view", "", 0, true);
 			this.add(viewMenu);
-			this.addMenuItem(viewMenu, msg.getMessage("GX_MnuPrevious"), "gx_prev", "", 0, false, true, false);
 			this.addMenuItem(viewMenu, msg.getMessage("GX_MnuFirst"), "gx_first", "", 0, false, true, false);
+			this.addMenuItem(viewMenu, msg.getMessage("GX_MnuPrevious"), "gx_prev", "", 0, false, true, false);
 			this.addMenuItem(viewMenu, msg.getMessage("GX_MnuNext"), "gx_next", "", 0, false, true, false);
 			this.addMenuItem(viewMenu, msg.getMessage("GX_MnuLast"), "gx_last", "", 0, false, true, false);
 
