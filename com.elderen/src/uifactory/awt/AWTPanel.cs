@@ -355,17 +355,13 @@ namespace com.elderen.uifactory.awt
 		{
 			setCursor(java.awt.Cursor.getPredefinedCursor(java.awt.Cursor.DEFAULT_CURSOR));
 		}
-		/// <summary>
-		/// Width and height always report zero here; callers needing the real size must use getSize
-		/// or the bounds.
-		/// </summary>
 		public override int getHeight()
 		{
-			return 0;
+			return getSize().height;
 		}
 		public override int getWidth()
 		{
-			return 0;
+			return getSize().width;
 		}
 		public override object MemberwiseClone()
 		{
