@@ -34,7 +34,7 @@ namespace com.elderen.uifactory.awt
 	[JavaInterfaces("1;com/elderen/uifactory/IUIFactory;")]public partial class AWTUIFactory : IUIFactory
 	{
 		private AWTColorConstants colorConstants;
-		[JavaFlags(8)]public static AWTKeyCodes keyCodes;
+		[JavaFlags(8)]public static AWTKeyCodes keyCodes = new AWTKeyCodes();
 		public virtual com.elderen.ui.GXComboBox getGXTreeControl(com.elderen.ui.GXComboBox list, string title, IGXButton[] menuItems, com.elderen.ui.GXWorkpanel wkp)
 		{
 			return null;
