@@ -560,10 +560,7 @@ public class AWTFrame: java.awt.Frame, IFrame, java.awt.@event.WindowListener
 			x = left;
 			y = top;
 		}
-		// pack runs last and sizes the frame from its layout, so it may replace the size set
-		// above.
 		this.validate();
-		this.pack();
 	}
 
 	public virtual void setObjectName(String objectName)
