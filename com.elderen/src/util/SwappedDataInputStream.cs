@@ -74,6 +74,7 @@ namespace com.elderen.util
 		public override void  mark(int readlimit)
 		{
 			this.@is.mark(readlimit);
+			this.markPos= this.pos;
 		} //end mark
 
 		public override bool markSupported()
@@ -85,9 +86,8 @@ namespace com.elderen.util
 		public override void  reset()
 		{
 			this.@is.reset();
-			// pos restarts at zero on reset rather than going back to its value at mark time, so
-			// curPos then counts from the reset point.
-			this.pos= 0;
+			// pos goes back to its value at mark time.
+			this.pos= this.markPos;
 		} //end reset
 
 		[JavaThrownExceptions("1;java/io/IOException;")]
@@ -145,5 +145,6 @@ namespace com.elderen.util
 		public InputStream @is;
 		[JavaFlags(0)]
 		public long pos;
+		private long markPos;
 	} //end class SwappedDataInputStream
 } //end namespace com.elderen.util
