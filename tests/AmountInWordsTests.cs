@@ -30,6 +30,12 @@ public class AmountInWordsTests
 	}
 
 	[Fact]
+	public void OneRealWithCentsTakesTheSingular()
+	{
+		Assert.Equal("UM REAL E CINQUENTA CENTAVOS", Amount(1.50m));
+	}
+
+	[Fact]
 	public void MillionsWithZeroLowerGroupsReadDeReais()
 	{
 		Assert.Equal("UM MILHAO DE REAIS", Amount(1000000m));

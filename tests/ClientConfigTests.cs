@@ -49,6 +49,11 @@ public class ClientConfigTests
 				}
 				foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm").ToArray())
 				{
+					if (FileName == null)
+					{
+						((Button)dialog.CancelButton).PerformClick();
+						return;
+					}
 					Controls(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
 					((Button)dialog.AcceptButton).PerformClick();
 					return;
@@ -85,7 +90,7 @@ public class ClientConfigTests
 		return texts;
 	}
 
-	/// <summary>The name the next file dialog is given.</summary>
+	/// <summary>The name the next file dialog is given; none cancels it.</summary>
 	private static string FileName;
 
 	private static IEnumerable<Control> Controls(Control parent)
@@ -93,6 +98,28 @@ public class ClientConfigTests
 		return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
 	}
 
+	[Fact]
+	public void OpenCancelledKeepsTheFileInUse()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "clicfg" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		string cfg = Path.Combine(dir, "my.cfg");
+		File.WriteAllText(cfg, "[Client]\nHELPURL=http://help\n");
+		Run(new[] { cfg },
+			p =>
+			{
+				uclicfg u = (uclicfg)p;
+				FileName = null;
+				u.e18V0T2();
+				Assert.Equal("http://help", u.AV26HELPUR);
+				u.AV26HELPUR = "http://saved";
+				u.VariablesToControls();
+				u.GXEnter();
+				Assert.Contains("HELPURL=http://saved", File.ReadAllText(cfg));
+				u.cleanup();
+			});
+		Directory.Delete(dir, true);
+	}
 
 	[Fact]
 	public void ToolEditsTheClientSectionNamespacesAndDataStores()

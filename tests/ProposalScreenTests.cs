@@ -245,6 +245,27 @@ public class ProposalScreenTests
 	}
 
 	[Fact]
+	public void DigitsTypedOverTheMonthAndDayOfADateKeepItsYear()
+	{
+		Run(Bid(1), null,
+			screen =>
+			{
+				SWF.Control box = ((com.ms.wfc.ui.Control)((GUIObject)Field(screen, "edtavValidade")).getIComponent()).getNative();
+				box.Focus();
+				// Home, then each digit as its key down and its character (the picture takes the key).
+				MethodInfo send = typeof(SWF.Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+				send.Invoke(box, new object[] {SWF.Message.Create(box.Handle, 0x0100, new IntPtr(0x24), new IntPtr(1))});
+				foreach (char c in "0615")
+				{
+					send.Invoke(box, new object[] {SWF.Message.Create(box.Handle, 0x0100, new IntPtr(c), new IntPtr(1))});
+					Type(box, c.ToString());
+				}
+				Assert.Equal("06/15/2026", box.Text);
+			},
+			screen => Click(screen, "imgImagecontrol4"));
+	}
+
+	[Fact]
 	public void ShiftClickOnABlankRowBelowTheDataSelectsUpToTheLastRow()
 	{
 		Run(Bid(1), null,
