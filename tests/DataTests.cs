@@ -100,7 +100,7 @@ public class DataTests : IDisposable
 		Assert.Equal("2024-03-05 14:30:00.000", Text("fodtalt", "fnat WHERE focod = 2"));
 		Assert.Null(Text("foPar90", "fnat WHERE focod = 1"));
 		Assert.Equal("2", Text("COUNT(*)", "mpro"));
-		Assert.Equal("2", Text("mproqtembc", "mpro WHERE rtrim(mprocod) = 'P1'"));
+		Assert.Equal("2.5", Text("mproqtembc", "mpro WHERE rtrim(mprocod) = 'P1'"));
 		Assert.Equal("2024-03-05 00:00:00.000", Text("mprodtcom", "mpro WHERE rtrim(mprocod) = 'P1'"));
 		Assert.Equal("1234567890", Text("mpropar73", "mpro WHERE rtrim(mprocod) = 'P1'"));
 		Assert.Equal("01020304", Text("hex(mproFotoB)", "mpro WHERE rtrim(mprocod) = 'P1'"));

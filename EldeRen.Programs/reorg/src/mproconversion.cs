@@ -581,7 +581,7 @@ namespace EldeRen.Programs {
          P000R2_Amproqtdis = new decimal[1] ;
          P000R2_Amproqtmax = new decimal[1] ;
          P000R2_Amproqtmin = new decimal[1] ;
-         P000R2_Amproqtembc = new int[1] ;
+         P000R2_Amproqtembc = new decimal[1] ;
          P000R2_Amprodtprconco = new DateTime[] {DateTime.MinValue} ;
          P000R2_Amproprconco = new decimal[1] ;
          P000R2_Amproprmer = new decimal[1] ;
@@ -944,7 +944,7 @@ namespace EldeRen.Programs {
       private decimal Amproqtdis ;
       private decimal Amproqtmax ;
       private decimal Amproqtmin ;
-      private int Amproqtembc ;
+      private decimal Amproqtembc ;
       private DateTime Amprodtprconco ;
       private decimal Amproprconco ;
       private decimal Amproprmer ;
@@ -1393,7 +1393,7 @@ namespace EldeRen.Programs {
       private decimal[] P000R2_Amproqtdis ;
       private decimal[] P000R2_Amproqtmax ;
       private decimal[] P000R2_Amproqtmin ;
-      private int[] P000R2_Amproqtembc ;
+      private decimal[] P000R2_Amproqtembc ;
       private DateTime[] P000R2_Amprodtprconco ;
       private decimal[] P000R2_Amproprconco ;
       private decimal[] P000R2_Amproprmer ;

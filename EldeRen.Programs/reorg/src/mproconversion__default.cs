@@ -284,7 +284,7 @@ namespace EldeRen.Programs {
                   ((decimal[]) buf[13])[0] = rslt.getDecimal(14);
                   ((decimal[]) buf[14])[0] = rslt.getDecimal(15);
                   ((decimal[]) buf[15])[0] = rslt.getDecimal(16);
-                  ((int[]) buf[16])[0] = rslt.getInt(17);
+                  ((decimal[]) buf[16])[0] = rslt.getDecimal(17);
                   ((DateTime[]) buf[17])[0] = rslt.getGXDate(18);
                   ((decimal[]) buf[18])[0] = rslt.getDecimal(19);
                   ((decimal[]) buf[19])[0] = rslt.getDecimal(20);
