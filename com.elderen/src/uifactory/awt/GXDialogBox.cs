@@ -60,14 +60,15 @@ namespace com.elderen.uifactory.awt
 			this.setLocation(((global::java.awt.Component)frame).getLocation().x + (size2.width - size.width) / 2, ((global::java.awt.Component)frame).getLocation().y + (size2.height - size.height) / 2);
 			// During reorganisation the dialog is shown non-modal and the calling thread waits on
 			// a private lock until closeDialog notifies it, so AWT events can still reach the
-			// buttons.
+			// buttons. The lock is made and held before the dialog shows, so a button pressed at
+			// once waits for the wait to begin and its notification is not lost.
 			if (ApplicationContext.getInstance().getReorganization())
 			{
 				base.setModal(false);
-				this.setVisible(true);
 				this.inReorgLock = new object();
 				lock (this.inReorgLock)
 				{
+					this.setVisible(true);
 					try
 					{
 						// An interruption ends the wait as if the dialog had closed, and result
