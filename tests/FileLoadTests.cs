@@ -123,6 +123,40 @@ public class FileLoadTests
 		}
 	}
 
+	/// <summary>Counts the mouse presses that reach it.</summary>
+	private sealed class Presses : com.elderen.uifactory.IMouseListener
+	{
+		public int count;
+		public void mousePressed(com.elderen.uifactory.IMouseEvent e) { count++; }
+		public void mouseClicked(com.elderen.uifactory.IMouseEvent e) { }
+		public void mouseReleased(com.elderen.uifactory.IMouseEvent e) { }
+		public void mouseEntered(com.elderen.uifactory.IMouseEvent e) { }
+		public void mouseExited(com.elderen.uifactory.IMouseEvent e) { }
+		public void mouseWheel(com.elderen.uifactory.IMouseEvent e) { }
+	}
+
+	[Fact]
+	public void ALoadButtonGivenAPictureStillTellsItsMouseListeners()
+	{
+		Presses presses = new Presses();
+		Drive(() => new wcarregar_arquivo(-1, context).execute(), () =>
+		{
+			Form screen = Window("BRIREVEL - Carregar Arquivo");
+			panel = panel ?? ((GUIContext)context.getGUIContext()).getWorkpanel();
+			if (screen == null || panel.isInitializing())
+			{
+				return false;
+			}
+			com.elderen.uifactory.IGXButton button = (com.elderen.uifactory.IGXButton)panel.GetType().GetField("bttCarregar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+			button.addMouseListener(presses);
+			button.setBitmap("excluir");
+			typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button.getUIPeer(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+			screen.Close();
+			return true;
+		});
+		Assert.Equal(1, presses.count);
+	}
+
 	[Fact]
 	public void LoadsTwoProposalFilesOpensARowsProposalAndDeletesARow()
 	{

@@ -147,8 +147,8 @@ namespace com.elderen.uifactory.wfc
       }
 
       /// <summary>
-      /// Created lazily on first use and bound to whichever control exists at that moment; a later
-      /// switch to an image button does not rebind it.
+      /// Created lazily on first use and bound to whichever control exists at that moment; setBitmap
+      /// binds a new one to the image button that replaces the text one.
       /// </summary>
       private WFCMouseListener getMouseListener()
       {
@@ -265,6 +265,11 @@ namespace com.elderen.uifactory.wfc
                 comp = bimage = new WFCGXButtonImage(panel, img, x, y, w, h);
                 panel.remove(btext);
                 btext = null;
+                // The mouse listeners move to the new control with a listener bound to it.
+                java.util.Vector mouseListeners = (mouseListener != null) ? mouseListener.list : new java.util.Vector();
+                mouseListener = null;
+                for (int i = 0; i < mouseListeners.size(); i++)
+                    addMouseListener((IMouseListener) mouseListeners.elementAt(i));
                 addKeyListener();
                 // Re-registers the remembered listener on the new control, which also re-adds this
                 // object as the focus-taking listener.
