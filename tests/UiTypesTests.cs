@@ -85,4 +85,11 @@ public class UiTypesTests
 		Assert.Equal("5", GXFormatNumber.FormatNumber("5", "ZZZ,ZZ9", '.', ','));
 		Assert.Equal("007", GXFormatNumber.FormatNumber("7", "999", '.', ','));
 	}
+
+	[Fact]
+	public void AScrollbarStartsAtItsValueInsideTheRangeItIsGiven()
+	{
+		Assert.Equal(150, com.elderen.uifactory.UIFactory.getScrollbar(null, java.awt.Adjustable.HORIZONTAL, 150, 10, 0, 200).getValue());
+		Assert.Equal(150, com.elderen.uifactory.UIFactory.getScrollbar(null, java.awt.Adjustable.VERTICAL, 150, 10, 0, 200).getValue());
+	}
 }

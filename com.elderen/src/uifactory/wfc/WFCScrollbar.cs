@@ -17,7 +17,7 @@ namespace com.elderen.uifactory.wfc
 		private WFCAdjustmentListener AdjustmentListener=null;
 		
 		/// <summary>
-		/// The visible argument is ignored; the value is set before the range.
+		/// The visible argument is ignored; the value is set after the range.
 		/// </summary>
 		public WFCScrollbar(int orientation, int value, int visible, int minimum, int maximum)
 		{
@@ -26,11 +26,10 @@ namespace com.elderen.uifactory.wfc
 				bar = new VerticalScrollBar(this);
 			else
 				bar = new HScrollBar();
-			// Setting value before minimum and maximum means an out-of-range value meets the
-			// control's current range, which the vertical subclass swallows.
-			bar.setValue(value);
+			// The value is set once the range is in place, so it is checked against that range.
 			bar.setMaximum(maximum);
 			bar.setMinimum(minimum);
+			bar.setValue(value);
 			bar.setTabStop(false);
 		}
 
