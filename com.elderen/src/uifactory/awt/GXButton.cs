@@ -76,8 +76,8 @@ namespace com.elderen.uifactory.awt
 			addKeyListener();
 		}
 		/// <summary>
-		/// Picture form: imgtxt is both the image name and what getBitmap returns; font stays null
-		/// until setCaption supplies one.
+		/// Picture form: imgtxt is both the image name and what getBitmap returns; font starts as
+		/// the default that setCaption gives a picture button.
 		/// </summary>
 		public GXButton(com.elderen.ui.GXPanel panel, string imgtxt, int x, int y, int w, int h)
 		{
@@ -92,6 +92,7 @@ namespace com.elderen.uifactory.awt
 			this.w = w;
 			this.h = h;
 			imageName = imgtxt;
+			font = new AWTFont("MS Sans Serif", 1, 8);
 			addKeyListener();
 		}
 		public virtual void requestFocus()
