@@ -712,9 +712,7 @@ namespace com.elderen.uifactory.wfc
 
 		public override void dispose()
 		{
-			// Disposing the field also disposes the panel it was given and its suggestion list.
-			if(panel != null)
-				panel.dispose();
+			// Disposing the field also disposes its suggestion list; the panel it was given stays.
 			if(suggestListBox != null)
 				suggestListBox.dispose();
 			base.dispose();
