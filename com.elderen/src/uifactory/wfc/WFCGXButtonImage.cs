@@ -365,17 +365,13 @@ namespace com.elderen.uifactory.wfc
         }
 
         /// <summary>
-        /// Also disposes the panel it was added to, not just this control.
+        /// Drops the panel it was added to; the panel and the other controls on it stay.
         /// </summary>
         public override void dispose()
         {
             if (image != null)
                 image.dispose();
-            if (panel != null)
-            {
-                panel.dispose();
-                panel = null;
-            }
+            panel = null;
             base.dispose();
         }
     }
