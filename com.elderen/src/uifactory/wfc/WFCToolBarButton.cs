@@ -86,13 +86,8 @@ namespace com.elderen.uifactory.wfc
 		}
 		public override void dispose()
 		{
-			// Disposing a button also disposes its whole toolbar and drops the reference, so a
-			// second dispose does not repeat it.
-			if(toolBar != null)
-			{
-				toolBar.dispose();
-				toolBar = null;
-			}
+			// Drops the reference to its toolbar; the toolbar and its other buttons stay.
+			toolBar = null;
 			base.dispose();
 		}
 	}
