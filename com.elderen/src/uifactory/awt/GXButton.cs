@@ -77,7 +77,7 @@ namespace com.elderen.uifactory.awt
 		}
 		/// <summary>
 		/// Picture form: imgtxt is both the image name and what getBitmap returns; font starts as
-		/// the default that setCaption gives a picture button.
+		/// the default MS Sans Serif 8.
 		/// </summary>
 		public GXButton(com.elderen.ui.GXPanel panel, string imgtxt, int x, int y, int w, int h)
 		{
@@ -166,10 +166,6 @@ namespace com.elderen.uifactory.awt
 			if (btext == null)
 			{
 				bimage.setCaption(newcaption);
-				if (font == null)
-				{
-					font = new AWTFont("MS Sans Serif", 1, 8);
-				}
 			}
 			else
 			{
