@@ -266,10 +266,13 @@ namespace com.elderen.uifactory.wfc
                 panel.remove(btext);
                 btext = null;
                 // The mouse listeners move to the new control with a listener bound to it.
-                java.util.Vector mouseListeners = (mouseListener != null) ? mouseListener.list : new java.util.Vector();
-                mouseListener = null;
-                for (int i = 0; i < mouseListeners.size(); i++)
-                    addMouseListener((IMouseListener) mouseListeners.elementAt(i));
+                if (mouseListener != null)
+                {
+                    java.util.Vector mouseListeners = mouseListener.list;
+                    mouseListener = null;
+                    for (int i = 0; i < mouseListeners.size(); i++)
+                        addMouseListener((IMouseListener) mouseListeners.elementAt(i));
+                }
                 addKeyListener();
                 // Re-registers the remembered listener on the new control, which also re-adds this
                 // object as the focus-taking listener.
